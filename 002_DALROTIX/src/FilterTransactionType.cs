@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DALROTIX.Quick;
+using System.Xml;
+
+namespace DALROTIX
+{
+    public class FilterTransactionType : Filter
+    {
+        List<enObjectType> TypeList;
+        public FilterTransactionType(params enObjectType[] typeParms)
+            : base(enFilterType.TransactionTypeFilter)
+        {
+            TypeList = new List<enObjectType>();
+            // A null params array yields an empty list.
+            if (typeParms != null)
+                foreach (enObjectType typist in typeParms)
+                    TypeList.Add(typist);
+        }
+        public void AddType(enObjectType typeToAdd) { TypeList.Add(typeToAdd); }
+        protected override void FilterRequest(
+            Session inSession,
+            XmlDocument xdocRequest, XmlElement xelmRequest)
+        {
+            // With no types, no filter element is written at all, so the request stays unfiltered
+            // rather than carrying an empty filter.
+            if (TypeList.Count < 1) return;
+
+            XmlElement xelmTypeFilter = xdocRequest.CreateElement("TransactionTypeFilter");
+            xelmRequest.AppendChild(xelmTypeFilter);
+            // Each type becomes its own entry, in insertion order; duplicates are written as many
+            // times as they were added.
+            for (int itx = 0; itx < TypeList.Count; itx++)
+                inSession.AppendRequest(
+                    xdocRequest, xelmTypeFilter,
+                    "TxnTypeFilter", TypeList[itx].ToString());
+        }//FilterRequest
+    }//FilterTransactionType
+}
