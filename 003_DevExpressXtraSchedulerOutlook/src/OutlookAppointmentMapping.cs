@@ -1,10 +1,7 @@
 using System;
-using DevExpress.Data.Filtering;
 using OL = DevExpress.XtraScheduler.Outlook.Interop;
 using DevExpress.XtraScheduler.Outlook;
 using System.ComponentModel;
-using DevExpress.XtraScheduler.Native;
-using DevExpress.XtraScheduler.iCalendar;
 namespace DevExpress.XtraScheduler.Outlook
 {
 	#region OutlookImportAppointmentEventArgs
