@@ -44,12 +44,12 @@ namespace DevExpress.XtraReports.UI
 
         /// <summary>
         /// A plain property's value as text (null for other properties): strings, numbers, enums,
-        /// points, sizes, colours and margins.
+        /// points, sizes, colours, fonts and margins.
         /// </summary>
         private static string Plain(PropertyInfo property, object value)
         {
             Type type = property.PropertyType;
-            if (value == null || property.GetSetMethod() == null || !(type.IsValueType || type == typeof(string) || type == typeof(Margins)))
+            if (value == null || property.GetSetMethod() == null || !(type.IsValueType || type == typeof(string) || type == typeof(Margins) || type == typeof(System.Drawing.Font)))
             {
                 return null;
             }
@@ -79,10 +79,11 @@ namespace DevExpress.XtraReports.UI
                 }
             }
             PropertyInfo[] properties = Properties(item);
+            object fresh = item is XtraReport ? new XtraReport() : Activator.CreateInstance(item.GetType());
             foreach (PropertyInfo property in properties)
             {
                 string text = Plain(property, property.GetValue(item, null));
-                if (text != null)
+                if (text != null && text != Plain(property, property.GetValue(fresh, null)))
                 {
                     writer.WriteAttributeString(property.Name, text);
                 }
@@ -121,7 +122,8 @@ namespace DevExpress.XtraReports.UI
                 PropertyInfo property = type.GetProperty(attribute.Name);
                 if (parameter != null && attribute.Name == "Value")
                 {
-                    parameter.Value = Convert.ChangeType(attribute.Value, parameter.Type, CultureInfo.InvariantCulture);
+                    TypeConverter converter = TypeDescriptor.GetConverter(parameter.Type);
+                    parameter.Value = converter.IsValid(attribute.Value) ? converter.ConvertFromInvariantString(attribute.Value) : attribute.Value;
                 }
                 else if (property != null && property.GetSetMethod() != null && attribute.Name != "Type")
                 {

@@ -30,6 +30,7 @@ namespace DevExpress.XtraReports.UI
             print.Click += (sender, e) => report.Print();
             Controls.Add(document);
             Controls.Add(print);
+            Shown += (sender, e) => document.Select(0, 0);
         }
     }
 
