@@ -29,7 +29,7 @@ namespace DevExpress.XtraReports.UI
         {
             XmlDocument document = new XmlDocument();
             document.Load(stream);
-            foreach (IList list in Properties(report).Select(p => p.GetValue(report, null)).OfType<IList>())
+            foreach (IList list in Properties(report).Where(p => typeof(IList).IsAssignableFrom(p.PropertyType)).Select(p => p.GetValue(report, null)))
             {
                 list.Clear();
             }
@@ -91,7 +91,7 @@ namespace DevExpress.XtraReports.UI
             foreach (PropertyInfo property in properties)
             {
                 object value = property.GetValue(item, null);
-                IList list = value as IList;
+                IList list = typeof(IList).IsAssignableFrom(property.PropertyType) ? (IList)value : null;
                 if (list != null && list.Count > 0)
                 {
                     writer.WriteStartElement(property.Name);
@@ -101,7 +101,7 @@ namespace DevExpress.XtraReports.UI
                     }
                     writer.WriteEndElement();
                 }
-                else if (value != null && list == null && Nested(property.PropertyType))
+                else if (value != null && Nested(property.PropertyType))
                 {
                     Write(writer, property.Name, value);
                 }
@@ -137,7 +137,7 @@ namespace DevExpress.XtraReports.UI
             {
                 PropertyInfo property = type.GetProperty(child.Name);
                 object value = property == null ? null : property.GetValue(item, null);
-                IList list = value as IList;
+                IList list = property != null && typeof(IList).IsAssignableFrom(property.PropertyType) ? (IList)value : null;
                 if (list != null)
                 {
                     foreach (XmlElement entry in child.ChildNodes.OfType<XmlElement>())

@@ -153,8 +153,8 @@ namespace DevExpress.XtraReports.UI
         private IList<DataRow> SubRows(DetailReportBand sub, string path, DataRow row)
         {
             string member = sub.DataMember ?? "";
-            string prefix = path.Length > 0 ? path + "." : "";
-            if (row != null && member.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)
+            string prefix = row == null ? null : (path.Length > 0 ? path : row.Table.TableName) + ".";
+            if (prefix != null && member.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)
                 && row.Table.ChildRelations.Contains(member.Substring(prefix.Length).Split('.')[0]))
             {
                 return member.Substring(prefix.Length).Split('.')
