@@ -30,11 +30,11 @@ namespace DALROTIX
             XmlElement xelmTypeFilter = xdocRequest.CreateElement("TransactionTypeFilter");
             xelmRequest.AppendChild(xelmTypeFilter);
             // Each type becomes its own entry, in insertion order; duplicates are written as many
-            // times as they were added.
+            // times as they were added. EConnect types are sent as QuickBooks' own TxnType names.
             for (int itx = 0; itx < TypeList.Count; itx++)
                 inSession.AppendRequest(
                     xdocRequest, xelmTypeFilter,
-                    "TxnTypeFilter", TypeList[itx].ToString());
+                    "TxnTypeFilter", TypeList[itx].ToString().Replace("EConnectPayment", "ReceivePayment").Replace("EConnect", ""));
         }//FilterRequest
     }//FilterTransactionType
 }

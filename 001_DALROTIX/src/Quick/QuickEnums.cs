@@ -1,0 +1,179 @@
+namespace DALROTIX.Quick
+{
+    /// <summary>
+    /// QuickBooks record kinds, line kinds and list groups; members spelt two ways are aliases.
+    /// </summary>
+    public enum enObjectType
+    {
+        None,
+        UNDEFINED,
+        INVOICE,
+        Invoice = INVOICE,
+        ESTIMATE,
+        Estimate = ESTIMATE,
+        SALESORDER,
+        SalesOrder = SALESORDER,
+        ARSalesOrder,
+        CREDITMEMO,
+        SALESRECEIPT,
+        RentalAgreement,
+        SALESTAXCODE,
+        SalesTaxCode = SALESTAXCODE,
+        Preferences,
+        Customer,
+        Vendor,
+        Item,
+        TxnItemLine,
+        InvoiceList,
+        PartList,
+        AssemblyList,
+        NonPartList,
+        ServiceList,
+        OtherList,
+        kSTDItem,
+        LABOR,
+        PARTS,
+        INVENTORYPART,
+        SERVICE,
+        OTHERCHARGE,
+        GROUP,
+        Group = GROUP,
+        OrderDetailGroup = GROUP,
+        SUBTOTAL,
+        SubTotal = SUBTOTAL,
+        SalesOrderSubtotalLine = SUBTOTAL,
+        COMMENT,
+        Comment = COMMENT,
+        DESCRIPTIONONLY,
+        mtNumber,
+        Col,
+        Num,
+        EConnectInvoice,
+        EConnectPayment,
+        EConnectCreditMemo,
+        EConnectCharge,
+        qbTxnType_ReceivePayment,
+        qbTxnType_CreditMemo
+    }
+
+    public enum enObjectClass
+    {
+        List,
+        Transaction
+    }
+
+    public enum enQBProduct
+    {
+        Pro
+    }
+
+    /// <summary>
+    /// Record kinds a query selects by the key it was given.
+    /// </summary>
+    public enum enFilterType
+    {
+        FullName,
+        FullNameInclSpaces,
+        EntityFullName,
+        RefNumber,
+        kRefNumber,
+        eq_TxnID_List,
+        CriteriaList,
+        ne__TxnID,
+        ne__TxnID_ReceivePayment,
+        IncludeLineItems,
+        IncludeLinkedTransactions,
+        IncludeAssembly,
+        CustomerList,
+        CustomerCategoryList,
+        Date,
+        DateRange,
+        DateMacro,
+        FinancialDate,
+        invoiceBySystemModifiedDate,
+        TransactionAccount,
+        TransactionEntity,
+        TransactionTypeFilter,
+        bxTransactionPaidStatus,
+        Estimate,
+        Detail,
+        HoldOff,
+        XTIsActive,
+        IsManuallyClosed,
+        ActiveStatus,
+        AccountType,
+        TemplateType,
+        IncludeColumn,
+        OwnerID
+    }
+
+    public enum enActiveStatus
+    {
+        activeOnly,
+        Active = activeOnly,
+        inactiveOnly,
+        All
+    }
+
+    /// <summary>
+    /// Report columns; each is sent as the qbXML IncludeColumn value Filter names for it.
+    /// </summary>
+    public enum enIncludeColumn
+    {
+        TransactionType,
+        TransactionDate,
+        ReferenceNumber,
+        ARAccount,
+        AmountOriginal,
+        AmountOpen,
+        DueDate
+    }
+
+    public enum enQAccountType
+    {
+        AccountsReceivable
+    }
+
+    public enum enTemplateType
+    {
+        Invoice
+    }
+
+    /// <summary>
+    /// None, an explicit DateRange, or a period named exactly as the qbXML DateMacro values.
+    /// </summary>
+    public enum enDateOption
+    {
+        None,
+        DateRange,
+        All,
+        Today,
+        ThisWeek,
+        ThisWeekToDate,
+        ThisMonth,
+        ThisMonthToDate,
+        ThisQuarter,
+        ThisQuarterToDate,
+        ThisYear,
+        ThisYearToDate,
+        Yesterday,
+        LastWeek,
+        LastWeekToDate,
+        LastMonth,
+        LastMonthToDate,
+        LastQuarter,
+        LastQuarterToDate,
+        LastYear,
+        LastYearToDate,
+        NextWeek,
+        NextFourWeeks,
+        NextMonth,
+        NextQuarter,
+        NextYear
+    }
+
+    public enum enFieldType
+    {
+        String
+    }
+}
