@@ -37,18 +37,17 @@ namespace ZalteVia.Tests
         {
             using (var company = new SampleCompany())
             {
-                XElement pref = company.Company.Element("PreferencesRet");
                 var preference = new QBPreference(company.Session);
 
                 Assert.True(preference.Find());
 
-                Assert.Equal((string)pref.Element("SalesTaxPreferences").Element("DefaultTaxableSalesTaxCodeRef").Element("FullName"),
-                    preference.DefaultTaxableSalesTaxCodeName);
-                Assert.Equal((bool)pref.Element("JobsAndEstimatesPreferences").Element("IsUsingEstimates"), preference.IsUsingEstimates);
-                Assert.Equal((bool)pref.Element("SalesAndCustomersPreferences").Element("PriceLevels").Element("IsUsingPriceLevels"),
-                    preference.IsUsingPriceLevels);
-                Assert.Equal((double)pref.Element("FinanceChargePreferences").Element("AnnualInterestRate"), preference.AnnualInterestRate);
-                Assert.Equal((string)pref.Element("ReportsPreferences").Element("AgingReportBasis"), preference.AgingReportBasis);
+                Assert.Equal("Tax", preference.DefaultTaxableSalesTaxCodeName);
+                Assert.Equal("UPS", preference.DefaultShipMethodName);
+                Assert.True(preference.IsUsingEstimates);
+                Assert.Equal(new DateTime(2025, 12, 31), preference.ClosingDate);
+                Assert.Equal(10, preference.GracePeriod);
+                Assert.Equal(25.0, preference.DefaultMarkup);
+                Assert.Equal("Monday", preference.FirstDayOfWeek);
             }
         }
 

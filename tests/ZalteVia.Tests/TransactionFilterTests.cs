@@ -28,12 +28,14 @@ namespace ZalteVia.Tests
         {
             using (var company = new SampleCompany())
             {
-                string customer = company.Company.Elements("CustomerRet").First(c => c.Element("ParentRef") != null).Element("ParentRef").Element("FullName").Value;
-
-                Assert.Equal(Expected(company, t => Ref(t, "CustomerRef") == customer),
-                    Ids(company, new FilterTransactionEntity(customer, enFilterTransactionEntityType.TransactionEntityFullName)));
+                // A customer with transactions of its own and of its jobs.
+                string customer = company.Company.Elements("CustomerRet").Select(c => Ref(c, "ParentRef"))
+                    .First(p => p != null && Expected(company, t => Ref(t, "CustomerRef") == p).Any());
+                string[] alone = Expected(company, t => Ref(t, "CustomerRef") == customer);
                 string[] withJobs = Expected(company, t => Ref(t, "CustomerRef") == customer || (Ref(t, "CustomerRef") ?? "").StartsWith(customer + ":"));
-                Assert.True(withJobs.Length > Expected(company, t => Ref(t, "CustomerRef") == customer).Length);
+
+                Assert.Equal(alone, Ids(company, new FilterTransactionEntity(customer, enFilterTransactionEntityType.TransactionEntityFullName)));
+                Assert.True(withJobs.Length > alone.Length);
                 Assert.Equal(withJobs, Ids(company, new FilterTransactionEntity(customer, enFilterTransactionEntityType.TransactionEntityFullNameWithChildren)));
             }
         }

@@ -136,6 +136,18 @@ namespace DALROTIX.Quick
             return result.Cast<XmlNode>().Select(node => node.SelectSingleNode(path))
                 .Where(node => node != null).Select(node => node.InnerText).ToArray();
         }
+
+        /// <summary>
+        /// Deletes a transaction from the active company; a refusal is raised as a DALROTIXException.
+        /// </summary>
+        public static void DeleteTransaction(string inTxnID, enTransactionType inType)
+        {
+            XmlElement request;
+            XmlDocument xdoc = Session.NewRequest(2.0, "TxnDelRq", out request);
+            Session.ActiveSession.AppendRequest(xdoc, request, "TxnDelType", inType.ToString());
+            Session.ActiveSession.AppendRequest(xdoc, request, "TxnID", inTxnID);
+            Session.ActiveSession.ProcessRequest(xdoc);
+        }
         #endregion
 
         #region Conversions

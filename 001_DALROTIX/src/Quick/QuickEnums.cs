@@ -56,6 +56,18 @@ namespace DALROTIX.Quick
         qbTxnType_CreditMemo
     }
 
+    /// <summary>
+    /// Transaction kinds, named as qbXML's TxnDelType values.
+    /// </summary>
+    public enum enTransactionType
+    {
+        Invoice,
+        SalesOrder,
+        Estimate,
+        CreditMemo,
+        SalesReceipt
+    }
+
     public enum enObjectClass
     {
         List,
