@@ -79,6 +79,7 @@ namespace DALROTIX.Quick
 		public Parmlet AggregateDetails;
 		public Parmlet AggregateCombine;
 		public Parmlet CustomNorleRix;
+		public Parmlet CustomCommunityIntegratedServices { get { return CustomNorleRix; } }
 		public ParmletQValue CommunityChargeClass;
 		public ParmletQValue CommunityRatePerHour;
 		public ParmletQValue CommunityHoursPerDay;

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DALROTIX;
+using DALROTIX.Quick;
+using Xunit;
+
+namespace ZalteVia.Tests
+{
+    public class SettingsTests
+    {
+        public SettingsTests()
+        {
+            string data = Path.Combine(Path.GetTempPath(), "zv-settings-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("ZALTEVIA_DATA", data);
+        }
+
+        static ZalteViaParmCommon Company(CCRQParmUser store)
+        {
+            return new ZalteViaParmCommon("ZalteVia", store, "ZalteVia.chm");
+        }
+
+        [Fact]
+        public void SavedSettingComesBackInANewCompanyParm()
+        {
+            CCRQParmUser store = new CCRQParmUser();
+            ZalteViaParmCommon parm = Company(store);
+            parm.Sort.Value = CCRQOrderParmCommon.SortQuantity;
+            parm.QtyCalculation.Value = "Volume";
+            parm.Save();
+
+            Assert.Equal(CCRQOrderParmCommon.SortQuantity, Company(store).Sort.ParmValue);
+            // A new store reads the settings file; the wizard's "Volume" reaches the processor as Length.
+            Assert.Equal(enCalculationType.Length, Company(new CCRQParmUser()).QtyCalculationType);
+        }
+
+        [Fact]
+        public void FirstRunDefaultsApplyOnlyToANewCompany()
+        {
+            CCRQParmUser store = new CCRQParmUser();
+            ZalteViaParmCommon parm = Company(store);
+            Assert.True(parm.IsNew);
+            Assert.Equal("Standard", parm.Optimize.ParmValue);
+            Assert.True(parm.IncludePart.Enabled);
+            parm.Optimize.Value = "Print";
+            parm.IncludePart.Enabled = false;
+            parm.OrderType.Value = "SalesOrder";
+            parm.Save();
+
+            ZalteViaParmCommon again = Company(store);
+            Assert.False(again.IsNew);
+            Assert.Equal("Print", again.Optimize.ParmValue);
+            Assert.False(again.IncludePart.Enabled);
+            Assert.Equal("SalesOrder", again.OrderType.ParmValue);
+        }
+
+        [Fact]
+        public void PrefFieldSettingTakesAFieldAndRefusesABadName()
+        {
+            ZalteViaParmCommon parm = Company(new CCRQParmUser());
+            Assert.True(parm.PrefFieldSetting("Weight", parm.UnitWeight, enObjectType.mtNumber));
+            Assert.Equal("Weight", parm.UnitWeight.mapClassification());
+            Assert.True(parm.PrefFieldSetting(CCRQParmCommon.disableValue, parm.UnitWeight, enObjectType.mtNumber));
+            Assert.False(parm.UnitWeight.Enabled);
+
+            CloseDialogs();
+            Assert.False(parm.PrefFieldSetting(new string('W', 32), parm.ExtWeight, enObjectType.mtNumber));
+            Assert.False(parm.ExtWeight.Enabled);
+        }
+
+        [Fact]
+        public void ApproveItemFollowsTheIncludeSettings()
+        {
+            ZalteViaParmCommon parm = Company(new CCRQParmUser());
+            Assert.True(parm.ApproveItem(enObjectType.PartList));
+            Assert.False(parm.ApproveItem(enObjectType.ServiceList));
+            parm.IncludeService.Enabled = true;
+            Assert.True(parm.ApproveItem(enObjectType.ServiceList));
+            Assert.False(parm.ApproveItem(enObjectType.Customer));
+        }
+
+        [Fact]
+        public void TestOptimizeReadsOnlyExactNames()
+        {
+            Assert.Equal(enOptimize.Custom, ZalteViaParmCommon.testOptimize("Custom"));
+            Assert.Equal(enOptimize.Standard, ZalteViaParmCommon.testOptimize("custom"));
+            Assert.Equal(enOptimize.Standard, ZalteViaParmCommon.testOptimize(null));
+        }
+
+        /// <summary>
+        /// Closes the message box the next call shows.
+        /// </summary>
+        static void CloseDialogs()
+        {
+            new Thread(() =>
+            {
+                for (int ii = 0; ii < 100; ii++)
+                {
+                    Thread.Sleep(100);
+                    Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                    foreach (Form form in open) form.BeginInvoke((Action)form.Close);
+                    if (open.Length > 0) return;
+                }
+            }) { IsBackground = true }.Start();
+        }
+    }
+}
