@@ -1,0 +1,82 @@
+// Stand-in for DevExpress.XtraSplashScreen and DevExpress.XtraWaitForm (SplashScreenManager, the
+// wait form it shows while work runs, and its progress panel).
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraWaitForm;
+
+namespace DevExpress.XtraSplashScreen
+{
+    /// <summary>
+    /// Shows a wait form of the given type over the parent form and closes it again.
+    /// </summary>
+    public class SplashScreenManager : System.ComponentModel.Component
+    {
+        private readonly Type waitFormType;
+        private WaitForm shown;
+
+        public SplashScreenManager(Form parentForm, Type waitFormType, bool useFadeIn, bool useFadeOut)
+        {
+            this.waitFormType = waitFormType;
+        }
+
+        public bool IsSplashFormVisible { get { return shown != null; } }
+
+        public void ShowWaitForm()
+        {
+            if (shown != null) return;
+            shown = (WaitForm)Activator.CreateInstance(waitFormType);
+            shown.StartPosition = FormStartPosition.CenterScreen;
+            shown.TopMost = true;
+            shown.Show();
+            shown.Refresh();
+        }
+
+        public void CloseWaitForm()
+        {
+            if (shown == null) return;
+            shown.Close();
+            shown.Dispose();
+            shown = null;
+        }
+
+        public void SetWaitFormCaption(string caption) { if (shown != null) { shown.SetCaption(caption); shown.Refresh(); } }
+        public void SetWaitFormDescription(string description) { if (shown != null) { shown.SetDescription(description); shown.Refresh(); } }
+    }
+}
+
+namespace DevExpress.XtraWaitForm
+{
+    /// <summary>
+    /// A small borderless form shown while work runs.
+    /// </summary>
+    public class WaitForm : XtraForm
+    {
+        public WaitForm()
+        {
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            ControlBox = false;
+            ShowInTaskbar = false;
+        }
+
+        public virtual void SetCaption(string caption) { }
+        public virtual void SetDescription(string description) { }
+        public virtual void ProcessCommand(Enum cmd, object arg) { }
+    }
+
+    /// <summary>
+    /// A caption over a description.
+    /// </summary>
+    public class ProgressPanel : Label
+    {
+        private string caption = "Please Wait", description = "Loading ...";
+
+        public ProgressPanel() { TextAlign = ContentAlignment.MiddleCenter; Show(); }
+
+        public string Caption { get { return caption; } set { caption = value; Show(); } }
+        public string Description { get { return description; } set { description = value; Show(); } }
+
+        private new void Show() { Text = caption + Environment.NewLine + description; }
+    }
+}
