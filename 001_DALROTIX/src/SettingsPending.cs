@@ -1,13 +1,5 @@
-// Stand-ins, until their owners' branches are merged, for what the settings need of types written
-// elsewhere: Session (branch core) and DALROTIXError.Stop (issue 6). Delete this file at that merge.
-namespace DALROTIX.Quick
-{
-    public class Session
-    {
-        public string CompanyFile { get; set; }
-    }
-}
-
+// Stand-ins, until their owners' branches are merged, for what the settings need of a type written
+// elsewhere: DALROTIXError.Stop (issue 6). Delete this file at that merge.
 namespace DALROTIX
 {
     public class DALROTIXError
