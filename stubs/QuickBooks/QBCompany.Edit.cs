@@ -715,6 +715,7 @@ namespace Interop.QBXMLRP2
             root.Elements().Elements().Where(e => (e.Name == "LinkedTxn" || e.Name == "AppliedToTxnRet") && (string)e.Element("TxnID") == id).Remove();
             t.Remove();
             changed = true;
+            Recalculate();
             return new List<XElement> { new XElement("TxnDelType", kind), new XElement("TxnID", id), new XElement("TimeDeleted", Now()) };
         }
         #endregion

@@ -64,7 +64,7 @@ namespace Interop.QBXMLRP2
                 && (q.Element("ReportEntityFilter") == null || RefMatches(t.Element("CustomerRef"), q.Element("ReportEntityFilter"), "Customer"))
                 && (q.Element("ReportAccountFilter") == null || RefMatches(t.Element("ARAccountRef"), q.Element("ReportAccountFilter"), "Account"))
                 && Date(t, "TxnDate") <= to).ToList();
-            double total = 0;
+            double totalAmount = 0, totalOpen = 0;
             foreach (var customer in txns.GroupBy(t => (string)t.Element("CustomerRef").Element("FullName")).OrderBy(g => g.Key, StringComparer.OrdinalIgnoreCase))
             {
                 double forward = customer.Where(t => Date(t, "TxnDate") < from).Sum(t => Amount(t));
@@ -77,7 +77,7 @@ namespace Interop.QBXMLRP2
                 double running = 0, amounts = 0, opens = 0;
                 if (!openOnly && Math.Abs(forward) >= 0.005)
                 {
-                    running = forward;
+                    running = amounts = opens = forward;
                     data.Add(new XElement("DataRow", new XElement("RowData", new XAttribute("rowType", "name"), new XAttribute("value", customer.Key)),
                         Cell(1, "Balance Forward"), Cell(col(names.Contains("OpenBalance") ? "OpenBalance" : "Amount"), Amt(forward)), Cell(col("RunningBalance"), Amt(forward))));
                 }
@@ -95,15 +95,16 @@ namespace Interop.QBXMLRP2
                         Cell(col("Account"), (string)t.Elements("ARAccountRef").Elements("FullName").FirstOrDefault()),
                         Cell(col("Amount"), Amt(amount)), Cell(col("OpenBalance"), Amt(open)), Cell(col("RunningBalance"), Amt(running))));
                 }
-                total += openOnly ? opens : running;
+                totalAmount += amounts;
+                totalOpen += opens;
                 data.Add(new XElement("SubtotalRow", Cell(1, "Total " + customer.Key), Cell(col("Amount"), Amt(amounts)),
                     Cell(col("OpenBalance"), Amt(opens)), Cell(col("RunningBalance"), Amt(running))));
             }
-            data.Add(new XElement("TotalRow", Cell(1, "TOTAL"), Cell(col(openOnly ? "OpenBalance" : "RunningBalance"), Amt(total))));
+            data.Add(new XElement("TotalRow", Cell(1, "TOTAL"), Cell(col("Amount"), Amt(totalAmount)), Cell(col("OpenBalance"), Amt(totalOpen)), Cell(col("RunningBalance"), Amt(totalAmount))));
             int n = 0;
             foreach (XElement row in data.Elements())
             {
-                row.AddFirst(new XAttribute("rowNumber", ++n));
+                row.ReplaceAttributes(new XAttribute("rowNumber", ++n), row.Attributes().ToList());
             }
             report.SetElementValue("NumRows", n);
             report.Add(data);

@@ -158,6 +158,7 @@ namespace Interop.QBXMLRP2
             {
                 XElement ret = name.EndsWith("AddRq") ? Add(kind, r.Elements().First()) : Mod(kind, r.Elements().First());
                 changed = true;
+                Recalculate();
                 return Shape(new[] { ret }, r);
             }
             throw new QBError(3250, "This feature is not enabled or not available in this version of QuickBooks: " + name + ".");
