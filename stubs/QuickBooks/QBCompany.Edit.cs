@@ -316,6 +316,9 @@ namespace Interop.QBXMLRP2
                 {
                     line.Add(new XElement(item.Element("SalesTaxCodeRef")));
                 }
+                // The item's public custom fields come onto the line, as on a sales form.
+                line.Add(item.Elements("DataExtRet").Where(d => (string)d.Element("OwnerID") == "0"
+                    && !line.Elements("DataExtRet").Any(l => (string)l.Element("DataExtName") == (string)d.Element("DataExtName") && (string)l.Element("OwnerID") == "0")));
             }
             if (kind == "SalesOrder" && line.Element("Invoiced") == null)
             {
@@ -464,6 +467,10 @@ namespace Interop.QBXMLRP2
                 double amount = line.Element("RatePercent") != null ? previous * Num(line, "RatePercent") / 100
                     : Num(line, "Rate") * (line.Element("Quantity") == null ? 1 : Num(line, "Quantity"));
                 line.Add(new XElement("Amount", Amt(discount ? -Math.Abs(amount) : amount)));
+            }
+            else if (line.Element("Amount") != null && Num(line, "Quantity") != 0 && line.Element("Rate") == null && line.Element("RatePercent") == null)
+            {
+                line.Add(new XElement("Rate", (Num(line, "Amount") / Num(line, "Quantity")).ToString("0.#####", IC)));
             }
             XElement code = Target(line.Element("SalesTaxCodeRef"), "SalesTaxCode");
             if (code != null && Bool(code, "IsTaxable"))

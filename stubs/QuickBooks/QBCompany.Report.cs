@@ -67,19 +67,22 @@ namespace Interop.QBXMLRP2
             double totalAmount = 0, totalOpen = 0;
             foreach (var customer in txns.GroupBy(t => (string)t.Element("CustomerRef").Element("FullName")).OrderBy(g => g.Key, StringComparer.OrdinalIgnoreCase))
             {
+                // Balance forward: the balance at the period's start, and what of it is still open.
                 double forward = customer.Where(t => Date(t, "TxnDate") < from).Sum(t => Amount(t));
+                double forwardOpen = customer.Where(t => Date(t, "TxnDate") < from).Sum(t => OpenAmount(t, asOf));
                 var rows = customer.Where(t => openOnly ? Math.Abs(OpenAmount(t, asOf)) >= 0.005 : Date(t, "TxnDate") >= from).OrderBy(t => Date(t, "TxnDate")).ToList();
-                if (rows.Count == 0 && (openOnly || Math.Abs(forward) < 0.005))
+                if (rows.Count == 0 && (openOnly || Math.Abs(forward) + Math.Abs(forwardOpen) < 0.005))
                 {
                     continue;
                 }
                 data.Add(new XElement("TextRow", new XAttribute("value", customer.Key)));
                 double running = 0, amounts = 0, opens = 0;
-                if (!openOnly && Math.Abs(forward) >= 0.005)
+                if (!openOnly && Math.Abs(forward) + Math.Abs(forwardOpen) >= 0.005)
                 {
-                    running = amounts = opens = forward;
+                    running = amounts = forward;
+                    opens = forwardOpen;
                     data.Add(new XElement("DataRow", new XElement("RowData", new XAttribute("rowType", "name"), new XAttribute("value", customer.Key)),
-                        Cell(1, "Balance Forward"), Cell(col(names.Contains("OpenBalance") ? "OpenBalance" : "Amount"), Amt(forward)), Cell(col("RunningBalance"), Amt(forward))));
+                        Cell(1, "Balance Forward"), Cell(col("Amount"), Amt(forward)), Cell(col("OpenBalance"), Amt(forwardOpen)), Cell(col("RunningBalance"), Amt(forward))));
                 }
                 foreach (XElement t in rows)
                 {

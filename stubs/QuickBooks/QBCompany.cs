@@ -78,10 +78,9 @@ namespace Interop.QBXMLRP2
             if (changed)
             {
                 Recalculate();
-                using (XmlWriter writer = XmlWriter.Create(path, new XmlWriterSettings { Indent = true, IndentChars = " " }))
-                {
-                    root.Document.Save(writer);
-                }
+                // One record a line.
+                File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<" + root.Name + ">\n"
+                    + string.Concat(root.Elements().Select(e => e.ToString(SaveOptions.DisableFormatting) + "\n")) + "</" + root.Name + ">\n");
             }
             return "<?xml version=\"1.0\" ?>\n" + new XElement("QBXML", rs).ToString();
         }
@@ -231,10 +230,8 @@ namespace Interop.QBXMLRP2
                         ok = group.Any(v => v.Value == (string)rec.Element("RefNumber"));
                         break;
                     case "FromModifiedDate":
-                        ok = Date(rec, "TimeModified") >= DateValue(f.Value);
-                        break;
                     case "ToModifiedDate":
-                        ok = Date(rec, "TimeModified") <= DateValue(f.Value);
+                        ok = InRange(Date(rec, "TimeModified"), q, "FromModifiedDate", "ToModifiedDate");
                         break;
                     case "ModifiedDateRangeFilter":
                     case "TransactionModifiedDateRangeFilter":
