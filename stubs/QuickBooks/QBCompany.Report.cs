@@ -58,7 +58,11 @@ namespace Interop.QBXMLRP2
                 cols.Select((c, i) => new XElement("ColDesc", new XAttribute("colID", i + 2), new XAttribute("dataType", c[2]),
                     new XElement("ColTitle", new XAttribute("titleRow", 1), new XAttribute("value", c[1])), new XElement("ColType", c[0]))));
             var data = new XElement("ReportData");
-            Func<string, int> col = name => cols.FindIndex(c => c[0] == name) + 2 is int id && id > 1 ? id : 0;
+            Func<string, int> col = name =>
+            {
+                int index = cols.FindIndex(c => c[0] == name);
+                return index < 0 ? 0 : index + 2;
+            };
 
             var txns = root.Elements().Where(t => new[] { "Invoice", "Charge", "CreditMemo", "ReceivePayment" }.Contains(KindOf(t))
                 && (q.Element("ReportEntityFilter") == null || RefMatches(t.Element("CustomerRef"), q.Element("ReportEntityFilter"), "Customer"))

@@ -78,9 +78,9 @@ namespace Interop.QBXMLRP2
             if (changed)
             {
                 Recalculate();
-                // One record a line.
+                // One record (or comment) a line.
                 File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<" + root.Name + ">\n"
-                    + string.Concat(root.Elements().Select(e => e.ToString(SaveOptions.DisableFormatting) + "\n")) + "</" + root.Name + ">\n");
+                    + string.Concat(root.Nodes().Select(e => e.ToString(SaveOptions.DisableFormatting) + "\n")) + "</" + root.Name + ">\n");
             }
             return "<?xml version=\"1.0\" ?>\n" + new XElement("QBXML", rs).ToString();
         }
@@ -361,11 +361,15 @@ namespace Interop.QBXMLRP2
             bool toDate = macro.EndsWith("ToDate");
             string unit = macro.Substring(4, macro.Length - 4 - (toDate ? 6 : 0));
             int shift = macro.StartsWith("Last") ? -1 : macro.StartsWith("Next") ? 1 : 0;
-            if (unit == "Week" || unit == "FourWeeks")
+            if (unit == "FourWeeks")
             {
-                int days = unit == "Week" ? 7 : 28;
-                from = (unit == "Week" ? today.AddDays(-(int)today.DayOfWeek) : today).AddDays(shift * days);
-                to = toDate ? today.AddDays(shift * days) : from.AddDays(days - 1);
+                from = today.AddDays(1);
+                to = today.AddDays(28);
+            }
+            else if (unit == "Week")
+            {
+                from = today.AddDays(7 * shift - (int)today.DayOfWeek);
+                to = toDate ? today.AddDays(7 * shift) : from.AddDays(6);
             }
             else
             {
