@@ -753,7 +753,7 @@ namespace Interop.QBXMLRP2
         }
 
         /// <summary>DataExtAddRq/DataExtModRq: sets the value of a defined custom field on a list record, transaction or line.</summary>
-        private XElement DataExtSet(XElement request, bool mod)
+        private XElement DataExtSet(XElement request)
         {
             XElement ret = DataExtRet(request);
             XElement target = DataExtTarget(request);

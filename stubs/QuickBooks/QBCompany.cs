@@ -141,7 +141,7 @@ namespace Interop.QBXMLRP2
                     return One(DataExtDefAdd(r.Element("DataExtDefAdd")));
                 case "DataExtAddRq":
                 case "DataExtModRq":
-                    return One(DataExtSet(r.Elements().First(), name == "DataExtModRq"));
+                    return One(DataExtSet(r.Elements().First()));
                 case "DataExtDelRq":
                     return One(DataExtDel(r.Element("DataExtDel")));
                 case "TxnDelRq":
@@ -153,7 +153,7 @@ namespace Interop.QBXMLRP2
                 return Shape(Records(kind).Where(rec => Matches(rec, r)), r);
             }
             kind = Kind(name, "AddRq") ?? Kind(name, "ModRq");
-            if (kind != null && r.Elements().Any())
+            if (kind != null && kind != "Item" && kind != "Terms" && r.Elements().Any())
             {
                 XElement ret = name.EndsWith("AddRq") ? Add(kind, r.Elements().First()) : Mod(kind, r.Elements().First());
                 changed = true;
