@@ -78,10 +78,9 @@ namespace Interop.QBXMLRP2
             if (changed)
             {
                 Recalculate();
-                using (XmlWriter writer = XmlWriter.Create(path, new XmlWriterSettings { Indent = true, IndentChars = " " }))
-                {
-                    root.Document.Save(writer);
-                }
+                // One record (or comment) a line.
+                File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<" + root.Name + ">\n"
+                    + string.Concat(root.Nodes().Select(e => e.ToString(SaveOptions.DisableFormatting) + "\n")) + "</" + root.Name + ">\n");
             }
             return "<?xml version=\"1.0\" ?>\n" + new XElement("QBXML", rs).ToString();
         }
@@ -142,7 +141,7 @@ namespace Interop.QBXMLRP2
                     return One(DataExtDefAdd(r.Element("DataExtDefAdd")));
                 case "DataExtAddRq":
                 case "DataExtModRq":
-                    return One(DataExtSet(r.Elements().First(), name == "DataExtModRq"));
+                    return One(DataExtSet(r.Elements().First()));
                 case "DataExtDelRq":
                     return One(DataExtDel(r.Element("DataExtDel")));
                 case "TxnDelRq":
@@ -154,10 +153,11 @@ namespace Interop.QBXMLRP2
                 return Shape(Records(kind).Where(rec => Matches(rec, r)), r);
             }
             kind = Kind(name, "AddRq") ?? Kind(name, "ModRq");
-            if (kind != null && r.Elements().Any())
+            if (kind != null && kind != "Item" && kind != "Terms" && r.Elements().Any())
             {
                 XElement ret = name.EndsWith("AddRq") ? Add(kind, r.Elements().First()) : Mod(kind, r.Elements().First());
                 changed = true;
+                Recalculate();
                 return Shape(new[] { ret }, r);
             }
             throw new QBError(3250, "This feature is not enabled or not available in this version of QuickBooks: " + name + ".");
@@ -230,10 +230,8 @@ namespace Interop.QBXMLRP2
                         ok = group.Any(v => v.Value == (string)rec.Element("RefNumber"));
                         break;
                     case "FromModifiedDate":
-                        ok = Date(rec, "TimeModified") >= DateValue(f.Value);
-                        break;
                     case "ToModifiedDate":
-                        ok = Date(rec, "TimeModified") <= DateValue(f.Value);
+                        ok = InRange(Date(rec, "TimeModified"), q, "FromModifiedDate", "ToModifiedDate");
                         break;
                     case "ModifiedDateRangeFilter":
                     case "TransactionModifiedDateRangeFilter":
@@ -363,11 +361,15 @@ namespace Interop.QBXMLRP2
             bool toDate = macro.EndsWith("ToDate");
             string unit = macro.Substring(4, macro.Length - 4 - (toDate ? 6 : 0));
             int shift = macro.StartsWith("Last") ? -1 : macro.StartsWith("Next") ? 1 : 0;
-            if (unit == "Week" || unit == "FourWeeks")
+            if (unit == "FourWeeks")
             {
-                int days = unit == "Week" ? 7 : 28;
-                from = (unit == "Week" ? today.AddDays(-(int)today.DayOfWeek) : today).AddDays(shift * days);
-                to = toDate ? today.AddDays(shift * days) : from.AddDays(days - 1);
+                from = today.AddDays(1);
+                to = today.AddDays(28);
+            }
+            else if (unit == "Week")
+            {
+                from = today.AddDays(7 * shift - (int)today.DayOfWeek);
+                to = toDate ? today.AddDays(7 * shift) : from.AddDays(6);
             }
             else
             {
