@@ -116,7 +116,8 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// The wizard's calculation choice ("Multiply", "Diff", "Volume"; anything else is none).
+        /// The wizard's calculation choice ("Multiply", "Diff", "Volume", or a member's name such as
+        /// "ctMultiply"); anything else is none.
         /// </summary>
         public enCalculationType transCalculationType(string value)
         {
@@ -125,8 +126,8 @@ namespace DALROTIX
                 case "Multiply": return enCalculationType.ctMultiply;
                 case "Diff": return enCalculationType.ctDifference;
                 case "Volume": return enCalculationType.ctVolume;
-                default: return enCalculationType.ctNone;
             }
+            return value != null && Enum.IsDefined(typeof(enCalculationType), value) ? (enCalculationType)Enum.Parse(typeof(enCalculationType), value) : enCalculationType.ctNone;
         }
 
         /// <summary>

@@ -19,10 +19,16 @@ namespace DALROTIX
         /// </summary>
         protected XmlElement applicationNode;
 
+        private Session session;
+
         /// <summary>
-        /// The QuickBooks session these parameters are used with.
+        /// The QuickBooks session these parameters are used with: the one set, else the active one.
         /// </summary>
-        public virtual Session CurrentSession { get; set; }
+        public virtual Session CurrentSession
+        {
+            get { return session ?? Session.ActiveSession; }
+            set { session = value; }
+        }
 
         /// <summary>
         /// Writes the settings file.

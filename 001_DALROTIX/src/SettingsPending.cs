@@ -5,6 +5,7 @@ namespace DALROTIX.Quick
     public class Session
     {
         public string CompanyFile { get; set; }
+        public static Session ActiveSession { get; set; }
     }
 }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -79,6 +80,30 @@ namespace ZalteVia.Tests
             parm.IncludeService.Enabled = true;
             Assert.True(parm.ApproveItem(enObjectType.ServiceList));
             Assert.False(parm.ApproveItem(enObjectType.Customer));
+        }
+
+        [Fact]
+        public void RoundingFollowsTheOrderFieldElseThePreference()
+        {
+            ZalteViaParmCommon parm = Company(new CCRQParmUser());
+            Assert.Equal(2.1, parm.Rounding("+1", 2.01), 6);
+            Assert.Equal(2, parm.Rounding("-", 2.9), 6);
+            Assert.Equal(3, parm.Rounding("", 2.5), 6);
+            parm.RateRoundingPreference.Value = "+";
+            Assert.Equal(3, parm.Rounding(null, 2.1), 6);
+        }
+
+        [Fact]
+        public void MappedFieldsFillTheirReportColumns()
+        {
+            ZalteViaParmCommon parm = Company(new CCRQParmUser());
+            ParmletQValue grade = (ParmletQValue)parm.ItemOption[1];
+            grade.Value = "Grade";
+            List<ParmletQValue> maps = ParmletQValue.ReportParmList(parm, enQParmUserType.CompanyItemOption, enQParmUserType.OrderLineTable);
+            Assert.Same(grade, maps.Single());
+            Assert.Equal("ItemOption001", grade.OptionValue);
+            Assert.Equal("ItemOptionNum001", grade.OptionValueNumeric);
+            Assert.Equal("ParmOption002", parm.NaftaTariff.OptionValue);
         }
 
         [Fact]
