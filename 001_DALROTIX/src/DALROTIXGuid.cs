@@ -1,9 +1,7 @@
-using System;
-
 namespace DALROTIX
 {
     /// <summary>
-    /// An owner GUID of QuickBooks custom fields (data extensions); "0" owns the public ones.
+    /// An owner ID of QuickBooks custom fields (data extensions).
     /// </summary>
     public class DALROTIXGuid
     {
@@ -21,12 +19,13 @@ namespace DALROTIX
     }
 
     /// <summary>
-    /// The add-on's own owner GUID, under which its private custom fields are kept.
+    /// The owner of the custom fields users define and see in QuickBooks (OwnerID 0); a query given
+    /// it returns the records' custom field values.
     /// </summary>
     public class DALROTIXGuidCustom : DALROTIXGuid
     {
         public DALROTIXGuidCustom()
-            : base("{6F1C2B7A-3D4E-4C8B-9A51-2E7D0F9B4C13}")
+            : base("0")
         {
         }
     }
