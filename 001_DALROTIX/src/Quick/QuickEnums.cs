@@ -56,6 +56,18 @@ namespace DALROTIX.Quick
         qbTxnType_CreditMemo
     }
 
+    /// <summary>
+    /// Transaction kinds, named as qbXML's TxnDelType values.
+    /// </summary>
+    public enum enTransactionType
+    {
+        Invoice,
+        SalesOrder,
+        Estimate,
+        CreditMemo,
+        SalesReceipt
+    }
+
     public enum enObjectClass
     {
         List,
@@ -152,24 +164,28 @@ namespace DALROTIX.Quick
         ThisWeekToDate,
         ThisMonth,
         ThisMonthToDate,
-        ThisQuarter,
-        ThisQuarterToDate,
-        ThisYear,
-        ThisYearToDate,
+        ThisCalendarQuarter,
+        ThisCalendarQuarterToDate,
+        ThisCalendarYear,
+        ThisCalendarYearToDate,
+        ThisFiscalYear,
+        ThisFiscalYearToDate,
         Yesterday,
         LastWeek,
         LastWeekToDate,
         LastMonth,
         LastMonthToDate,
-        LastQuarter,
-        LastQuarterToDate,
-        LastYear,
-        LastYearToDate,
+        LastCalendarQuarter,
+        LastCalendarQuarterToDate,
+        LastCalendarYear,
+        LastCalendarYearToDate,
+        LastFiscalYear,
+        LastFiscalYearToDate,
         NextWeek,
         NextFourWeeks,
         NextMonth,
-        NextQuarter,
-        NextYear
+        NextCalendarQuarter,
+        NextCalendarYear
     }
 
     public enum enFieldType
