@@ -1,14 +1,5 @@
-// Stand-ins, until their owners' branches are merged, for what the settings need of types written
-// elsewhere: Session (branch core) and DALROTIXError.Stop (issue 6). Delete this file at that merge.
-namespace DALROTIX.Quick
-{
-    public class Session
-    {
-        public string CompanyFile { get; set; }
-        public static Session ActiveSession { get; set; }
-    }
-}
-
+// Stand-in, until issue 6's branch (the window framework) is merged, for the one member of
+// DALROTIXError the settings call. Delete this file at that merge.
 namespace DALROTIX
 {
     public class DALROTIXError

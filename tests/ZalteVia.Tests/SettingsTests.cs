@@ -10,12 +10,13 @@ using Xunit;
 
 namespace ZalteVia.Tests
 {
-    public class SettingsTests
+    public class SettingsTests : IDisposable
     {
-        public SettingsTests()
+        readonly SampleCompany company = new SampleCompany();
+
+        public void Dispose()
         {
-            string data = Path.Combine(Path.GetTempPath(), "zv-settings-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("ZALTEVIA_DATA", data);
+            company.Dispose();
         }
 
         static ZalteViaParmCommon Company(CCRQParmUser store)
@@ -32,6 +33,8 @@ namespace ZalteVia.Tests
             parm.QtyCalculation.Value = "Volume";
             parm.Save();
 
+            // The settings file in the data folder holds a node named after the company file.
+            Assert.Contains(company.CompanyFile, File.ReadAllText(Path.Combine(company.DataFolder, DALROTIXParmUser.SettingsFileName)));
             Assert.Equal(CCRQOrderParmCommon.SortQuantity, Company(store).Sort.ParmValue);
             // A new store reads the settings file; the wizard's "Volume" reaches the processor as Length.
             Assert.Equal(enCalculationType.Length, Company(new CCRQParmUser()).QtyCalculationType);
