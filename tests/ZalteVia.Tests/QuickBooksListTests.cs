@@ -52,6 +52,20 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void CustomFieldNamesAreListedForTheirKindOfRecord()
+        {
+            using (var company = new SampleCompany())
+            {
+                string[] Defined(string kind) => company.Company.Elements("DataExtDefRet")
+                    .Where(d => d.Elements("AssignToObject").Any(a => a.Value == kind)).Select(d => (string)d.Element("DataExtName")).ToArray();
+
+                Assert.NotEmpty(Defined("Item"));
+                Assert.Equal(Defined("Item"), QuickField.ListItemNames(company.Session));
+                Assert.Equal(Defined("Customer"), QuickField.ListCustomerNames(company.Session));
+            }
+        }
+
+        [Fact]
         public void AFailedRequestReachesTheCallerWithQuickBooksStatus()
         {
             using (var company = new SampleCompany())

@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Xml;
+
 namespace DALROTIX.Quick
 {
     /// <summary>
@@ -32,5 +35,32 @@ namespace DALROTIX.Quick
         public string FullName { get; set; }
         public DALROTIXGuid Guid { get; set; }
         public enFieldType ExtType { get; set; }
+
+        public static string[] ListItemNames(Session inSession)
+        {
+            return ListNames(inSession, "Item");
+        }
+
+        public static string[] ListVendorNames(Session inSession)
+        {
+            return ListNames(inSession, "Vendor");
+        }
+
+        public static string[] ListCustomerNames(Session inSession)
+        {
+            return ListNames(inSession, "Customer");
+        }
+
+        /// <summary>
+        /// The names of the custom fields QuickBooks defines for one kind of record.
+        /// </summary>
+        private static string[] ListNames(Session inSession, string assignedTo)
+        {
+            XmlElement request;
+            XmlDocument xdoc = Session.NewRequest(2.0, "DataExtDefQueryRq", out request);
+            inSession.AppendRequest(xdoc, request, "OwnerID", new DALROTIXGuidCustom().ToString());
+            return inSession.ProcessRequest(xdoc).SelectNodes("//DataExtDefRet[AssignToObject='" + assignedTo + "']/DataExtName")
+                .Cast<XmlNode>().Select(name => name.InnerText).ToArray();
+        }
     }
 }
