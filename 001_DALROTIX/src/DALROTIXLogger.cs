@@ -6,14 +6,9 @@ namespace DALROTIX
     /// <summary>
     /// Writes dated, levelled lines to a log file.
     /// </summary>
-    public class BaseLogger
+    public abstract class BaseLogger
     {
-        private readonly string logFile;
-
-        public BaseLogger(string inLogFile)
-        {
-            logFile = inLogFile;
-        }
+        protected abstract string LogFile { get; }
 
         public void logCritical(string message) { write("CRITICAL", message); }
         public void logError(string message) { write("ERROR", message); }
@@ -24,7 +19,7 @@ namespace DALROTIX
         {
             lock (this)
             {
-                File.AppendAllText(logFile, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2}{3}", DateTime.Now, level, message, Environment.NewLine));
+                File.AppendAllText(LogFile, string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2}{3}", DateTime.Now, level, message, Environment.NewLine));
             }
         }
     }
@@ -34,10 +29,16 @@ namespace DALROTIX
     /// </summary>
     public class DALROTIXLogger : BaseLogger
     {
+        private readonly string fileName;
+
         public DALROTIXLogger()
-            : base(Path.Combine(DALROTIXInfo.LocalDocumentPath,
-                (DALROTIXInfo.CurrentInfo == null ? "ZalteVia" : DALROTIXInfo.CurrentInfo.ApplicationName) + ".log"))
         {
+            fileName = (DALROTIXInfo.CurrentInfo == null ? "ZalteVia" : DALROTIXInfo.CurrentInfo.ApplicationName) + ".log";
+        }
+
+        protected override string LogFile
+        {
+            get { return Path.Combine(DALROTIXInfo.LocalDocumentPath, fileName); }
         }
     }
 }
