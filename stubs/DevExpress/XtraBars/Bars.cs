@@ -210,7 +210,7 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// The bars and items of a form. EndInit shows the bars on the Form, in the dock control of
-    /// their side when there is one.
+    /// their side (made when there is none), first bar first.
     /// </summary>
     public class BarManager : Component, ISupportInitialize, IDXMenuManager
     {
@@ -252,9 +252,15 @@ namespace DevExpress.XtraBars
                 {
                     bar.Strip = bottom ? new StatusStrip() : (ToolStrip)new MenuStrip();
                     bar.Strip.Dock = bottom ? DockStyle.Bottom : DockStyle.Top;
-                    Control host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock) ?? Form;
+                    BarDockControl host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock);
+                    if (host == null)
+                    {
+                        DockControls.Add(host = new BarDockControl { Dock = bar.Strip.Dock, Manager = this });
+                        Form.Controls.Add(host);
+                        Form.Controls.SetChildIndex(host, Form.Controls.Count - 1);
+                    }
                     host.Controls.Add(bar.Strip);
-                    host.Controls.SetChildIndex(bar.Strip, host.Controls.Count - 1);
+                    host.Controls.SetChildIndex(bar.Strip, 0);
                 }
                 bar.LinksPersistInfo.Show(bar.Strip.Items, bottom);
                 bar.Strip.Visible = bar.Visible;

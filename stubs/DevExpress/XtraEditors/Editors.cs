@@ -300,6 +300,8 @@ namespace DevExpress.XtraEditors
 
         private void Rebuild()
         {
+            selectedIndex = Properties.Items.Count - 1;
+            while (selectedIndex >= 0 && !Equals(Properties.Items[selectedIndex].Value, editValue)) selectedIndex--;
             Controls.Clear();
             for (int i = 0; i < Properties.Items.Count; i++)
             {

@@ -60,6 +60,13 @@ namespace DevExpress.XtraGrid
         protected override void OnDataSourceChanged(EventArgs e) { base.OnDataSourceChanged(e); Rebuild(); }
         protected override void OnDataMemberChanged(EventArgs e) { base.OnDataMemberChanged(e); Rebuild(); }
 
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            GridView view = mainView as GridView;
+            if (view != null && view.Columns.Count == 0) Rebuild();
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             base.OnDataError(false, e);
@@ -183,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl grid = (GridControl)Grid;
             if (grid == null) return;
             Hook(grid);
-            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(grid.DataSource, grid.DataMember, null);
+            PropertyDescriptorCollection fields = Fields(grid.DataSource, grid.DataMember);
             if (Columns.Count == 0 && fields.Count > 0)
             {
                 foreach (PropertyDescriptor field in fields)
@@ -213,6 +220,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Shown = shown;
                 grid.Columns.Add(shown);
             }
+        }
+
+        /// <summary>The fields of the rows a data source and member give.</summary>
+        private static PropertyDescriptorCollection Fields(object source, string member)
+        {
+            DataSet set = source as DataSet;
+            object list = set != null && set.Tables.Contains(member ?? "") ? set.Tables[member].DefaultView
+                : source is IListSource ? ((IListSource)source).GetList() : source;
+            if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
+            System.Collections.IList items = list as System.Collections.IList;
+            return items != null && items.Count > 0 ? TypeDescriptor.GetProperties(items[0]) : new PropertyDescriptorCollection(null);
         }
 
         private void Hook(DataGridView grid)
@@ -293,9 +311,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return Grid == null || Grid.CurrentCell == null ? (RowCount > 0 ? 0 : GridControl.InvalidRowHandle) : Grid.CurrentCell.RowIndex; }
             set
             {
-                if (!IsValidRowHandle(value) || Grid.Columns.Count == 0) return;
-                DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                Grid.CurrentCell = Grid.Rows[value].Cells[first.Index];
+                DataGridViewColumn first = Grid == null ? null : Grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                if (IsValidRowHandle(value) && first != null) Grid.CurrentCell = Grid.Rows[value].Cells[first.Index];
             }
         }
 
@@ -379,13 +396,24 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.Visible) - 1; Changed(); }
+            set { if (value != visible) VisibleIndex = value ? int.MaxValue : -1; }
         }
 
+        /// <summary>The place among the shown columns; setting it moves the others along, -1 hides.</summary>
         public int VisibleIndex
         {
             get { return Shown != null && Shown.DataGridView != null ? Shown.DisplayIndex : (visible ? visibleIndex : -1); }
-            set { visibleIndex = value; visible = value >= 0; Changed(); }
+            set
+            {
+                if (View != null) foreach (GridColumn c in View.Columns) c.SetLayout(c.Visible, c.VisibleIndex, c.Width);
+                List<GridColumn> shown = View == null ? new List<GridColumn>()
+                    : View.Columns.Where(c => c != this && c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+                visible = value >= 0;
+                if (visible) shown.Insert(Math.Min(value, shown.Count), this);
+                for (int i = 0; i < shown.Count; i++) shown[i].visibleIndex = i;
+                if (!visible) visibleIndex = -1;
+                Changed();
+            }
         }
 
         public int Width

@@ -213,6 +213,7 @@ namespace DevExpress.XtraWizard
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
+            if (cancel == null) return;
             Rectangle area = ClientRectangle;
             if (selectedPage != null)
                 selectedPage.Bounds = new Rectangle(area.Left + 8, area.Top + HeaderHeight, Math.Max(0, area.Width - 16), Math.Max(0, area.Height - HeaderHeight - ButtonBarHeight));
