@@ -92,13 +92,13 @@ namespace DevExpress.XtraBars
             if (menu != null) foreach (ToolStripItem child in menu.DropDownItems) Forget(child);
         }
 
-        protected IEnumerable<ToolStripItem> Shown { get { return shown; } }
+        internal List<ToolStripItem> Shown { get { return shown; } }
 
         protected virtual void Update()
         {
             foreach (ToolStripItem item in shown)
             {
-                item.Text = caption;
+                if (!(item is ToolStripProgressBar)) item.Text = caption;
                 item.Enabled = enabled;
                 item.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
             }
@@ -117,6 +117,42 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : BarItem { }
 
     public class BarStaticItem : BarItem { }
+
+    /// <summary>
+    /// An item holding an editor's value; with a progress bar editor it shows as a progress bar
+    /// at EditValue.
+    /// </summary>
+    public class BarEditItem : BarItem
+    {
+        private object editValue;
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+        public int Width { get; set; }
+        public object EditValue { get { return editValue; } set { editValue = value; Update(); } }
+
+        internal override ToolStripItem CreateShown(bool status)
+        {
+            if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)) return base.CreateShown(status);
+            ToolStripProgressBar bar = new ToolStripProgressBar { Tag = this };
+            if (Width > 0) bar.Width = Width;
+            Shown.Add(bar);
+            Update();
+            return bar;
+        }
+
+        protected override void Update()
+        {
+            base.Update();
+            DevExpress.XtraEditors.Repository.RepositoryItemProgressBar edit = Edit as DevExpress.XtraEditors.Repository.RepositoryItemProgressBar;
+            if (edit == null) return;
+            foreach (ToolStripProgressBar bar in Shown.OfType<ToolStripProgressBar>())
+            {
+                bar.Minimum = edit.Minimum;
+                bar.Maximum = Math.Max(edit.Minimum, edit.Maximum);
+                bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Convert.ToInt32(editValue ?? edit.Minimum)));
+            }
+        }
+    }
 
     /// <summary>
     /// An item a click checks and unchecks.

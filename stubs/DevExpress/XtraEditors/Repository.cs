@@ -82,6 +82,13 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnChanged(); } }
     }
 
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+        public int Minimum { get; set; }
+        public int Maximum { get; set; } = 100;
+        public int Step { get; set; } = 10;
+    }
+
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
         public void AddRange(RepositoryItem[] items) { foreach (RepositoryItem item in items) Add(item); }

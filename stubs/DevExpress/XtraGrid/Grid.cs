@@ -105,11 +105,16 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>
     /// A view of a grid's data.
     /// </summary>
-    public class BaseView : Component, ISupportInitialize
+    public abstract class BaseView : Component, ISupportInitialize
     {
         public GridControl GridControl { get; set; }
         public string Name { get; set; }
         public event EventHandler DoubleClick;
+
+        public void SaveLayoutToXml(string xmlFile) { using (Stream stream = File.Create(xmlFile)) SaveLayoutToStream(stream); }
+        public void RestoreLayoutFromXml(string xmlFile) { using (Stream stream = File.OpenRead(xmlFile)) RestoreLayoutFromStream(stream); }
+        public abstract void SaveLayoutToStream(Stream stream);
+        public abstract void RestoreLayoutFromStream(Stream stream);
 
         public void BeginInit() { }
         public void EndInit() { if (GridControl != null && GridControl.MainView == this) GridControl.Rebuild(); }
@@ -226,8 +231,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private static PropertyDescriptorCollection Fields(object source, string member)
         {
             DataSet set = source as DataSet;
-            object list = set != null && set.Tables.Contains(member ?? "") ? set.Tables[member].DefaultView
-                : source is IListSource ? ((IListSource)source).GetList() : source;
+            if (set != null && !set.Tables.Contains(member ?? "")) return new PropertyDescriptorCollection(null);
+            object list = set != null ? set.Tables[member].DefaultView : source is IListSource ? ((IListSource)source).GetList() : source;
             if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
             System.Collections.IList items = list as System.Collections.IList;
             return items != null && items.Count > 0 ? TypeDescriptor.GetProperties(items[0]) : new PropertyDescriptorCollection(null);
@@ -335,11 +340,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData() { if (Grid != null) Grid.Refresh(); }
 
         #region Layout
-        public void SaveLayoutToXml(string xmlFile) { using (Stream stream = File.Create(xmlFile)) SaveLayoutToStream(stream); }
-        public void RestoreLayoutFromXml(string xmlFile) { using (Stream stream = File.OpenRead(xmlFile)) RestoreLayoutFromStream(stream); }
-
         /// <summary>Writes each column's order, visibility and width.</summary>
-        public void SaveLayoutToStream(Stream stream)
+        public override void SaveLayoutToStream(Stream stream)
         {
             new XElement("Layout", Columns.Select(c => new XElement("Column",
                 new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName ?? ""),
@@ -348,7 +350,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Gives the columns named in a saved layout their order, visibility and width.</summary>
-        public void RestoreLayoutFromStream(Stream stream)
+        public override void RestoreLayoutFromStream(Stream stream)
         {
             foreach (XElement saved in XElement.Load(stream).Elements("Column"))
             {

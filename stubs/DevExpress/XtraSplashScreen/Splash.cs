@@ -14,7 +14,7 @@ namespace DevExpress.XtraSplashScreen
     public class SplashScreenManager : System.ComponentModel.Component
     {
         private readonly Type waitFormType;
-        private WaitForm shown;
+        private Form shown;
 
         public SplashScreenManager(Form parentForm, Type waitFormType, bool useFadeIn, bool useFadeOut)
         {
@@ -26,7 +26,7 @@ namespace DevExpress.XtraSplashScreen
         public void ShowWaitForm()
         {
             if (shown != null) return;
-            shown = (WaitForm)Activator.CreateInstance(waitFormType);
+            shown = (Form)Activator.CreateInstance(waitFormType);
             shown.StartPosition = FormStartPosition.CenterScreen;
             shown.TopMost = true;
             shown.Show();
@@ -41,8 +41,8 @@ namespace DevExpress.XtraSplashScreen
             shown = null;
         }
 
-        public void SetWaitFormCaption(string caption) { if (shown != null) { shown.SetCaption(caption); shown.Refresh(); } }
-        public void SetWaitFormDescription(string description) { if (shown != null) { shown.SetDescription(description); shown.Refresh(); } }
+        public void SetWaitFormCaption(string caption) { WaitForm form = shown as WaitForm; if (form != null) { form.SetCaption(caption); form.Refresh(); } }
+        public void SetWaitFormDescription(string description) { WaitForm form = shown as WaitForm; if (form != null) { form.SetDescription(description); form.Refresh(); } }
     }
 }
 
