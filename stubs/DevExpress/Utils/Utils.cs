@@ -8,7 +8,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric }
 
     /// <summary>
     /// A location in report units.
@@ -38,7 +38,6 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseTextOptions { get; set; }
     }
 

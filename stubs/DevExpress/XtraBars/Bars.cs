@@ -13,8 +13,8 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -67,8 +67,6 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
-        public Image Glyph { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarManager Manager { get; set; }
 
@@ -100,7 +98,7 @@ namespace DevExpress.XtraBars
             {
                 if (!(item is ToolStripProgressBar)) item.Text = caption;
                 item.Enabled = enabled;
-                item.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+                item.Visible = visibility != BarItemVisibility.Never;
             }
         }
 
@@ -337,5 +335,5 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum AnimationType { Default, Fade, Slide, Mix, None }
+    public enum AnimationType { Default, Slide }
 }

@@ -6,10 +6,10 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Ellipsis, Combo, DropDown, Glyph, Close, Delete, OK, Plus, Minus, Search }
+    public enum ButtonPredefines { Ellipsis, Combo }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
+    public enum BorderStyles { Default, NoBorder }
+    public enum PictureSizeMode { Clip, Stretch, Zoom }
 
     /// <summary>
     /// A button shown in an editor.
@@ -67,7 +67,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric, DateTime, RegEx, Simple, Regular }
+    public enum MaskType { None, Numeric }
 
     /// <summary>
     /// The input mask of a text editor.

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
-
     /// <summary>
     /// Shows an error icon beside the controls given an error text.
     /// </summary>
@@ -27,13 +25,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         {
             if (string.IsNullOrEmpty(text)) errors.Remove(control); else errors[control] = text;
             base.SetError(control, text);
-        }
-
-        public void SetError(Control control, string text, ErrorType type) { SetError(control, text); }
-
-        public void ClearErrors()
-        {
-            foreach (Control control in new List<Control>(errors.Keys)) SetError(control, "");
         }
     }
 }

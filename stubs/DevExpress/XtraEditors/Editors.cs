@@ -54,8 +54,6 @@ namespace DevExpress.XtraEditors
     public class SimpleButton : Button
     {
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
-        public SuperToolTip SuperTip { get; set; }
     }
 
     /// <summary>
@@ -75,10 +73,7 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A panel with a caption.
     /// </summary>
-    public class GroupControl : GroupBox
-    {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-    }
+    public class GroupControl : GroupBox { }
 
     /// <summary>
     /// A one-line text editor; EditValue is what was set or else the text typed. A numeric mask
@@ -89,16 +84,12 @@ namespace DevExpress.XtraEditors
         private object editValue = "";
         private bool setting;
 
-        public TextEdit() : this(new RepositoryItemTextEdit()) { }
-
-        internal TextEdit(RepositoryItemTextEdit properties)
+        public TextEdit()
         {
-            Properties = properties;
-            properties.Changed += (s, e) => ApplyProperties();
-            ApplyProperties();
+            Properties.Changed += (s, e) => ApplyProperties();
         }
 
-        public RepositoryItemTextEdit Properties { get; private set; }
+        public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -377,7 +368,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
-        public IDXMenuManager MenuManager { get; set; }
         public object EditValue { get { return Image; } set { Image = value as Image; } }
     }
 }

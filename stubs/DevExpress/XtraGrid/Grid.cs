@@ -308,8 +308,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         public int FocusedRowHandle
         {
@@ -331,13 +329,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                 .Where(IsValidRowHandle).Distinct().OrderBy(i => i).ToArray();
         }
 
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
         public void SelectAll() { if (Grid != null) Grid.SelectAll(); }
         public void ClearSelection() { if (Grid != null) Grid.ClearSelection(); }
-        public void RefreshData() { if (Grid != null) Grid.Refresh(); }
 
         #region Layout
         /// <summary>Writes each column's order, visibility and width.</summary>
@@ -392,8 +386,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
         public bool Visible
         {

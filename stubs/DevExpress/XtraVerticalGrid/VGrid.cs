@@ -12,7 +12,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 namespace DevExpress.XtraVerticalGrid
 {
-    public enum LayoutViewStyle { BandsView, SingleRecordView, MultiRecordView }
+    public enum LayoutViewStyle { BandsView, SingleRecordView }
 
     /// <summary>
     /// A grid of rows shown one under the other.

@@ -57,7 +57,6 @@ namespace DevExpress.XtraWizard
     /// </summary>
     public class BaseWizardPage : Panel
     {
-        public string DescriptionText { get; set; }
         public event WizardPageValidatingEventHandler PageValidating;
         public event EventHandler PageCommit;
 
@@ -72,19 +71,11 @@ namespace DevExpress.XtraWizard
         internal void Commit() { PageCommit?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class WelcomeWizardPage : BaseWizardPage
-    {
-        public string IntroductionText { get; set; }
-        public string ProceedText { get; set; }
-    }
+    public class WelcomeWizardPage : BaseWizardPage { }
 
     public class WizardPage : BaseWizardPage { }
 
-    public class CompletionWizardPage : BaseWizardPage
-    {
-        public string FinishText { get; set; }
-        public string ProceedText { get; set; }
-    }
+    public class CompletionWizardPage : BaseWizardPage { }
 
     public class WizardPageCollection : Collection<BaseWizardPage>
     {
