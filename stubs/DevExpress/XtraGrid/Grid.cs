@@ -399,13 +399,13 @@ namespace DevExpress.XtraGrid.Columns
             get { return Shown != null && Shown.DataGridView != null ? Shown.DisplayIndex : (visible ? visibleIndex : -1); }
             set
             {
-                if (View != null) foreach (GridColumn c in View.Columns) c.SetLayout(c.Visible, c.VisibleIndex, c.Width);
-                List<GridColumn> shown = View == null ? new List<GridColumn>()
-                    : View.Columns.Where(c => c != this && c.Visible).OrderBy(c => c.VisibleIndex).ToList();
                 visible = value >= 0;
+                visibleIndex = value;
+                if (View == null) return;
+                foreach (GridColumn c in View.Columns) c.SetLayout(c.Visible, c.VisibleIndex, c.Width);
+                List<GridColumn> shown = View.Columns.Where(c => c != this && c.Visible).OrderBy(c => c.VisibleIndex).ToList();
                 if (visible) shown.Insert(Math.Min(value, shown.Count), this);
                 for (int i = 0; i < shown.Count; i++) shown[i].visibleIndex = i;
-                if (!visible) visibleIndex = -1;
                 Changed();
             }
         }
