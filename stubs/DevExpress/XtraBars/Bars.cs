@@ -13,8 +13,8 @@ using DevExpress.Utils.Menu;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -67,8 +67,6 @@ namespace DevExpress.XtraBars
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Update(); } }
         public int Id { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
-        public Image Glyph { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public BarManager Manager { get; set; }
 
@@ -92,15 +90,15 @@ namespace DevExpress.XtraBars
             if (menu != null) foreach (ToolStripItem child in menu.DropDownItems) Forget(child);
         }
 
-        protected IEnumerable<ToolStripItem> Shown { get { return shown; } }
+        internal List<ToolStripItem> Shown { get { return shown; } }
 
         protected virtual void Update()
         {
             foreach (ToolStripItem item in shown)
             {
-                item.Text = caption;
+                if (!(item is ToolStripProgressBar)) item.Text = caption;
                 item.Enabled = enabled;
-                item.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+                item.Visible = visibility != BarItemVisibility.Never;
             }
         }
 
@@ -117,6 +115,42 @@ namespace DevExpress.XtraBars
     public class BarButtonItem : BarItem { }
 
     public class BarStaticItem : BarItem { }
+
+    /// <summary>
+    /// An item holding an editor's value; with a progress bar editor it shows as a progress bar
+    /// at EditValue.
+    /// </summary>
+    public class BarEditItem : BarItem
+    {
+        private object editValue;
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
+        public int Width { get; set; }
+        public object EditValue { get { return editValue; } set { editValue = value; Update(); } }
+
+        internal override ToolStripItem CreateShown(bool status)
+        {
+            if (!(Edit is DevExpress.XtraEditors.Repository.RepositoryItemProgressBar)) return base.CreateShown(status);
+            ToolStripProgressBar bar = new ToolStripProgressBar { Tag = this };
+            if (Width > 0) bar.Width = Width;
+            Shown.Add(bar);
+            Update();
+            return bar;
+        }
+
+        protected override void Update()
+        {
+            base.Update();
+            DevExpress.XtraEditors.Repository.RepositoryItemProgressBar edit = Edit as DevExpress.XtraEditors.Repository.RepositoryItemProgressBar;
+            if (edit == null) return;
+            foreach (ToolStripProgressBar bar in Shown.OfType<ToolStripProgressBar>())
+            {
+                bar.Minimum = edit.Minimum;
+                bar.Maximum = Math.Max(edit.Minimum, edit.Maximum);
+                bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, Convert.ToInt32(editValue ?? edit.Minimum)));
+            }
+        }
+    }
 
     /// <summary>
     /// An item a click checks and unchecks.
@@ -210,7 +244,7 @@ namespace DevExpress.XtraBars
 
     /// <summary>
     /// The bars and items of a form. EndInit shows the bars on the Form, in the dock control of
-    /// their side when there is one.
+    /// their side (made when there is none), first bar first.
     /// </summary>
     public class BarManager : Component, ISupportInitialize, IDXMenuManager
     {
@@ -252,9 +286,15 @@ namespace DevExpress.XtraBars
                 {
                     bar.Strip = bottom ? new StatusStrip() : (ToolStrip)new MenuStrip();
                     bar.Strip.Dock = bottom ? DockStyle.Bottom : DockStyle.Top;
-                    Control host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock) ?? Form;
+                    BarDockControl host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock);
+                    if (host == null)
+                    {
+                        DockControls.Add(host = new BarDockControl { Dock = bar.Strip.Dock, Manager = this });
+                        Form.Controls.Add(host);
+                        Form.Controls.SetChildIndex(host, Form.Controls.Count - 1);
+                    }
                     host.Controls.Add(bar.Strip);
-                    host.Controls.SetChildIndex(bar.Strip, host.Controls.Count - 1);
+                    host.Controls.SetChildIndex(bar.Strip, 0);
                 }
                 bar.LinksPersistInfo.Show(bar.Strip.Items, bottom);
                 bar.Strip.Visible = bar.Visible;
@@ -295,5 +335,5 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum AnimationType { Default, Fade, Slide, Mix, None }
+    public enum AnimationType { Default, Slide }
 }
