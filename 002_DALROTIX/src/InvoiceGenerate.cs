@@ -146,7 +146,7 @@ namespace DALROTIX
 			this.btnProcessSelected = new DevExpress.XtraEditors.SimpleButton();
 			this.btnLoad = new DevExpress.XtraEditors.SimpleButton();
 			this.btnProcessAll = new DevExpress.XtraEditors.SimpleButton();
-			this.dsSalesOrders = new DALROTIX.Quick.DALROTIXQuickInvoice();
+			this.dsSalesOrders = new DALROTIXQuickInvoice();
 			this.dgOrders = new DevExpress.XtraGrid.GridControl();
 			this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colCustomerName = new DevExpress.XtraGrid.Columns.GridColumn();
