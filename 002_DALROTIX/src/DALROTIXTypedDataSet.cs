@@ -43,11 +43,6 @@ namespace DALROTIX
             this.newRow = newRow;
         }
 
-        public TRow this[int index]
-        {
-            get { return (TRow)Rows[index]; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return Rows.GetEnumerator();

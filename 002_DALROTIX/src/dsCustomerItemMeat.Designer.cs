@@ -22,18 +22,23 @@ namespace DALROTIX {
             this.GroupData.InitRelatedExpressions();
             this.ItemData.InitRelatedExpressions();
         }
+
         public CustDataDataTable CustData {
             get { return ((CustDataDataTable)(this.Tables["CustData"])); }
         }
+
         public GroupDataDataTable GroupData {
             get { return ((GroupDataDataTable)(this.Tables["GroupData"])); }
         }
+
         public ItemDataDataTable ItemData {
             get { return ((ItemDataDataTable)(this.Tables["ItemData"])); }
         }
+
         public DetailDataDataTable DetailData {
             get { return ((DetailDataDataTable)(this.Tables["DetailData"])); }
         }
+
         private void InitClass() {
             this.DataSetName = "dsCustomerItemMeat";
             this.Tables.Add(new CustDataDataTable(false));
@@ -44,6 +49,7 @@ namespace DALROTIX {
             DALROTIXTypedDataSet.Relate(this, "GroupItem", this.GroupData, "CustomerName,Group", this.ItemData, "CustomerName,Group");
             DALROTIXTypedDataSet.Relate(this, "ItemDetail", this.ItemData, "CustomerName,ItemFullName,Group", this.DetailData, "CustomerName,ItemKey,Group");
         }
+
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
@@ -130,10 +136,12 @@ namespace DALROTIX {
             private global::System.Data.DataColumn columnParameterDouble06;
             private global::System.Data.DataColumn columnBillAddressBlock;
             private global::System.Data.DataColumn columnShipAddressBlock;
+
             public event CustDataRowChangeEventHandler CustDataRowChanging;
             public event CustDataRowChangeEventHandler CustDataRowChanged;
             public event CustDataRowChangeEventHandler CustDataRowDeleting;
             public event CustDataRowChangeEventHandler CustDataRowDeleted;
+
             public CustDataDataTable() : this(false) {
             }
 
@@ -144,69 +152,90 @@ namespace DALROTIX {
                     this.InitExpressions();
                 }
             }
+
             /// <summary>
             /// Sets the Child sums once the DataSet holds the relations.
             /// </summary>
             internal void InitRelatedExpressions() {
                 this.InitExpressions();
             }
+
             public global::System.Data.DataColumn TotalQuantityColumn {
                 get { return this.columnTotalQuantity; }
             }
+
             public global::System.Data.DataColumn TotalAmountColumn {
                 get { return this.columnTotalAmount; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum001Column {
                 get { return this.columnTotalDetailOptionNum001; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum002Column {
                 get { return this.columnTotalDetailOptionNum002; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum003Column {
                 get { return this.columnTotalDetailOptionNum003; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum004Column {
                 get { return this.columnTotalDetailOptionNum004; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum005Column {
                 get { return this.columnTotalDetailOptionNum005; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum006Column {
                 get { return this.columnTotalDetailOptionNum006; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum007Column {
                 get { return this.columnTotalDetailOptionNum007; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum008Column {
                 get { return this.columnTotalDetailOptionNum008; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum009Column {
                 get { return this.columnTotalDetailOptionNum009; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum010Column {
                 get { return this.columnTotalDetailOptionNum010; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum011Column {
                 get { return this.columnTotalDetailOptionNum011; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum012Column {
                 get { return this.columnTotalDetailOptionNum012; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum013Column {
                 get { return this.columnTotalDetailOptionNum013; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum014Column {
                 get { return this.columnTotalDetailOptionNum014; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum015Column {
                 get { return this.columnTotalDetailOptionNum015; }
             }
+
             public void AddCustDataRow(CustDataRow row) {
                 this.Rows.Add(row);
             }
+
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
+
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
@@ -1422,10 +1451,12 @@ namespace DALROTIX {
                 return type;
             }
 
+
             public event ItemDataRowChangeEventHandler ItemDataRowChanging;
             public event ItemDataRowChangeEventHandler ItemDataRowChanged;
             public event ItemDataRowChangeEventHandler ItemDataRowDeleting;
             public event ItemDataRowChangeEventHandler ItemDataRowDeleted;
+
             public ItemDataDataTable() : this(false) {
             }
 
@@ -1436,66 +1467,86 @@ namespace DALROTIX {
                     this.InitExpressions();
                 }
             }
+
             /// <summary>
             /// Sets the Child sums once the DataSet holds the relations.
             /// </summary>
             internal void InitRelatedExpressions() {
                 this.InitExpressions();
             }
+
             public global::System.Data.DataColumn TotalQuantityColumn {
                 get { return this.columnTotalQuantity; }
             }
+
             public global::System.Data.DataColumn TotalAmountColumn {
                 get { return this.columnTotalAmount; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum001Column {
                 get { return this.columnTotalDetailOptionNum001; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum002Column {
                 get { return this.columnTotalDetailOptionNum002; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum003Column {
                 get { return this.columnTotalDetailOptionNum003; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum004Column {
                 get { return this.columnTotalDetailOptionNum004; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum005Column {
                 get { return this.columnTotalDetailOptionNum005; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum006Column {
                 get { return this.columnTotalDetailOptionNum006; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum007Column {
                 get { return this.columnTotalDetailOptionNum007; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum008Column {
                 get { return this.columnTotalDetailOptionNum008; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum009Column {
                 get { return this.columnTotalDetailOptionNum009; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum010Column {
                 get { return this.columnTotalDetailOptionNum010; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum011Column {
                 get { return this.columnTotalDetailOptionNum011; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum012Column {
                 get { return this.columnTotalDetailOptionNum012; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum013Column {
                 get { return this.columnTotalDetailOptionNum013; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum014Column {
                 get { return this.columnTotalDetailOptionNum014; }
             }
+
             public global::System.Data.DataColumn TotalDetailOptionNum015Column {
                 get { return this.columnTotalDetailOptionNum015; }
             }
+
             public void AddItemDataRow(ItemDataRow row) {
                 this.Rows.Add(row);
             }
+
         }
         
         /// <summary>
@@ -1593,12 +1644,14 @@ namespace DALROTIX {
                     this.InitExpressions();
                 }
             }
+
             /// <summary>
             /// Sets the Child sums once the DataSet holds the relations.
             /// </summary>
             internal void InitRelatedExpressions() {
                 this.InitExpressions();
             }
+
             private void InitClass() {
                 this.columnCustomerName = new global::System.Data.DataColumn("CustomerName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCustomerName);
@@ -1746,18 +1799,23 @@ namespace DALROTIX {
             public GroupDataRow NewGroupDataRow() {
                 return ((GroupDataRow)(this.NewRow()));
             }
+
             public void AddGroupDataRow(GroupDataRow row) {
                 this.Rows.Add(row);
             }
+
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
+
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new GroupDataRow(builder);
             }
+
             protected override global::System.Type GetRowType() {
                 return typeof(GroupDataRow);
             }
+
         }
 
         /// <summary>
@@ -1816,6 +1874,7 @@ namespace DALROTIX {
             public string Group { get => Get<string>(); set => Set(value); }
         }
 
+
         public delegate void CustDataRowChangeEventHandler(object sender, CustDataRowChangeEvent e);
 
         /// <summary>
@@ -1829,6 +1888,7 @@ namespace DALROTIX {
                 get { return ((CustDataRow)(base.Row)); }
             }
         }
+
 
         public delegate void GroupDataRowChangeEventHandler(object sender, GroupDataRowChangeEvent e);
 
@@ -1844,6 +1904,7 @@ namespace DALROTIX {
             }
         }
 
+
         public delegate void ItemDataRowChangeEventHandler(object sender, ItemDataRowChangeEvent e);
 
         /// <summary>
@@ -1857,6 +1918,7 @@ namespace DALROTIX {
                 get { return ((ItemDataRow)(base.Row)); }
             }
         }
+
     }
 }
 #pragma warning restore 1591
