@@ -58,28 +58,35 @@ namespace Interop.QBXMLRP2
                 cols.Select((c, i) => new XElement("ColDesc", new XAttribute("colID", i + 2), new XAttribute("dataType", c[2]),
                     new XElement("ColTitle", new XAttribute("titleRow", 1), new XAttribute("value", c[1])), new XElement("ColType", c[0]))));
             var data = new XElement("ReportData");
-            Func<string, int> col = name => cols.FindIndex(c => c[0] == name) + 2 is int id && id > 1 ? id : 0;
+            Func<string, int> col = name =>
+            {
+                int index = cols.FindIndex(c => c[0] == name);
+                return index < 0 ? 0 : index + 2;
+            };
 
             var txns = root.Elements().Where(t => new[] { "Invoice", "Charge", "CreditMemo", "ReceivePayment" }.Contains(KindOf(t))
                 && (q.Element("ReportEntityFilter") == null || RefMatches(t.Element("CustomerRef"), q.Element("ReportEntityFilter"), "Customer"))
                 && (q.Element("ReportAccountFilter") == null || RefMatches(t.Element("ARAccountRef"), q.Element("ReportAccountFilter"), "Account"))
                 && Date(t, "TxnDate") <= to).ToList();
-            double total = 0;
+            double totalAmount = 0, totalOpen = 0;
             foreach (var customer in txns.GroupBy(t => (string)t.Element("CustomerRef").Element("FullName")).OrderBy(g => g.Key, StringComparer.OrdinalIgnoreCase))
             {
+                // Balance forward: the balance at the period's start, and what of it is still open.
                 double forward = customer.Where(t => Date(t, "TxnDate") < from).Sum(t => Amount(t));
+                double forwardOpen = customer.Where(t => Date(t, "TxnDate") < from).Sum(t => OpenAmount(t, asOf));
                 var rows = customer.Where(t => openOnly ? Math.Abs(OpenAmount(t, asOf)) >= 0.005 : Date(t, "TxnDate") >= from).OrderBy(t => Date(t, "TxnDate")).ToList();
-                if (rows.Count == 0 && (openOnly || Math.Abs(forward) < 0.005))
+                if (rows.Count == 0 && (openOnly || Math.Abs(forward) + Math.Abs(forwardOpen) < 0.005))
                 {
                     continue;
                 }
                 data.Add(new XElement("TextRow", new XAttribute("value", customer.Key)));
                 double running = 0, amounts = 0, opens = 0;
-                if (!openOnly && Math.Abs(forward) >= 0.005)
+                if (!openOnly && Math.Abs(forward) + Math.Abs(forwardOpen) >= 0.005)
                 {
-                    running = forward;
+                    running = amounts = forward;
+                    opens = forwardOpen;
                     data.Add(new XElement("DataRow", new XElement("RowData", new XAttribute("rowType", "name"), new XAttribute("value", customer.Key)),
-                        Cell(1, "Balance Forward"), Cell(col(names.Contains("OpenBalance") ? "OpenBalance" : "Amount"), Amt(forward)), Cell(col("RunningBalance"), Amt(forward))));
+                        Cell(1, "Balance Forward"), Cell(col("Amount"), Amt(forward)), Cell(col("OpenBalance"), Amt(forwardOpen)), Cell(col("RunningBalance"), Amt(forward))));
                 }
                 foreach (XElement t in rows)
                 {
@@ -95,15 +102,16 @@ namespace Interop.QBXMLRP2
                         Cell(col("Account"), (string)t.Elements("ARAccountRef").Elements("FullName").FirstOrDefault()),
                         Cell(col("Amount"), Amt(amount)), Cell(col("OpenBalance"), Amt(open)), Cell(col("RunningBalance"), Amt(running))));
                 }
-                total += openOnly ? opens : running;
+                totalAmount += amounts;
+                totalOpen += opens;
                 data.Add(new XElement("SubtotalRow", Cell(1, "Total " + customer.Key), Cell(col("Amount"), Amt(amounts)),
                     Cell(col("OpenBalance"), Amt(opens)), Cell(col("RunningBalance"), Amt(running))));
             }
-            data.Add(new XElement("TotalRow", Cell(1, "TOTAL"), Cell(col(openOnly ? "OpenBalance" : "RunningBalance"), Amt(total))));
+            data.Add(new XElement("TotalRow", Cell(1, "TOTAL"), Cell(col("Amount"), Amt(totalAmount)), Cell(col("OpenBalance"), Amt(totalOpen)), Cell(col("RunningBalance"), Amt(totalAmount))));
             int n = 0;
             foreach (XElement row in data.Elements())
             {
-                row.AddFirst(new XAttribute("rowNumber", ++n));
+                row.ReplaceAttributes(new XAttribute("rowNumber", ++n), row.Attributes().ToList());
             }
             report.SetElementValue("NumRows", n);
             report.Add(data);
