@@ -26,7 +26,8 @@ namespace DALROTIX
             public tblCISDataTable() : base("tblCIS", b => new tblCISRow(b))
             {
                 Add(typeof(string), "Item", "Description", "InvoiceRef", "Class");
-                Add(typeof(double), "HoursMonth", "HoursYear", "ISSMonth", "ISSYear", "AdminMonth", "AdminYear", "TotalMonth", "TotalYear", "LodgeMonth", "LodgeYear");
+                Add(typeof(double), "HoursMonth", "HoursYear", "ISSMonth", "ISSYear", "AdminMonth",
+                    "AdminYear", "TotalMonth", "TotalYear", "LodgeMonth", "LodgeYear");
                 Add(typeof(DateTime), "InvoiceDate");
             }
 

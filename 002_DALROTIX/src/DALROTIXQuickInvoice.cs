@@ -37,10 +37,19 @@ namespace DALROTIX
         {
             public InvoiceDataDataTable() : base("InvoiceData", b => new InvoiceDataRow(b))
             {
-                Add(typeof(string), "OrderID", "RefNumber", "CustomerName", "Project", "CustomerFullName", "Terms", "SalesRep", "ShipMethod", "ShipAddressBlock", "BillAddressBlock", "Class", "ARAccount", "Template", "BillAddress0", "BillAddress1", "BillAddress2", "BillAddress3", "BillAddress4", "BillAddress5", "BillCity", "BillState", "BillPostalCode", "BillCountry", "ShipAddress0", "ShipAddress1", "ShipAddress2", "ShipAddress3", "ShipAddress4", "ShipAddress5", "ShipCity", "ShipState", "ShipPostalCode", "ShipCountry", "PONumber", "FOB", "Memo", "Other", "CustomerMsg", "OrderMessage", "CustomerSalesTaxCode", "CustomerTaxCode");
+                Add(typeof(string), "OrderID", "RefNumber", "CustomerName", "Project", "CustomerFullName",
+                    "Terms", "SalesRep", "ShipMethod", "ShipAddressBlock", "BillAddressBlock", "Class",
+                    "ARAccount", "Template", "BillAddress0", "BillAddress1", "BillAddress2", "BillAddress3",
+                    "BillAddress4", "BillAddress5", "BillCity", "BillState", "BillPostalCode", "BillCountry",
+                    "ShipAddress0", "ShipAddress1", "ShipAddress2", "ShipAddress3", "ShipAddress4",
+                    "ShipAddress5", "ShipCity", "ShipState", "ShipPostalCode", "ShipCountry", "PONumber",
+                    "FOB", "Memo", "Other", "CustomerMsg", "OrderMessage", "CustomerSalesTaxCode",
+                    "CustomerTaxCode");
                 Add(typeof(int), "Index", "TxnNumber");
-                Add(typeof(bool), "IsPending", "IsToBePrinted", "IsToBeEmailed", "IsFullyInvoiced", "IsManuallyClosed", "IsActive", "IsPaid");
-                Add(typeof(double), "Subtotal", "SalesTaxTotal", "AmountTotal", "AppliedAmount", "AmountOpen");
+                Add(typeof(bool), "IsPending", "IsToBePrinted", "IsToBeEmailed", "IsFullyInvoiced",
+                    "IsManuallyClosed", "IsActive", "IsPaid");
+                Add(typeof(double), "Subtotal", "SalesTaxTotal", "AmountTotal", "AppliedAmount",
+                    "AmountOpen");
                 Add(typeof(DateTime), "TransDate", "DueDate", "ShipDate");
                 AddOptions("OrderOption", 15);
             }
@@ -132,7 +141,8 @@ namespace DALROTIX
         {
             public DetailDataDataTable() : base("DetailData", b => new DetailDataRow(b))
             {
-                Add(typeof(string), "OrderID", "TxnID", "Description", "Class", "Other1", "Other2", "ItemFullName", "ItemType", "UnitOfMeasure", "TaxFlag", "UOMSet");
+                Add(typeof(string), "OrderID", "TxnID", "Description", "Class", "Other1", "Other2",
+                    "ItemFullName", "ItemType", "UnitOfMeasure", "TaxFlag", "UOMSet");
                 Add(typeof(int), "Index");
                 Add(typeof(double), "Rate", "RatePercent", "Quantity", "Amount");
                 Add(typeof(DateTime), "StateDate", "ServiceDate");

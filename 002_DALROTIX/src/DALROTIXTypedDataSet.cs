@@ -121,10 +121,16 @@ namespace DALROTIX
     {
         protected DALROTIXCustomerTable(Func<DataRowBuilder, TRow> newRow) : base("CustData", newRow)
         {
-            Add(typeof(string), "CustomerName", "Name", "CompanyName", "LastName", "FirstName", "Email", "AccountNumber", "PreferredPaymentMethod", "CreditCardNumber", "Salutation", "MiddleName", "Phone", "AltPhone", "Fax", "Contact", "AltContact", "CustomerType", "Terms", "SalesRep", "ItemSalesTax", "ResaleNumber", "Notes", "PriceLevel", "SalesTaxCode", "BillAddressBlock", "ShipAddressBlock");
+            Add(typeof(string), "CustomerName", "Name", "CompanyName", "LastName", "FirstName", "Email",
+                "AccountNumber", "PreferredPaymentMethod", "CreditCardNumber", "Salutation", "MiddleName",
+                "Phone", "AltPhone", "Fax", "Contact", "AltContact", "CustomerType", "Terms", "SalesRep",
+                "ItemSalesTax", "ResaleNumber", "Notes", "PriceLevel", "SalesTaxCode", "BillAddressBlock",
+                "ShipAddressBlock");
             Add(typeof(bool), "IsActive", "HasCreditLimit");
             Add(typeof(int), "Index");
-            Add(typeof(double), "Balance", "TotalBalance", "CreditLimit", "ParameterDouble001", "ParameterDouble002", "ParameterDouble003", "ParameterDouble004", "ParameterDouble005", "ParameterDouble06");
+            Add(typeof(double), "Balance", "TotalBalance", "CreditLimit", "ParameterDouble001",
+                "ParameterDouble002", "ParameterDouble003", "ParameterDouble004", "ParameterDouble005",
+                "ParameterDouble06");
             AddOptions("CustomerOption", 12);
         }
     }
@@ -243,10 +249,12 @@ namespace DALROTIX
     {
         protected DALROTIXCustomerDetailTable(Func<DataRowBuilder, TRow> newRow) : base("DetailData", newRow)
         {
-            Add(typeof(string), "CustomerName", "ItemKey", "OrderID", "OrderNumber", "Description", "SalesTaxCode", "Other1", "Other2", "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "Class");
+            Add(typeof(string), "CustomerName", "ItemKey", "OrderID", "OrderNumber", "Description",
+                "SalesTaxCode", "Other1", "Other2", "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "Class");
             Add(typeof(int), "OrderLine");
             Add(typeof(bool), "RateIsPercent");
-            Add(typeof(double), "Quantity", "QuantityInvoiced", "QuantityOrdered", "Rate", "Amount", "UnitOfMeasureConversion");
+            Add(typeof(double), "Quantity", "QuantityInvoiced", "QuantityOrdered", "Rate", "Amount",
+                "UnitOfMeasureConversion");
             Add(typeof(DateTime), "ServiceDate");
             AddOptions("DetailOption", 15);
         }

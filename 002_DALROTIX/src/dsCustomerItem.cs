@@ -68,9 +68,14 @@ namespace DALROTIX
         {
             public ItemDataDataTable() : base("ItemData", b => new ItemDataRow(b))
             {
-                Add(typeof(string), "CustomerName", "ItemFullName", "ItemType", "ItemName", "ItemParent", "ItemManPartNumber", "ItemUnitOfMeasure", "ItemSalesTaxCode", "ItemSalesDescription", "ItemRateType", "ItemIncomeAccount", "ItemPurchaseDescription", "ItemCOGSAccount", "ItemPreferredVendor", "ItemAssetAccount");
+                Add(typeof(string), "CustomerName", "ItemFullName", "ItemType", "ItemName", "ItemParent",
+                    "ItemManPartNumber", "ItemUnitOfMeasure", "ItemSalesTaxCode", "ItemSalesDescription",
+                    "ItemRateType", "ItemIncomeAccount", "ItemPurchaseDescription", "ItemCOGSAccount",
+                    "ItemPreferredVendor", "ItemAssetAccount");
                 Add(typeof(bool), "ItemIsActive");
-                Add(typeof(double), "ItemSalesPrice", "ItemCost", "ItemReorderBuildPoint", "ItemQuantityOnHand", "ItemAverageCost", "ItemQuantityOnOrder", "ItemQuantityOnSalesOrder");
+                Add(typeof(double), "ItemSalesPrice", "ItemCost", "ItemReorderBuildPoint",
+                    "ItemQuantityOnHand", "ItemAverageCost", "ItemQuantityOnOrder",
+                    "ItemQuantityOnSalesOrder");
                 AddOptions("ItemOption", 15);
             }
 

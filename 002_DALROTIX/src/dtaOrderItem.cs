@@ -31,9 +31,12 @@ namespace DALROTIX
         {
             public ItemDataDataTable() : base("ItemData", b => new ItemDataRow(b))
             {
-                Add(typeof(string), "ItemKey", "FullName", "Type", "Name", "Parent", "ManPartNumber", "UnitOfMeasure", "SalesTaxCode", "SalesDescription", "RateType", "IncomeAccount", "PurchaseDescription", "COGSAccount", "PreferredVendor", "AssetAccount", "OrderNumber");
+                Add(typeof(string), "ItemKey", "FullName", "Type", "Name", "Parent", "ManPartNumber",
+                    "UnitOfMeasure", "SalesTaxCode", "SalesDescription", "RateType", "IncomeAccount",
+                    "PurchaseDescription", "COGSAccount", "PreferredVendor", "AssetAccount", "OrderNumber");
                 Add(typeof(bool), "IsActive");
-                Add(typeof(double), "SalesPrice", "ItemCost", "ReorderBuildPoint", "QuantityOnHand", "AverageCost", "QuantityOnOrder", "QuantityOnSalesOrder");
+                Add(typeof(double), "SalesPrice", "ItemCost", "ReorderBuildPoint", "QuantityOnHand",
+                    "AverageCost", "QuantityOnOrder", "QuantityOnSalesOrder");
                 AddOptions("ItemOption", 15);
             }
 
@@ -89,7 +92,8 @@ namespace DALROTIX
         {
             public DetailDataDataTable() : base("DetailData", b => new DetailDataRow(b))
             {
-                Add(typeof(string), "ItemKey", "OrderNumber", "FullName", "Description", "SalesTaxCode", "Other1", "Other2", "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "Class");
+                Add(typeof(string), "ItemKey", "OrderNumber", "FullName", "Description", "SalesTaxCode",
+                    "Other1", "Other2", "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "Class");
                 Add(typeof(int), "OrderLine");
                 Add(typeof(double), "Quantity", "Rate", "Amount", "UnitOfMeasureConversion");
                 Add(typeof(DateTime), "ServiceDate");

@@ -31,11 +31,35 @@ namespace DALROTIX
         {
             public OrderDataDataTable() : base("OrderData", b => new OrderDataRow(b))
             {
-                Add(typeof(string), "OrderID", "OpenCompanyName", "CustomerFullName", "CustomerName", "CustomerProject", "CustomerCompanyName", "CustomerSalutation", "CustomerFirstName", "CustomerMiddleInitial", "CustomerLastName", "CustomerBillAddressBlock", "CustomerShipAddressBlock", "CustomerBillAddressNote", "CustomerShipAddressNote", "CustomerContact", "CustomerPhone", "CustomerFax", "CustomerAltPhone", "CustomerAltContact", "CustomerEmail", "CustomerType", "CustomerTerms", "CustomerRep", "CustomerTaxCode", "CustomerTaxItem", "CustomerResaleNumber", "CustomerPriceLevel", "CustomerAccountNumber", "CustomerPreferredPaymentMethod", "CustomerNotes", "OrderNumber", "OrderClass", "OrderTemplate", "OrderTerms", "OrderRep", "OrderShipVia", "OrderSalesTaxItem", "OrderBillAddress0", "OrderBillAddress1", "OrderBillAddress2", "OrderBillAddress3", "OrderBillAddress4", "OrderBillAddress5", "OrderBillAddressCity", "OrderBillAddressState", "OrderBillAddressPostalCode", "OrderBillAddressCountry", "OrderBillAddressNote", "OrderBillAddressBlock", "OrderShipAddress0", "OrderShipAddress1", "OrderShipAddress2", "OrderShipAddress3", "OrderShipAddress4", "OrderShipAddress5", "OrderShipAddressCity", "OrderShipAddressState", "OrderShipAddressPostalCode", "OrderShipAddressCountry", "OrderShipAddressNote", "OrderShipAddressBlock", "OrderCustomerTaxCode", "OrderPONumber", "OrderFOB", "OrderMemo", "OrderType", "OrderOther", "OrderCustomerMessage", "InvoiceARAccount", "InvoiceSalesOrderRef", "SalesReceiptPaymentMethod");
+                Add(typeof(string), "OrderID", "OpenCompanyName", "CustomerFullName", "CustomerName",
+                    "CustomerProject", "CustomerCompanyName", "CustomerSalutation", "CustomerFirstName",
+                    "CustomerMiddleInitial", "CustomerLastName", "CustomerBillAddressBlock",
+                    "CustomerShipAddressBlock", "CustomerBillAddressNote", "CustomerShipAddressNote",
+                    "CustomerContact", "CustomerPhone", "CustomerFax", "CustomerAltPhone",
+                    "CustomerAltContact", "CustomerEmail", "CustomerType", "CustomerTerms", "CustomerRep",
+                    "CustomerTaxCode", "CustomerTaxItem", "CustomerResaleNumber", "CustomerPriceLevel",
+                    "CustomerAccountNumber", "CustomerPreferredPaymentMethod", "CustomerNotes", "OrderNumber",
+                    "OrderClass", "OrderTemplate", "OrderTerms", "OrderRep", "OrderShipVia",
+                    "OrderSalesTaxItem", "OrderBillAddress0", "OrderBillAddress1", "OrderBillAddress2",
+                    "OrderBillAddress3", "OrderBillAddress4", "OrderBillAddress5", "OrderBillAddressCity",
+                    "OrderBillAddressState", "OrderBillAddressPostalCode", "OrderBillAddressCountry",
+                    "OrderBillAddressNote", "OrderBillAddressBlock", "OrderShipAddress0", "OrderShipAddress1",
+                    "OrderShipAddress2", "OrderShipAddress3", "OrderShipAddress4", "OrderShipAddress5",
+                    "OrderShipAddressCity", "OrderShipAddressState", "OrderShipAddressPostalCode",
+                    "OrderShipAddressCountry", "OrderShipAddressNote", "OrderShipAddressBlock",
+                    "OrderCustomerTaxCode", "OrderPONumber", "OrderFOB", "OrderMemo", "OrderType",
+                    "OrderOther", "OrderCustomerMessage", "InvoiceARAccount", "InvoiceSalesOrderRef",
+                    "SalesReceiptPaymentMethod");
                 Add(typeof(int), "Index");
-                Add(typeof(bool), "CustomerIsActive", "CustomerHasCreditLimit", "OrderIsToBePrinted", "OrderIsToBeEmailed", "InvoiceIsPending", "InvoiceIsFinanceCharge", "InvoiceIsPaid", "SalesOrderIsFullyInvoiced", "SalesOrderIsManuallyClosed");
-                Add(typeof(double), "CustomerCreditLimit", "CustomerBalance", "CustomerTotalBalance", "OrderAmountSubtotal", "OrderAmountSalesTaxTotal", "OrderAmountTotal", "OrderSalesTaxPercentage", "OrderFreight", "InvoiceSuggestedDiscountAmount", "InvoiceAmountApplied", "InvoiceAmountOpen");
-                Add(typeof(DateTime), "OrderTimeCreated", "OrderTimeModified", "OrderDate", "OrderShipDate", "InvoiceSuggestedDiscountDate", "InvoiceDueDate");
+                Add(typeof(bool), "CustomerIsActive", "CustomerHasCreditLimit", "OrderIsToBePrinted",
+                    "OrderIsToBeEmailed", "InvoiceIsPending", "InvoiceIsFinanceCharge", "InvoiceIsPaid",
+                    "SalesOrderIsFullyInvoiced", "SalesOrderIsManuallyClosed");
+                Add(typeof(double), "CustomerCreditLimit", "CustomerBalance", "CustomerTotalBalance",
+                    "OrderAmountSubtotal", "OrderAmountSalesTaxTotal", "OrderAmountTotal",
+                    "OrderSalesTaxPercentage", "OrderFreight", "InvoiceSuggestedDiscountAmount",
+                    "InvoiceAmountApplied", "InvoiceAmountOpen");
+                Add(typeof(DateTime), "OrderTimeCreated", "OrderTimeModified", "OrderDate", "OrderShipDate",
+                    "InvoiceSuggestedDiscountDate", "InvoiceDueDate");
                 AddOptions("CustomerOption", 12);
                 AddOptions("OrderOption", 15);
             }
@@ -43,11 +67,6 @@ namespace DALROTIX
             public OrderDataRow NewOrderDataRow()
             {
                 return NewTypedRow();
-            }
-
-            public void AddOrderDataRow(OrderDataRow row)
-            {
-                Rows.Add(row);
             }
         }
 
@@ -167,10 +186,16 @@ namespace DALROTIX
         {
             public DetailDataDataTable() : base("DetailData", b => new DetailDataRow(b))
             {
-                Add(typeof(string), "OrderID", "TxnID", "ItemFullName", "ItemName", "ItemParent", "ItemType", "ItemManPartNumber", "ItemPreferredVendor", "ItemSalesDescription", "ItemPurchaseDescription", "Description", "Class", "SalesTaxCode", "Other1", "Other2", "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "DetailParameter");
+                Add(typeof(string), "OrderID", "TxnID", "ItemFullName", "ItemName", "ItemParent", "ItemType",
+                    "ItemManPartNumber", "ItemPreferredVendor", "ItemSalesDescription",
+                    "ItemPurchaseDescription", "Description", "Class", "SalesTaxCode", "Other1", "Other2",
+                    "UnitOfMeasure", "UnitOfMeasureSet", "TaxFlag", "DetailParameter");
                 Add(typeof(int), "Index");
                 Add(typeof(bool), "RateIsPercent");
-                Add(typeof(double), "Rate", "Amount", "ItemQuantityOnHand", "ItemListPrice", "Quantity", "QuantityToPick", "QuantityInvoiced", "QuantityBackordered", "QuantityOrdered", "UnitOfMeasureConversion", "Freight", "LaborRate", "LaborAmount", "MaterialRate", "MaterialAmount");
+                Add(typeof(double), "Rate", "Amount", "ItemQuantityOnHand", "ItemListPrice", "Quantity",
+                    "QuantityToPick", "QuantityInvoiced", "QuantityBackordered", "QuantityOrdered",
+                    "UnitOfMeasureConversion", "Freight", "LaborRate", "LaborAmount", "MaterialRate",
+                    "MaterialAmount");
                 Add(typeof(DateTime), "ServiceDate");
                 AddOptions("DetailOption", 15);
             }
@@ -178,11 +203,6 @@ namespace DALROTIX
             public DetailDataRow NewDetailDataRow()
             {
                 return NewTypedRow();
-            }
-
-            public void AddDetailDataRow(DetailDataRow row)
-            {
-                Rows.Add(row);
             }
         }
 

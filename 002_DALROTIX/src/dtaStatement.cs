@@ -35,7 +35,8 @@ namespace DALROTIX
             {
                 Add(typeof(int), "CustomerIndex");
                 Add(typeof(string), "CustomerFullName", "Project");
-                Add(typeof(double), "AgingCredit", "AgingCurrent", "Aging30", "Aging60", "Aging90", "AgingOver");
+                Add(typeof(double), "AgingCredit", "AgingCurrent", "Aging30", "Aging60", "Aging90",
+                    "AgingOver");
             }
 
             public CustDataRow NewCustDataRow()
@@ -76,9 +77,11 @@ namespace DALROTIX
         {
             public StateDataDataTable() : base("StateData", b => new StateDataRow(b))
             {
-                Add(typeof(string), "Type", "CustomerFullName", "CustomerName", "Project", "RefNumber", "Comment", "ShipMethod", "ARAccount");
+                Add(typeof(string), "Type", "CustomerFullName", "CustomerName", "Project", "RefNumber",
+                    "Comment", "ShipMethod", "ARAccount");
                 Add(typeof(int), "Index", "Age");
-                Add(typeof(double), "AmountOpen", "AmountOriginal", "AmountStatement", "AgingCredit", "AgingCurrent", "Aging30", "Aging60", "Aging90", "AgingOver");
+                Add(typeof(double), "AmountOpen", "AmountOriginal", "AmountStatement", "AgingCredit",
+                    "AgingCurrent", "Aging30", "Aging60", "Aging90", "AgingOver");
                 Add(typeof(DateTime), "SortDate", "TransDate", "DueDate", "ShipDate");
             }
 
