@@ -91,9 +91,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTextEdit Properties { get; } = new RepositoryItemTextEdit();
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public IDXMenuManager MenuManager { get; set; }
 
         public object EditValue
         {
@@ -219,7 +217,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public IDXMenuManager MenuManager { get; set; }
 
@@ -254,8 +251,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
-        public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public IDXMenuManager MenuManager { get; set; }
 
@@ -334,7 +329,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemDateEdit Properties { get; } = new RepositoryItemDateEdit();
         public string ToolTip { get; set; }
-        public string ToolTipTitle { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public IDXMenuManager MenuManager { get; set; }
 
