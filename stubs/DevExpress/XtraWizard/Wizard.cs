@@ -106,6 +106,7 @@ namespace DevExpress.XtraWizard
         public WizardControl()
         {
             Pages = new WizardPageCollection(this);
+            Dock = DockStyle.Fill;
             back = AddButton("wizardBack", "< &Back", (s, e) => Move(Direction.Backward));
             next = AddButton("wizardNext", "&Next >", (s, e) => Move(Direction.Forward));
             finish = AddButton("wizardFinish", "&Finish", (s, e) => Finish());
