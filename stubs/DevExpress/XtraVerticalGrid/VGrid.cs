@@ -41,37 +41,39 @@ namespace DevExpress.XtraVerticalGrid
             SuspendLayout();
             Controls.Clear();
             int y = 0;
-            foreach (BaseRow row in Rows) y = Add(row, 0, y);
+            foreach (BaseRow row in Rows) y = Add(row, 0, y, true);
             ResumeLayout();
         }
 
-        private int Add(BaseRow row, int indent, int y)
+        /// <summary>Adds a row and its children; those under a folded category are made but hidden.</summary>
+        private int Add(BaseRow row, int indent, int y, bool shown)
         {
             int width = Math.Max(RowHeaderWidth + 40, ClientSize.Width);
-            Label caption = new Label { Text = row.Properties.Caption, AutoEllipsis = true, TextAlign = ContentAlignment.MiddleLeft };
+            Label caption = new Label { Text = row.Properties.Caption, AutoEllipsis = true, TextAlign = ContentAlignment.MiddleLeft, Visible = shown };
+            Control editor = null;
             if (row is CategoryRow)
             {
                 caption.Text = (row.Expanded ? "- " : "+ ") + caption.Text;
                 caption.Font = new Font(Font, FontStyle.Bold);
                 caption.BackColor = SystemColors.ControlLight;
                 caption.Bounds = new Rectangle(indent, y, width - indent, RowHeight);
-                caption.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
                 caption.Click += (s, e) => { row.Expanded = !row.Expanded; Build(); };
-                Controls.Add(caption);
-                y += RowHeight;
-                if (row.Expanded) foreach (BaseRow child in row.ChildRows) y = Add(child, indent + 8, y);
-                return y;
             }
-            caption.Bounds = new Rectangle(indent, y, RowHeaderWidth - indent, RowHeight);
-            Control editor = CreateEditor(row.Properties);
-            row.Properties.Show(row.Properties.Value);
-            editor.Name = row.Name;
-            editor.Bounds = new Rectangle(RowHeaderWidth, y + 1, width - RowHeaderWidth - 2, RowHeight - 2);
-            editor.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+            else
+            {
+                caption.Bounds = new Rectangle(indent, y, RowHeaderWidth - indent, RowHeight);
+                editor = CreateEditor(row.Properties);
+                row.Properties.Show(row.Properties.Value);
+                editor.Name = row.Name;
+                editor.Visible = shown;
+                editor.Bounds = new Rectangle(RowHeaderWidth, y + 1, width - RowHeaderWidth - 2, RowHeight - 2);
+                editor.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+            }
+            caption.Anchor = AnchorStyles.Left | AnchorStyles.Top | (editor == null ? AnchorStyles.Right : 0);
             Controls.Add(caption);
-            Controls.Add(editor);
-            y += RowHeight;
-            foreach (BaseRow child in row.ChildRows) y = Add(child, indent + 8, y);
+            if (editor != null) Controls.Add(editor);
+            if (shown) y += RowHeight;
+            foreach (BaseRow child in row.ChildRows) y = Add(child, indent + 8, y, shown && row.Expanded);
             return y;
         }
 
