@@ -41,8 +41,11 @@ namespace DALROTIX.Quick
             DateRangeEnd = inEnd;
         }
 
+        /// <summary>
+        /// The status by value, since activeOnly and its alias Active share one name.
+        /// </summary>
         public Filter(enActiveStatus inStatus)
-            : this(enFilterType.ActiveStatus, char.ToUpper(inStatus.ToString()[0]) + inStatus.ToString().Substring(1))
+            : this(enFilterType.ActiveStatus, inStatus == enActiveStatus.activeOnly ? "ActiveOnly" : inStatus == enActiveStatus.inactiveOnly ? "InactiveOnly" : "All")
         {
         }
 
