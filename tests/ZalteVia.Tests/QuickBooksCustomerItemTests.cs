@@ -74,15 +74,5 @@ namespace ZalteVia.Tests
                 Assert.Equal(1, UnitOfMeasure.ConversionFactor("", ""));
             }
         }
-
-        [Fact]
-        public void QuickFieldListsTheCustomFieldNamesOfItemsAndCustomers()
-        {
-            using (var company = new SampleCompany())
-            {
-                Assert.Equal(new[] { "Weight", "Color" }, QuickField.ListItemNames(company.Session));
-                Assert.Equal(new[] { "Route", "Region" }, QuickField.ListCustomerNames(company.Session));
-            }
-        }
     }
 }

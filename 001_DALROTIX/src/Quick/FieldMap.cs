@@ -36,17 +36,9 @@ namespace DALROTIX.Quick
         public DALROTIXGuid Guid { get; set; }
         public enFieldType ExtType { get; set; }
 
-        /// <summary>
-        /// The names of the QuickBooks custom fields of items.
-        /// </summary>
         public static string[] ListItemNames(Session inSession)
         {
             return ListNames(inSession, "Item");
-        }
-
-        public static string[] ListCustomerNames(Session inSession)
-        {
-            return ListNames(inSession, "Customer");
         }
 
         public static string[] ListVendorNames(Session inSession)
@@ -54,18 +46,21 @@ namespace DALROTIX.Quick
             return ListNames(inSession, "Vendor");
         }
 
+        public static string[] ListCustomerNames(Session inSession)
+        {
+            return ListNames(inSession, "Customer");
+        }
+
         /// <summary>
-        /// The names of the public custom field definitions (owner 0) assigned to a kind of
-        /// record, in QuickBooks' order.
+        /// The names of the custom fields QuickBooks defines for one kind of record.
         /// </summary>
-        private static string[] ListNames(Session inSession, string assignToObject)
+        private static string[] ListNames(Session inSession, string assignedTo)
         {
             XmlElement request;
             XmlDocument xdoc = Session.NewRequest(2.0, "DataExtDefQueryRq", out request);
-            inSession.AppendRequest(xdoc, request, "OwnerID", "0");
-            XmlNodeList names = inSession.ProcessRequest(xdoc).SelectNodes(
-                string.Format("//DataExtDefRet[AssignToObject='{0}']/DataExtName", assignToObject));
-            return names.Cast<XmlNode>().Select(node => node.InnerText).ToArray();
+            inSession.AppendRequest(xdoc, request, "OwnerID", new DALROTIXGuidCustom().ToString());
+            return inSession.ProcessRequest(xdoc).SelectNodes("//DataExtDefRet[AssignToObject='" + assignedTo + "']/DataExtName")
+                .Cast<XmlNode>().Select(name => name.InnerText).ToArray();
         }
     }
 }

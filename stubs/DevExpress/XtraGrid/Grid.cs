@@ -60,6 +60,13 @@ namespace DevExpress.XtraGrid
         protected override void OnDataSourceChanged(EventArgs e) { base.OnDataSourceChanged(e); Rebuild(); }
         protected override void OnDataMemberChanged(EventArgs e) { base.OnDataMemberChanged(e); Rebuild(); }
 
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            GridView view = mainView as GridView;
+            if (view != null && view.Columns.Count == 0) Rebuild();
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             base.OnDataError(false, e);
@@ -98,11 +105,16 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>
     /// A view of a grid's data.
     /// </summary>
-    public class BaseView : Component, ISupportInitialize
+    public abstract class BaseView : Component, ISupportInitialize
     {
         public GridControl GridControl { get; set; }
         public string Name { get; set; }
         public event EventHandler DoubleClick;
+
+        public void SaveLayoutToXml(string xmlFile) { using (Stream stream = File.Create(xmlFile)) SaveLayoutToStream(stream); }
+        public void RestoreLayoutFromXml(string xmlFile) { using (Stream stream = File.OpenRead(xmlFile)) RestoreLayoutFromStream(stream); }
+        public abstract void SaveLayoutToStream(Stream stream);
+        public abstract void RestoreLayoutFromStream(Stream stream);
 
         public void BeginInit() { }
         public void EndInit() { if (GridControl != null && GridControl.MainView == this) GridControl.Rebuild(); }
@@ -183,7 +195,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl grid = (GridControl)Grid;
             if (grid == null) return;
             Hook(grid);
-            PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(grid.DataSource, grid.DataMember, null);
+            PropertyDescriptorCollection fields = Fields(grid.DataSource, grid.DataMember);
             if (Columns.Count == 0 && fields.Count > 0)
             {
                 foreach (PropertyDescriptor field in fields)
@@ -213,6 +225,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.Shown = shown;
                 grid.Columns.Add(shown);
             }
+        }
+
+        /// <summary>The fields of the rows a data source and member give.</summary>
+        private static PropertyDescriptorCollection Fields(object source, string member)
+        {
+            DataSet set = source as DataSet;
+            if (set != null && !set.Tables.Contains(member ?? "")) return new PropertyDescriptorCollection(null);
+            object list = set != null ? set.Tables[member].DefaultView : source is IListSource ? ((IListSource)source).GetList() : source;
+            if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
+            System.Collections.IList items = list as System.Collections.IList;
+            return items != null && items.Count > 0 ? TypeDescriptor.GetProperties(items[0]) : new PropertyDescriptorCollection(null);
         }
 
         private void Hook(DataGridView grid)
@@ -285,17 +308,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
 
         public int FocusedRowHandle
         {
             get { return Grid == null || Grid.CurrentCell == null ? (RowCount > 0 ? 0 : GridControl.InvalidRowHandle) : Grid.CurrentCell.RowIndex; }
             set
             {
-                if (!IsValidRowHandle(value) || Grid.Columns.Count == 0) return;
-                DataGridViewColumn first = Grid.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-                Grid.CurrentCell = Grid.Rows[value].Cells[first.Index];
+                DataGridViewColumn first = Grid == null ? null : Grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).FirstOrDefault();
+                if (IsValidRowHandle(value) && first != null) Grid.CurrentCell = Grid.Rows[value].Cells[first.Index];
             }
         }
 
@@ -309,20 +329,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 .Where(IsValidRowHandle).Distinct().OrderBy(i => i).ToArray();
         }
 
-        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
-
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) Grid.Rows[rowHandle].Selected = false; }
         public void SelectAll() { if (Grid != null) Grid.SelectAll(); }
         public void ClearSelection() { if (Grid != null) Grid.ClearSelection(); }
-        public void RefreshData() { if (Grid != null) Grid.Refresh(); }
 
         #region Layout
-        public void SaveLayoutToXml(string xmlFile) { using (Stream stream = File.Create(xmlFile)) SaveLayoutToStream(stream); }
-        public void RestoreLayoutFromXml(string xmlFile) { using (Stream stream = File.OpenRead(xmlFile)) RestoreLayoutFromStream(stream); }
-
         /// <summary>Writes each column's order, visibility and width.</summary>
-        public void SaveLayoutToStream(Stream stream)
+        public override void SaveLayoutToStream(Stream stream)
         {
             new XElement("Layout", Columns.Select(c => new XElement("Column",
                 new XAttribute("Name", c.Name ?? ""), new XAttribute("FieldName", c.FieldName ?? ""),
@@ -331,7 +344,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Gives the columns named in a saved layout their order, visibility and width.</summary>
-        public void RestoreLayoutFromStream(Stream stream)
+        public override void RestoreLayoutFromStream(Stream stream)
         {
             foreach (XElement saved in XElement.Load(stream).Elements("Column"))
             {
@@ -373,19 +386,28 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; if (value && visibleIndex < 0) visibleIndex = View == null ? 0 : View.Columns.Count(c => c.Visible) - 1; Changed(); }
+            set { if (value != visible) VisibleIndex = value ? int.MaxValue : -1; }
         }
 
+        /// <summary>The place among the shown columns; setting it moves the others along, -1 hides.</summary>
         public int VisibleIndex
         {
             get { return Shown != null && Shown.DataGridView != null ? Shown.DisplayIndex : (visible ? visibleIndex : -1); }
-            set { visibleIndex = value; visible = value >= 0; Changed(); }
+            set
+            {
+                visible = value >= 0;
+                visibleIndex = value;
+                if (View == null) return;
+                foreach (GridColumn c in View.Columns) c.SetLayout(c.Visible, c.VisibleIndex, c.Width);
+                List<GridColumn> shown = View.Columns.Where(c => c != this && c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+                if (visible) shown.Insert(Math.Min(value, shown.Count), this);
+                for (int i = 0; i < shown.Count; i++) shown[i].visibleIndex = i;
+                Changed();
+            }
         }
 
         public int Width
