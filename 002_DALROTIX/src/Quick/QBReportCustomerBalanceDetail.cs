@@ -184,6 +184,7 @@ namespace DALROTIX.Quick
                                         value = names[0];
                                     }
                                     record.CustomerName = value;
+                                    record.CustomerFullName = value;
                                 }
                                 continue;
                             }

@@ -1,6 +1,5 @@
 namespace DALROTIX.Quick
 {
-    using XMLHelpers;
     using System.Xml;
 
     public class QBReportOpenInvoices : QBReportCustomerBalanceDetail
