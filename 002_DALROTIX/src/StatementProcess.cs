@@ -361,7 +361,7 @@ namespace DALROTIX
                                 , 0, item.Amount
                                 , item.TxnDate, workInvoice.TxnDate
                                 , workInvoice.TxnDate
-                                , "Payment", record.CustomerFullName, item.RefNumber
+                                , "Credit Memo", record.CustomerFullName, item.RefNumber
                                 , String.Format("Applied to invoice {0}", workInvoice.FullName));
                             itemRecord.AmountStatement = item.Amount;
                             dsInvoice.StateData.AddStateDataRow(itemRecord);
