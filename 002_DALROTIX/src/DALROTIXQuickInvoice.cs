@@ -126,7 +126,8 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// The DetailData table: one order line a row.
+        /// The DetailData table: one order line a row; ParmOption001 and 002 carry the NAFTA
+        /// country and tariff.
         /// </summary>
         public class DetailDataDataTable : DALROTIXTypedTable<DetailDataRow>
         {
@@ -137,6 +138,7 @@ namespace DALROTIX
                 Add(typeof(double), "Rate", "RatePercent", "Quantity", "Amount");
                 Add(typeof(DateTime), "StateDate", "ServiceDate");
                 AddOptions("DetailOption", 15);
+                AddOptions("ParmOption", 2);
             }
 
             public DetailDataRow NewDetailDataRow()
