@@ -32,7 +32,7 @@ namespace DALROTIX
         /// <summary>
         /// The extension of a saved layout file.
         /// </summary>
-        public const string LayoutExtension = ".repx";
+        private const string LayoutExtension = ".repx";
 
         private readonly string formCode;
 
@@ -56,7 +56,6 @@ namespace DALROTIX
         public DALROTIXReportExpress(string formCode, string formName, DALROTIXParmBase parm, XtraReport report)
         {
             this.formCode = formCode;
-            FormName = formName;
             Standard = report;
             if (formName != null && (report == null || File.Exists(LayoutFile(formName))))
             {
@@ -67,8 +66,6 @@ namespace DALROTIX
                 Report = report;
             }
         }
-
-        public string FormName { get; private set; }
 
         /// <summary>
         /// The report printed: the loaded layout or the built-in report.
@@ -83,7 +80,7 @@ namespace DALROTIX
         /// <summary>
         /// The folder of the form code's layouts, in the data folder; created when missing.
         /// </summary>
-        public string Folder
+        private string Folder
         {
             get { return Directory.CreateDirectory(Path.Combine(DALROTIXInfo.LocalDocumentPath, formCode)).FullName; }
         }

@@ -83,6 +83,12 @@ namespace ZalteVia.Tests
             Add(customers.ItemData, "CustomerName", "Smith", "ItemFullName", "Spelt");
             Add(customers.DetailData, "CustomerName", "Smith", "ItemKey", "Rye", "OrderNumber", "1001", "Quantity", 2.0, "Amount", 10.0);
             Add(customers.DetailData, "CustomerName", "Smith", "ItemKey", "Spelt", "OrderNumber", "1001", "Quantity", 3.0, "Amount", 30.0);
+            var meats = new dsCustomerItemMeat();
+            Add(meats.CustData, "CustomerName", "Smith");
+            Add(meats.GroupData, "CustomerName", "Smith", "Group", "Beef");
+            Add(meats.ItemData, "CustomerName", "Smith", "Group", "Beef", "ItemFullName", "Brisket");
+            Add(meats.DetailData, "CustomerName", "Smith", "Group", "Beef", "ItemKey", "Brisket", "OrderNumber", "1001", "Quantity", 4.0, "Amount", 36.0);
+            yield return new object[] { "CUSITM", new rptCustomerItemPreferred(), meats, new[] { "This Month", "Brisket | 4.0 | $36.00 | $9.00", "Total for Customer Smith | 4.0" } };
             yield return new object[] { "CUSITM", new rptCustomerItem(), customers, new[] { "This Month", "Smith", "Item total | 2 | $10.00", "Customer total | $40.00" } };
         }
 
@@ -92,7 +98,7 @@ namespace ZalteVia.Tests
         public void BuiltInReportPrintsItsBoundValues(string code, XtraReport report, DataSet data, string[] expected)
         {
             string text = Print(new DALROTIXReportExpress(code, "Standard", parm, report), data);
-            Assert.Contains("Zalte Bakery Supply", text);
+            Assert.Contains(report is rptCustomerItemPreferred ? "Smith" : "Zalte Bakery Supply", text);
             foreach (string value in expected)
                 Assert.Contains(value, text);
         }
