@@ -9,7 +9,7 @@ namespace DALROTIX.Quick
     /// Base of every QuickBooks record: its query (one *QueryRq built from the filters in order),
     /// the *Ret nodes of the response, the record's ID and name, and qbXML value conversions.
     /// </summary>
-    public abstract class BaseFileObject
+    public abstract partial class BaseFileObject
     {
         protected XmlNode originalData;
         protected Session localSession;

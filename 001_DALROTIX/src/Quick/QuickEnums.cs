@@ -193,3 +193,28 @@ namespace DALROTIX.Quick
         String
     }
 }
+
+namespace DALROTIX.Quick
+{
+    /// <summary>
+    /// What a custom field needs written: nothing, an add, a change; Used when a calculation read it.
+    /// </summary>
+    public enum enUpdateStatus
+    {
+        None,
+        Add,
+        Update,
+        Used
+    }
+
+    /// <summary>
+    /// How a line's rate is given: an amount per unit, or a percentage (RatePercent).
+    /// </summary>
+    public enum enOrderRate
+    {
+        Rate,
+        RatePercent,
+        PERCENT = RatePercent,
+        PriceLevel
+    }
+}
