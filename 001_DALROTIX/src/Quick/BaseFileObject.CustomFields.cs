@@ -39,11 +39,11 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
-        /// The query with the custom fields of CustomFieldOwner asked for.
+        /// The filters followed by the request for the QuickBooks custom fields (owner 0).
         /// </summary>
-        protected XmlNodeList QueryCustomFields(double qbXmlVersion, Filter[] inFilter)
+        protected static Filter[] WithCustomFields(Filter[] inFilter)
         {
-            return Query(qbXmlVersion, (inFilter ?? new Filter[0]).Concat(new[] { new Filter(new DALROTIXGuid(CustomFieldOwner)) }).ToArray());
+            return (inFilter ?? new Filter[0]).Concat(new[] { new Filter(enFilterType.OwnerID, CustomFieldOwner) }).ToArray();
         }
 
         /// <summary>

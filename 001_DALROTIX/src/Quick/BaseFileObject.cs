@@ -70,18 +70,6 @@ namespace DALROTIX.Quick
             get { return fldFullName; }
         }
 
-        /// <summary>
-        /// The value of the custom field of that name in the record read last ("" when it has none).
-        /// </summary>
-        public string getField(string fieldName)
-        {
-            if (originalData != null)
-                foreach (XmlNode ext in originalData.SelectNodes("DataExtRet"))
-                    if (string.Equals(ext["DataExtName"]?.InnerText, fieldName, StringComparison.OrdinalIgnoreCase) && ext["DataExtValue"] != null)
-                        return ext["DataExtValue"].InnerText;
-            return "";
-        }
-
         protected void SetID(string inID)
         {
             fldID = inID;

@@ -101,6 +101,7 @@ namespace DALROTIX.Quick
                 }
             }
             if (FullName.Length == 0) SetName(fldName);
+            TransferInDataExt(inData);
         }
 
         /// <summary>
@@ -109,14 +110,6 @@ namespace DALROTIX.Quick
         protected static string RefName(XmlNode node)
         {
             return new FullNameListID(node).FullName;
-        }
-
-        /// <summary>
-        /// The filters followed by the request for the QuickBooks custom fields (owner 0).
-        /// </summary>
-        protected static Filter[] WithCustomFields(Filter[] inFilter)
-        {
-            return (inFilter ?? new Filter[0]).Concat(new[] { new Filter(enFilterType.OwnerID, "0") }).ToArray();
         }
 
         /// <summary>
