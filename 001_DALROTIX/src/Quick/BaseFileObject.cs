@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml;
@@ -135,6 +136,25 @@ namespace DALROTIX.Quick
             string path = childName == null ? elementName : elementName + "/" + childName;
             return result.Cast<XmlNode>().Select(node => node.SelectSingleNode(path))
                 .Where(node => node != null).Select(node => node.InnerText).ToArray();
+        }
+
+        /// <summary>
+        /// The records the filters select, keyed by ID, added to inList (a new list when null).
+        /// </summary>
+        protected static SortedList<string, T> TxnList<T>(T inQuery, Func<T> newRecord, Filter[] inFilter, SortedList<string, T> inList = null) where T : BaseFileObject
+        {
+            SortedList<string, T> retVal = inList ?? new SortedList<string, T>();
+            XmlNodeList result = inQuery.Query(inFilter);
+            if (result != null)
+            {
+                foreach (XmlNode node in result)
+                {
+                    T record = newRecord();
+                    record.TransferIn(node);
+                    retVal[record.ID] = record;
+                }
+            }
+            return retVal;
         }
 
         /// <summary>
