@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 
@@ -202,11 +203,34 @@ namespace DALROTIX.Quick
         {
         }
 
+        private double fldMarkupRatePercent;
+
         public bool IsMarkupRatePercent { get; private set; }
+        public double MarkupRate { get; private set; }
+
+        /// <summary>
+        /// The markup as a percentage; setting it makes the line's markup a percentage.
+        /// </summary>
+        public double MarkupRatePercent
+        {
+            get { return fldMarkupRatePercent; }
+            set
+            {
+                fldMarkupRatePercent = value;
+                IsMarkupRatePercent = true;
+            }
+        }
 
         protected override void TransferOther(XmlNode node)
         {
-            if (node.Name == "MarkupRatePercent") IsMarkupRatePercent = true;
+            if (node.Name == "MarkupRatePercent") MarkupRatePercent = xmlToDouble(node.InnerText);
+            else if (node.Name == "MarkupRate") MarkupRate = xmlToDouble(node.InnerText);
+        }
+
+        protected internal override void WriteOther(XmlDocument xdoc, XmlElement line)
+        {
+            if (IsMarkupRatePercent) localSession.AppendRequest(xdoc, line, "MarkupRatePercent", MarkupRatePercent.ToString("0.#####", CultureInfo.InvariantCulture));
+            else if (MarkupRate != 0) localSession.AppendRequest(xdoc, line, "MarkupRate", MarkupRate.ToString("0.#####", CultureInfo.InvariantCulture));
         }
     }
 

@@ -1,11 +1,12 @@
 using System;
 using System.Globalization;
 using System.Xml;
+using DALROTIX.Quick;
 
-namespace DALROTIX.Quick
+namespace DALROTIX
 {
     /// <summary>
-    /// A transaction linked to another (a payment or credit applied to an invoice, the sales
+    /// (In DALROTIX, where the statement process reads it.) A transaction linked to another (a payment or credit applied to an invoice, the sales
     /// order an invoice came from).
     /// </summary>
     public class LinkedTxn

@@ -556,6 +556,7 @@ namespace DALROTIX.Quick
             if (priced && !percent) localSession.AppendRequest(xdoc, line, "Amount", CCRQConvert.Amount(detail.Amount));
             if (detail.ServiceDate.Ticks != 0) Session.AppendRequest(xdoc, line, "ServiceDate", detail.ServiceDate);
             WriteRef(xdoc, line, "SalesTaxCodeRef", detail.SalesTaxCode);
+            detail.WriteOther(xdoc, line);
             WriteText(xdoc, line, "Other1", detail.Other1);
             WriteText(xdoc, line, "Other2", detail.Other2);
             if (action == "Add" && detail.LinkTxnLineID != null)

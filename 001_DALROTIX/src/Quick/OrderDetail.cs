@@ -274,6 +274,13 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
+        /// Writes the elements only one kind of line has into its Add or Mod.
+        /// </summary>
+        protected internal virtual void WriteOther(XmlDocument xdoc, XmlElement line)
+        {
+        }
+
+        /// <summary>
         /// Takes the item, text, amounts and codes of another line.
         /// </summary>
         internal void CopyLine(OrderDetail inLine)
