@@ -530,7 +530,8 @@ namespace DALROTIX.Quick
 
         /// <summary>
         /// A group is added by its item (QuickBooks adds its lines) and changed with its lines; a
-        /// line without an item is a text line; a subtotal line names only its item.
+        /// line without an item is a text line. A line read from QuickBooks sends the amounts it
+        /// came with (a subtotal none), a new line its quantity, rate and amount.
         /// </summary>
         private void WriteLine(XmlDocument xdoc, XmlElement parent, OrderDetail detail, string action)
         {
@@ -544,16 +545,17 @@ namespace DALROTIX.Quick
                     foreach (OrderDetail inner in detail.GroupLines) WriteLine(xdoc, line, inner, action);
                 return;
             }
-            bool item = !DALROTIXConvert.IsBlank(detail.ItemRefName);
-            bool priced = item && detail.LineItemType != enObjectType.SUBTOTAL;
+            bool priced = !DALROTIXConvert.IsBlank(detail.ItemRefName) && detail.LineItemType != enObjectType.SUBTOTAL;
             bool percent = detail.RateType == enOrderRate.RatePercent;
+            bool rate = priced && !percent && detail.Had("Rate");
             WriteRef(xdoc, line, "ItemRef", detail.ItemRefName);
             WriteText(xdoc, line, "Desc", detail.Description);
-            if (priced && !percent) localSession.AppendRequest(xdoc, line, "Quantity", Number(detail.Quantity));
+            if (priced && !percent && (detail.Had("Quantity") || detail.Quantity != 0)) localSession.AppendRequest(xdoc, line, "Quantity", Number(detail.Quantity));
             WriteText(xdoc, line, "UnitOfMeasure", detail.UOM);
-            if (priced) localSession.AppendRequest(xdoc, line, percent ? "RatePercent" : "Rate", Number(percent ? detail.RatePercent : detail.Rate));
+            if (rate) localSession.AppendRequest(xdoc, line, "Rate", Number(detail.Rate));
+            if (priced && percent) localSession.AppendRequest(xdoc, line, "RatePercent", Number(detail.RatePercent));
             WriteRef(xdoc, line, "ClassRef", detail.Class);
-            if (priced && !percent) localSession.AppendRequest(xdoc, line, "Amount", CCRQConvert.Amount(detail.Amount));
+            if (rate) localSession.AppendRequest(xdoc, line, "Amount", CCRQConvert.Amount(detail.Amount));
             if (detail.ServiceDate.Ticks != 0) Session.AppendRequest(xdoc, line, "ServiceDate", detail.ServiceDate);
             WriteRef(xdoc, line, "SalesTaxCodeRef", detail.SalesTaxCode);
             detail.WriteOther(xdoc, line);

@@ -281,6 +281,14 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
+        /// True for a new line, or when the line was read with this element.
+        /// </summary>
+        internal bool Had(string name)
+        {
+            return originalData == null || originalData.SelectSingleNode(name) != null;
+        }
+
+        /// <summary>
         /// Takes the item, text, amounts and codes of another line.
         /// </summary>
         internal void CopyLine(OrderDetail inLine)
