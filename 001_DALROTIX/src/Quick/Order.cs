@@ -92,7 +92,7 @@ namespace DALROTIX.Quick
         public bool AddSalesTaxAsLine { get; set; }
 
         /// <summary>
-        /// Lets the custom fields be added again after the order is re-added (Add marks them Add).
+        /// Set before an order is added again, whose custom fields the caller then adds to it.
         /// </summary>
         public bool AllowAddDataExt { get; set; }
 
@@ -462,10 +462,7 @@ namespace DALROTIX.Quick
             WriteHeader(xdoc, add, inRefNumber ?? FullName);
             foreach (string txnID in linkToTxnID) localSession.AppendRequest(xdoc, add, "LinkToTxnID", txnID);
             foreach (OrderDetail detail in DetailLines) WriteLine(xdoc, add, detail, "Add");
-            if (!Send(xdoc, out errMessage)) return false;
-            if (AllowAddDataExt)
-                foreach (DataExtTransaction ext in dataExtensions) ext.UpdateStatus = enUpdateStatus.Add;
-            return true;
+            return Send(xdoc, out errMessage);
         }
 
         /// <summary>
