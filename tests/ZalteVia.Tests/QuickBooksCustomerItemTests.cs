@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
 using Xunit;
@@ -13,6 +15,16 @@ namespace ZalteVia.Tests
         {
             using (var company = new SampleCompany())
             {
+                // The settings file maps the customer field Region to the third customer column.
+                new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm").Save();
+                string settings = Path.Combine(company.DataFolder, DALROTIXParmUser.SettingsFileName);
+                XDocument file = XDocument.Load(settings);
+                XElement map = file.Descendants().Single(e => (string)e.Attribute("Key") == "userCustomerDatabaseField3");
+                map.SetAttributeValue("Enabled", "True");
+                map.Value = "Region";
+                file.Save(settings);
+                Customer.SetCustomFieldDefinitions(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm"));
+
                 DALROTIXQuickInvoice data = new Customer(company.Session).DataList(new Filter(enActiveStatus.activeOnly));
 
                 var row = data.CustData.Cast<DALROTIXQuickInvoice.CustDataRow>().Single(r => r.CustomerName == "Baker Hardware");
@@ -20,6 +32,7 @@ namespace ZalteVia.Tests
                 Assert.Equal(293.75, row.TotalBalance);
                 Assert.Equal("Check", row.PreferredPaymentMethod);
                 Assert.Equal("Zalte Bakery Supply", row.OpenCompanyName);
+                Assert.Equal("Sangamon", row.CustomerOption003);
                 var bill = company.Company.Elements("CustomerRet").Single(c => (string)c.Element("FullName") == "Baker Hardware").Element("BillAddress");
                 Assert.Equal(string.Join(Environment.NewLine, (string)bill.Element("Addr1"), (string)bill.Element("Addr2"),
                     $"{(string)bill.Element("City")}, {(string)bill.Element("State")} {(string)bill.Element("PostalCode")}"), row.BillAddressBlock);
@@ -38,6 +51,7 @@ namespace ZalteVia.Tests
                 Assert.Equal(32.5, item.SalesPrice);
                 Assert.Equal("Northern Mills", item.PreferredVendorName);
                 Assert.Equal("Count (ea)", item.UnitOfMeasure);
+                Assert.Equal("50", item.getField("Weight"));
                 Assert.True(item.Find("Delivery"));
                 Assert.Equal(new object[] { enObjectType.ServiceList, "Local delivery", 25.0, "Service Income" },
                     new object[] { item.ItemType, item.Description, item.SalesPrice, item.IncomeAccountName });

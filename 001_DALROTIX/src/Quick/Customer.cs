@@ -10,6 +10,7 @@ namespace DALROTIX.Quick
     /// </summary>
     public class Customer : BaseListObject
     {
+        private static ParmletQValue[] customerDefinitions;
         private string fldCompanyName;
         private string fldSalutation;
         private string fldFirstName;
@@ -148,6 +149,21 @@ namespace DALROTIX.Quick
             }
         }
 
+        #region Custom fields
+        /// <summary>
+        /// Keeps the switched-on customer field maps (userCustomerDatabaseField) of the settings.
+        /// </summary>
+        public static void SetCustomFieldDefinitions(CCRQOrderParmCommon parm)
+        {
+            customerDefinitions = CustomFieldDefinitions(parm, enQParmUserType.userCustomerDatabaseField);
+        }
+
+        public static ParmletQValue[] GetCustomFieldDefinitions()
+        {
+            return customerDefinitions;
+        }
+        #endregion
+
         /// <summary>
         /// Customers are asked for with their QuickBooks custom fields (owner 0).
         /// </summary>
@@ -164,7 +180,7 @@ namespace DALROTIX.Quick
         /// <summary>
         /// The customers found, one CustData row each in the order QuickBooks returns them:
         /// CustomerName is the full name, Index the row's position, OpenCompanyName the company
-        /// open in QuickBooks.
+        /// open in QuickBooks, CustomerOption001.. the custom fields the settings map.
         /// </summary>
         public DALROTIXQuickInvoice DataList(params Filter[] inFilter)
         {
@@ -211,6 +227,7 @@ namespace DALROTIX.Quick
                     row.TotalBalance = work.TotalBalance;
                     row.BillAddressBlock = work.BillAddress.Block;
                     row.ShipAddressBlock = work.ShipAddress.Block;
+                    work.UpdateDataRowCustomFields(row, customerDefinitions, enQParmUserType.userCustomerDatabaseField);
                     retData.CustData.AddCustDataRow(row);
                 }
                 return retData;

@@ -11,6 +11,7 @@ namespace DALROTIX.Quick
     /// </summary>
     public class Item : BaseListObject
     {
+        private static ParmletQValue[] itemDefinitions;
         private enObjectType fldItemType;
         private string fldParentName;
         private string fldManufacturersPartNumber;
@@ -18,6 +19,7 @@ namespace DALROTIX.Quick
         private string fldSalesTaxCodeName;
         private string fldDescription;
         private double fldSalesPrice;
+        private enOrderRate fldRateType;
         private string fldIncomeAccountName;
         private string fldPurchaseDescription;
         private double fldPurchaseCost;
@@ -59,6 +61,11 @@ namespace DALROTIX.Quick
         /// </summary>
         public string Description { get { return fldDescription; } }
         public double SalesPrice { get { return fldSalesPrice; } }
+
+        /// <summary>
+        /// RatePercent when the sales price is a percentage (other charges, discounts, tax items).
+        /// </summary>
+        public enOrderRate RateType { get { return fldRateType; } }
         public string IncomeAccountName { get { return fldIncomeAccountName; } }
         public string PurchaseDescription { get { return fldPurchaseDescription; } }
         public double PurchaseCost { get { return fldPurchaseCost; } }
@@ -88,6 +95,7 @@ namespace DALROTIX.Quick
         {
             base.Clear();
             fldItemType = enObjectType.Item;
+            fldRateType = enOrderRate.Rate;
             fldParentName = fldManufacturersPartNumber = fldUnitOfMeasure = fldSalesTaxCodeName = "";
             fldDescription = fldIncomeAccountName = fldPurchaseDescription = "";
             fldCOGSAccountName = fldPreferredVendorName = fldAssetAccountName = "";
@@ -98,6 +106,7 @@ namespace DALROTIX.Quick
         protected override void TransferIn(XmlNode inData)
         {
             base.TransferIn(inData);
+            SetCustomFieldMaps(itemDefinitions);
             if (inData == null) return;
             switch (inData.Name)
             {
@@ -134,11 +143,14 @@ namespace DALROTIX.Quick
                     break;
                 case "SalesPrice":
                 case "Price":
-                case "PricePercent":
                 case "DiscountRate":
+                    fldSalesPrice = xmlToDouble(node.InnerText);
+                    break;
+                case "PricePercent":
                 case "DiscountRatePercent":
                 case "TaxRate":
                     fldSalesPrice = xmlToDouble(node.InnerText);
+                    fldRateType = enOrderRate.RatePercent;
                     break;
                 case "IncomeAccountRef":
                 case "AccountRef":
@@ -159,6 +171,22 @@ namespace DALROTIX.Quick
                 case "QuantityOnSalesOrder": fldQuantityOnSaleOrder = xmlToDouble(node.InnerText); break;
             }
         }
+
+        #region Custom fields
+        /// <summary>
+        /// Keeps the switched-on item field maps (CompanyItemOption) of the settings; the items
+        /// read afterwards carry them as their custom field maps.
+        /// </summary>
+        public static void SetCustomFieldDefinitions(CCRQOrderParmCommon parm)
+        {
+            itemDefinitions = CustomFieldDefinitions(parm, enQParmUserType.CompanyItemOption);
+        }
+
+        public static ParmletQValue[] GetCustomFieldDefinitions()
+        {
+            return itemDefinitions;
+        }
+        #endregion
 
         /// <summary>
         /// Items are asked for with their QuickBooks custom fields (owner 0).
