@@ -12,16 +12,19 @@ namespace DALROTIX.Quick
     {
         private readonly string listKind;
         private readonly enObjectType listType;
+        private readonly bool customFields;
         private string fldName;
         private bool fldIsActive;
 
         /// <summary>
-        /// inKind names the qbXML query (Account for AccountQueryRq).
+        /// inKind names the qbXML query (Account for AccountQueryRq); records with custom fields
+        /// are asked for them.
         /// </summary>
-        protected BaseListObject(Session inSession, string inKind, enObjectType inType) : base("", inSession)
+        protected BaseListObject(Session inSession, string inKind, enObjectType inType, bool inCustomFields = false) : base("", inSession)
         {
             listKind = inKind;
             listType = inType;
+            customFields = inCustomFields;
             Clear();
         }
 
@@ -51,6 +54,14 @@ namespace DALROTIX.Quick
         public override enObjectType ObjectType()
         {
             return listType;
+        }
+
+        /// <summary>
+        /// Custom fields are asked for with qbXML 2.0.
+        /// </summary>
+        protected override XmlNodeList Query(params Filter[] inFilter)
+        {
+            return customFields ? Query(2.0, WithCustomFields(inFilter)) : base.Query(inFilter);
         }
 
         protected override enObjectClass ObjectClass()

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Xml;
 
 namespace DALROTIX.Quick
@@ -40,7 +39,7 @@ namespace DALROTIX.Quick
         private Address fldBillAddress;
         private Address fldShipAddress;
 
-        public Customer(Session inSession) : base(inSession, "Customer", enObjectType.Customer)
+        public Customer(Session inSession) : base(inSession, "Customer", enObjectType.Customer, true)
         {
         }
 
@@ -163,19 +162,6 @@ namespace DALROTIX.Quick
             return customerDefinitions;
         }
         #endregion
-
-        /// <summary>
-        /// Customers are asked for with their QuickBooks custom fields (owner 0).
-        /// </summary>
-        protected override XmlNodeList Query(params Filter[] inFilter)
-        {
-            return Query(MinLevel(), WithCustomFields(inFilter));
-        }
-
-        public static double MinLevel()
-        {
-            return 2.0;
-        }
 
         /// <summary>
         /// The customers found, one CustData row each in the order QuickBooks returns them:

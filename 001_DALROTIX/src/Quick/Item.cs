@@ -32,7 +32,7 @@ namespace DALROTIX.Quick
         private double fldQuantityOnOrder;
         private double fldQuantityOnSaleOrder;
 
-        public Item(Session inSession) : base(inSession, "Item", enObjectType.Item)
+        public Item(Session inSession) : base(inSession, "Item", enObjectType.Item, true)
         {
         }
 
@@ -187,19 +187,6 @@ namespace DALROTIX.Quick
             return itemDefinitions;
         }
         #endregion
-
-        /// <summary>
-        /// Items are asked for with their QuickBooks custom fields (owner 0).
-        /// </summary>
-        protected override XmlNodeList Query(params Filter[] inFilter)
-        {
-            return Query(MinLevel(), WithCustomFields(inFilter));
-        }
-
-        public static double MinLevel()
-        {
-            return 2.0;
-        }
 
         /// <summary>
         /// The items found, as their full names and as the item data the order lines read
