@@ -76,6 +76,19 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void NameListsKeepOnlyTheKindAsked()
+        {
+            using (var company = new SampleCompany())
+            {
+                string[] Names(string ret, string field, string value) => company.Company.Elements(ret)
+                    .Where(e => (string)e.Element(field) == value && (string)e.Element("IsActive") != "false").Select(e => (string)e.Element("Name")).ToArray();
+
+                Assert.Equal(Names("TemplateRet", "TemplateType", "Invoice"), new Template(company.Session).NameList(new Filter(enTemplateType.Invoice)));
+                Assert.Equal(Names("AccountRet", "AccountType", "AccountsReceivable"), new Account(company.Session).NameList(new Filter(enQAccountType.AccountsReceivable)));
+            }
+        }
+
+        [Fact]
         public void UnitOfMeasureConversionFactorIsTheUnitsRatioToTheBaseUnit()
         {
             using (var company = new SampleCompany())
