@@ -78,6 +78,41 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void SalesOrderLinesOnANewInvoiceLeaveTheRestBackOrdered()
+        {
+            using (var company = new SampleCompany())
+            {
+                var order = new SalesOrder(company.Session);
+                Assert.True(order.Find(new Filter(enFilterType.RefNumber, "2001"), new Filter(enFilterType.IncludeLineItems)));
+                var invoice = new Invoice(company.Session) { CustomerName = order.CustomerName, TxnDate = new DateTime(2026, 12, 10) };
+                foreach (SalesOrderDetail line in order.DetailLines) invoice.DetailLines.Add(Order.SalesOrderToInvoiceDetail(line, company.Session));
+                var first = (OrderDetail)invoice.DetailLines[0];
+                first.Quantity = 15;
+                first.Amount = 15 * first.Rate;
+                string message;
+                Assert.True(invoice.Add(null, out message), message);
+
+                Invoice.CalculateBO = true;
+                try
+                {
+                    var read = new Invoice(company.Session);
+                    Assert.True(read.Find(new Filter(enFilterType.eq_TxnID_List, invoice.ID), new Filter(enFilterType.IncludeLineItems), new Filter(enFilterType.IncludeLinkedTransactions)));
+                    var lines = read.DetailLines.Cast<OrderDetail>().ToList();
+                    Assert.Equal(new[] { 20.0, 15.0, 5.0 }, new[] { lines[0].QuantityOrdered, lines[0].QuantityInvoiced, lines[0].QuantityBackOrder });
+                    Assert.Equal(0, lines[1].QuantityBackOrder);
+                    Assert.Equal("2001", read.LinkedSalesOrderList.Single().RefNumber);
+                }
+                finally
+                {
+                    Invoice.CalculateBO = false;
+                }
+                var done = new SalesOrder(company.Session);
+                Assert.True(done.Find(new Filter(enFilterType.RefNumber, "2002"), new Filter(enFilterType.IncludeLineItems)));
+                Assert.Null(Order.SalesOrderToInvoiceDetail((SalesOrderDetail)done.DetailLines[0], company.Session));
+            }
+        }
+
+        [Fact]
         public void AnEstimateLineChangedByUpdateIsReadBack()
         {
             using (var company = new SampleCompany())

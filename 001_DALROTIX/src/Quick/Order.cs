@@ -618,8 +618,8 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
-        /// An invoice line for the open quantity of a sales order line, linked to it; null for a
-        /// group or a line fully invoiced.
+        /// An invoice line for the open quantity of a sales order item line, linked to it (text and
+        /// subtotal lines come as they are); null for a group or a line fully invoiced.
         /// </summary>
         public static InvoiceDetail SalesOrderToInvoiceDetail(SalesOrderDetail inLine, Session inSession)
         {
@@ -627,10 +627,13 @@ namespace DALROTIX.Quick
             InvoiceDetail retVal = new InvoiceDetail(inSession);
             retVal.CopyLine(inLine);
             if (DALROTIXConvert.IsBlank(inLine.ItemRefName) || inLine.LineItemType == enObjectType.SUBTOTAL) return retVal;
-            double open = inLine.Quantity - inLine.QuantityInvoiced;
-            if (open <= 0 && inLine.RateType != enOrderRate.RatePercent) return null;
-            retVal.Quantity = open;
-            retVal.Amount = Math.Round(open * inLine.Rate, 2, MidpointRounding.AwayFromZero);
+            if (inLine.Had("Quantity"))
+            {
+                double open = inLine.Quantity - inLine.QuantityInvoiced;
+                if (open <= 0) return null;
+                retVal.Quantity = open;
+                retVal.Amount = Math.Round(open * inLine.Rate, 2, MidpointRounding.AwayFromZero);
+            }
             retVal.LinkTxnID = inLine.OrderID;
             retVal.LinkTxnLineID = inLine.ID;
             return retVal;

@@ -289,10 +289,11 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
-        /// Takes the item, text, amounts and codes of another line.
+        /// Takes the item, text, amounts and codes of another line (and sends back what it was read with).
         /// </summary>
         internal void CopyLine(OrderDetail inLine)
         {
+            originalData = inLine.originalData;
             ItemRefName = inLine.ItemRefName;
             Description = inLine.Description;
             Quantity = inLine.Quantity;
