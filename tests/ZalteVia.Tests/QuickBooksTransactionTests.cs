@@ -139,6 +139,32 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void SortedLinesAreWrittenAsNewLinesWithTheirGroups()
+        {
+            using (var company = new SampleCompany())
+            {
+                var estimate = new Estimate(company.Session);
+                Assert.True(estimate.Find(new Filter(enFilterType.RefNumber, "3001"), new Filter(enFilterType.IncludeLineItems)));
+                var sorted = estimate.DetailLines.Cast<OrderDetail>().Reverse().ToList();
+                var group = sorted.Single(l => l.IsGroup);
+                group.GroupLines.Reverse();
+                foreach (OrderDetail line in sorted.Concat(group.GroupLines.Cast<OrderDetail>())) line.SetID("-1");
+                estimate.ClearDetails();
+                estimate.DetailLines.AddRange(sorted);
+
+                string message;
+                Assert.True(estimate.Update(true, out message), message);
+
+                XElement saved = company.Record(estimate.ID);
+                Assert.Equal(sorted.Select(l => l.ItemRefName), saved.Elements().Where(e => e.Name.LocalName.StartsWith("EstimateLine"))
+                    .Select(e => (string)(e.Element("ItemRef") ?? e.Element("ItemGroupRef")).Element("FullName")));
+                Assert.Equal(group.GroupLines.Cast<OrderDetail>().Select(l => l.ItemRefName),
+                    saved.Element("EstimateLineGroupRet").Elements("EstimateLineRet").Select(e => (string)e.Element("ItemRef").Element("FullName")));
+                Assert.Equal(681.25, (double)saved.Element("Subtotal"), 6);
+            }
+        }
+
+        [Fact]
         public void CustomFieldsAreWrittenNowOrAfterwardsAndReadBack()
         {
             using (var company = new SampleCompany())
