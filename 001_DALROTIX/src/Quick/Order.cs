@@ -12,7 +12,7 @@ namespace DALROTIX.Quick
     /// lines (OrderDetail, groups holding their lines), its linked transactions and custom fields.
     /// Read by Find/TxnList/DataList, written back by Add and Update.
     /// </summary>
-    public abstract class Order : BaseFileObject
+    public abstract class Order : QBaseObject
     {
         private static ParmletQValue[] customFieldDefinitions;
         private readonly string kind;
