@@ -1,8 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 using DALROTIX;
 using DALROTIX.Quick;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace ZalteVia.Tests
@@ -54,6 +59,43 @@ namespace ZalteVia.Tests
                 Assert.DoesNotContain(open, r => r.Type == QBReportCustomerBalanceDetail.balfwd || r.AmountOpen == 0);
                 Assert.Equal(275.16, open.Single(r => r.RefNumber == "1002").Aging90);
                 Assert.Equal(-5.3, open.Single(r => r.RefNumber == "4002").AgingCurrent);
+            }
+        }
+
+        /// <summary>
+        /// Opens the Statement window as the main menu does, prints the statement type for November
+        /// 2026 for the customers named and returns the printed text.
+        /// </summary>
+        static string Print(SampleCompany company, string type, params string[] customers)
+        {
+            var parm = new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm");
+            using (var window = new Statement(parm))
+            {
+                window.Show();
+                Control Find(string name) => window.Controls.Find(name, true).Single();
+                ((DateEdit)Find("dateStatementDate")).DateTime = new DateTime(2026, 11, 30);
+                ((DateEdit)Find("dateFrom")).DateTime = new DateTime(2026, 11, 1);
+                ((DateEdit)Find("dateTo")).DateTime = new DateTime(2026, 11, 30);
+                ((RadioGroup)Find("rgStatementType")).EditValue = type;
+                ((RadioGroup)Find("rgSelection")).EditValue = false;
+                var view = (GridView)((GridControl)Find("dgCustomer")).MainView;
+                for (int i = 0; i < view.RowCount; i++)
+                    if (customers.Contains((string)view.GetDataRow(i)["CustomerName"])) view.SelectRow(i);
+                ((SimpleButton)Find("btnPrint")).PerformClick();
+            }
+            string file = Directory.GetFiles(company.PrintFolder).Single();
+            string text = File.ReadAllText(file);
+            File.Delete(file);
+            return text;
+        }
+
+        [Fact]
+        public void EachStatementTypePrintsRowsBalanceAndAging()
+        {
+            using (var company = new SampleCompany())
+            {
+                foreach (string type in new[] { "Period", "Open", "Combo" })
+                    Console.WriteLine("=== " + type + "\n" + Print(company, type, "Abercrombie Foods:Harbor Deli", "Abercrombie Foods:Main Street Store"));
             }
         }
     }

@@ -14,11 +14,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 
-using DataObjects;
 
 using DALROTIX;
-using DALROTIXLibMisc;
-using DALROTIXExceptionManager;
 
 using FilterTransactionEntityType = DALROTIX.enFilterTransactionEntityType;
 

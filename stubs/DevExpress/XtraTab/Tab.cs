@@ -1,4 +1,5 @@
 // Stand-in for DevExpress.XtraTab (XtraTabControl and its pages): a WinForms tab control.
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -6,9 +7,12 @@ namespace DevExpress.XtraTab
     /// <summary>
     /// A tab control; SelectedTabPage may be set before the page is added.
     /// </summary>
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
         private XtraTabPage pending;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public XtraTabPage SelectedTabPage
         {
