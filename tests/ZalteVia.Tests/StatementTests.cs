@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -63,39 +64,94 @@ namespace ZalteVia.Tests
         }
 
         /// <summary>
-        /// Opens the Statement window as the main menu does, prints the statement type for November
-        /// 2026 for the customers named and returns the printed text.
+        /// Opens the Statement window as the main menu does, with the type and A/R account chosen,
+        /// prints November 2026 for the customers named and returns the printed text; messages
+        /// shown go to the list given.
         /// </summary>
-        static string Print(SampleCompany company, string type, params string[] customers)
+        static string Print(ZalteViaParmCommon parm, string type, string account, List<string> messages, params string[] customers)
         {
-            var parm = new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm");
-            using (var window = new Statement(parm))
+            DALROTIXError.ShowDialogHook = dialog => { messages.Add(dialog.Message); return DialogResult.OK; };
+            try
             {
-                window.Show();
-                Control Find(string name) => window.Controls.Find(name, true).Single();
-                ((DateEdit)Find("dateStatementDate")).DateTime = new DateTime(2026, 11, 30);
-                ((DateEdit)Find("dateFrom")).DateTime = new DateTime(2026, 11, 1);
-                ((DateEdit)Find("dateTo")).DateTime = new DateTime(2026, 11, 30);
-                ((RadioGroup)Find("rgStatementType")).EditValue = type;
-                ((RadioGroup)Find("rgSelection")).EditValue = false;
-                var view = (GridView)((GridControl)Find("dgCustomer")).MainView;
-                for (int i = 0; i < view.RowCount; i++)
-                    if (customers.Contains((string)view.GetDataRow(i)["CustomerName"])) view.SelectRow(i);
-                ((SimpleButton)Find("btnPrint")).PerformClick();
+                using (var window = new Statement(parm))
+                {
+                    window.Show();
+                    Control Find(string name) => window.Controls.Find(name, true).Single();
+                    ((DateEdit)Find("dateStatementDate")).DateTime = new DateTime(2026, 11, 30);
+                    ((DateEdit)Find("dateFrom")).DateTime = new DateTime(2026, 11, 1);
+                    ((DateEdit)Find("dateTo")).DateTime = new DateTime(2026, 11, 30);
+                    ((RadioGroup)Find("rgStatementType")).EditValue = type;
+                    ((RadioGroup)Find("rgSelection")).EditValue = false;
+                    if (account != null) ((ComboBoxEdit)Find("comboARAccount")).EditValue = account;
+                    var view = (GridView)((GridControl)Find("dgCustomer")).MainView;
+                    for (int i = 0; i < view.RowCount; i++)
+                        if (customers.Contains((string)view.GetDataRow(i)["CustomerName"])) view.SelectRow(i);
+                    ((SimpleButton)Find("btnPrint")).PerformClick();
+                    ((SimpleButton)Find("btnClose")).PerformClick();
+                }
             }
-            string file = Directory.GetFiles(company.PrintFolder).Single();
-            string text = File.ReadAllText(file);
-            File.Delete(file);
+            finally
+            {
+                DALROTIXError.ShowDialogHook = dialog => ((Form)dialog).ShowDialog();
+            }
+            string folder = Environment.GetEnvironmentVariable("PRINT_FOLDER");
+            string text = string.Concat(Directory.GetFiles(folder).Select(File.ReadAllText));
+            Array.ForEach(Directory.GetFiles(folder), File.Delete);
             return text;
         }
 
-        [Fact]
-        public void EachStatementTypePrintsRowsBalanceAndAging()
+        const string harborAging = "Amount Due | .00 | 147.22 | .00 | .00 | .00 | .00 | 147.22";
+        const string mainStreetAging = "Amount Due | .00 | 50.00 | .00 | 275.16 | .00 | .00 | 325.16";
+
+        /// <summary>
+        /// Harbor Deli: invoice 1005 (267.38) less credit memo 4001 and payment 5604, due in December;
+        /// Main Street Store: invoice 1002 of September, partly paid by 5521, 51 days due, and charge SC-1.
+        /// </summary>
+        [Theory]
+        [InlineData("Period", new[] { "11/20/2026 | Invoice | 1005 | 267.38 | 267.38", "11/25/2026 | Credit Memo | 4001 | -20.16 | 247.22",
+            "11/28/2026 | Payment | 5604 | -100.00 | 147.22", "Bal Fwd | 275.16 | 275.16", "11/30/2026 | Stmnt Charge | SC-1 | 50.00 | 325.16" })]
+        [InlineData("Open", new[] { "11/20/2026 | Invoice | 1005 | 147.22 | 147.22",
+            "09/10/2026 | Invoice | 1002 | 275.16 | 275.16", "11/30/2026 | Stmnt Charge | SC-1 | 50.00 | 325.16" })]
+        [InlineData("Combo", new[] { "11/20/2026 | Invoice | 1005 | 267.38 | 267.38", "11/28/2026 | Payment | 5604 | -100.00 | 167.38",
+            "11/25/2026 | Credit Memo | 4001 | -20.16 | 147.22", "09/10/2026 | Invoice | 1002 | 475.16 | 475.16",
+            "10/15/2026 | Payment | 5521 | -200.00 | 275.16", "11/30/2026 | Stmnt Charge | SC-1 | 50.00 | 325.16" })]
+        public void EachStatementTypePrintsRowsBalanceAndAging(string type, string[] rows)
         {
             using (var company = new SampleCompany())
             {
-                foreach (string type in new[] { "Period", "Open", "Combo" })
-                    Console.WriteLine("=== " + type + "\n" + Print(company, type, "Abercrombie Foods:Harbor Deli", "Abercrombie Foods:Main Street Store"));
+                var messages = new List<string>();
+                string[] lines = Print(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm"), type, null, messages,
+                    "Abercrombie Foods:Harbor Deli", "Abercrombie Foods:Main Street Store").Split('\n').Select(l => l.Trim()).ToArray();
+
+                Assert.Empty(messages);
+                Assert.Equal(rows, lines.Where(l => l.StartsWith("Bal Fwd") || (l.Length > 10 && l[2] == '/' && l[10] == ' ')));
+                Assert.Contains(lines, l => l.EndsWith(harborAging));
+                Assert.Contains(lines, l => l.EndsWith(mainStreetAging));
+            }
+        }
+
+        [Fact]
+        public void ARAccountChosenIsKeptAndABlankOneRefused()
+        {
+            using (var company = new SampleCompany())
+            {
+                ComboBoxEdit Account(Form window) => (ComboBoxEdit)window.Controls.Find("comboARAccount", true).Single();
+                using (var window = new Statement(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm")))
+                {
+                    window.Show();
+                    Account(window).EditValue = "A/R - Wholesale";
+                    window.Close();
+                }
+                var parm = new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm");
+                using (var window = new Statement(parm))
+                {
+                    window.Show();
+                    Assert.Equal("A/R - Wholesale", Account(window).EditValue);
+                }
+
+                var messages = new List<string>();
+                Assert.Equal("", Print(parm, "Open", "", messages, "Abercrombie Foods:Harbor Deli"));
+                Assert.Equal(new[] { "Please select an A/R account" }, messages);
             }
         }
     }
