@@ -200,6 +200,24 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void StatementTransactionsCarryWhatTheyWereAppliedTo()
+        {
+            using (var company = new SampleCompany())
+            {
+                var deli = new Filter(enFilterType.CustomerList, "Abercrombie Foods:Harbor Deli");
+                PaymentReceipt payment = PaymentReceipt.TxnList(company.Session, deli, new Filter(enFilterType.ne__TxnID_ReceivePayment)).Values.Single();
+                CreditMemo credit = CreditMemo.TxnList(company.Session, deli, new Filter(enFilterType.ne__TxnID)).Values.Single();
+                Charge charge = Charge.TxnList(company.Session, new Filter(enFilterType.CustomerList, "Baker Hardware")).Values.Single();
+
+                string invoice1005 = company.Company.Elements("InvoiceRet").Single(i => (string)i.Element("RefNumber") == "1005").Element("TxnID").Value;
+                Assert.Equal(new object[] { invoice1005, "1005", 100.0 }, new object[] { payment.DetailList.Single().ID, payment.DetailList.Single().FullName, payment.DetailList.Single().Amount });
+                Assert.Equal("Accounts Receivable", payment.ARAccount.FullName);
+                Assert.Equal(invoice1005, credit.LinkedInvoiceList.Single().TxnID);
+                Assert.Equal(new object[] { "SC-2", 45.0 }, new object[] { charge.FullName, charge.Amount });
+            }
+        }
+
+        [Fact]
         public void AFindThatMatchesNothingLeavesTheOrderEmpty()
         {
             using (var company = new SampleCompany())
