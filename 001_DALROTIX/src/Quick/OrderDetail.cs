@@ -194,7 +194,6 @@ namespace DALROTIX.Quick
         /// </summary>
         protected override void TransferIn(XmlNode inData)
         {
-            throw new NotSupportedException("Order lines are read with their order");
         }
         #endregion
 
