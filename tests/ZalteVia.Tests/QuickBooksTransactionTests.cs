@@ -60,7 +60,10 @@ namespace ZalteVia.Tests
                 DALROTIXQuickInvoice listed = Order.DataList(company.Session, enObjectType.ARSalesOrder, new Filter(new DateTime(2026, 12, 1), new DateTime(2026, 12, 1)));
                 DALROTIXQuickInvoice.InvoiceDataRow row = listed.InvoiceData.Cast<DALROTIXQuickInvoice.InvoiceDataRow>().Single();
                 Assert.Equal(new[] { "2001", "Abercrombie Foods", "Main Street Store" }, new[] { row.RefNumber, row.CustomerName, row.Project });
-                Assert.Equal(listed.DetailData.Rows.Count, listed.DetailData.Cast<DALROTIXQuickInvoice.DetailDataRow>().Count(d => d.OrderID == row.OrderID));
+                var details = listed.DetailData.Cast<DALROTIXQuickInvoice.DetailDataRow>().ToList();
+                Assert.All(details, d => Assert.Equal(row.OrderID, d.OrderID));
+                Assert.Equal(company.Record(row.OrderID).Elements("SalesOrderLineRet").Select(l => (string)l.Element("SalesTaxCodeRef").Element("FullName") == "Tax" ? "T" : ""),
+                    details.Select(d => d.TaxFlag));
                 var order = new SalesOrder(company.Session);
                 Assert.True(order.Find(new Filter(enFilterType.EntityFullName, row.OrderID), new Filter(enFilterType.IncludeLineItems)));
 

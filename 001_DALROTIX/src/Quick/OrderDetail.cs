@@ -334,7 +334,7 @@ namespace DALROTIX.Quick
                 row.Other2 = Other2;
                 row.UnitOfMeasure = UOM;
                 row.UOMSet = UOMSet;
-                row.TaxFlag = SalesTaxCode;
+                if (DALROTIXDatasetSalesTaxCode.Taxable(SalesTaxCode)) row.TaxFlag = "T";
                 if (ServiceDate.Ticks != 0) row.ServiceDate = ServiceDate;
                 UpdateDataRowCustomFields(row, GetCustomFieldMaps(), enQParmUserType.All);
                 return row;
