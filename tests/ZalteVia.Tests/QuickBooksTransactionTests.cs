@@ -60,7 +60,10 @@ namespace ZalteVia.Tests
                 DALROTIXQuickInvoice listed = Order.DataList(company.Session, enObjectType.ARSalesOrder, new Filter(new DateTime(2026, 12, 1), new DateTime(2026, 12, 1)));
                 DALROTIXQuickInvoice.InvoiceDataRow row = listed.InvoiceData.Cast<DALROTIXQuickInvoice.InvoiceDataRow>().Single();
                 Assert.Equal(new[] { "2001", "Abercrombie Foods", "Main Street Store" }, new[] { row.RefNumber, row.CustomerName, row.Project });
-                Assert.Equal(listed.DetailData.Rows.Count, listed.DetailData.Cast<DALROTIXQuickInvoice.DetailDataRow>().Count(d => d.OrderID == row.OrderID));
+                var details = listed.DetailData.Cast<DALROTIXQuickInvoice.DetailDataRow>().ToList();
+                Assert.All(details, d => Assert.Equal(row.OrderID, d.OrderID));
+                Assert.Equal(company.Record(row.OrderID).Elements("SalesOrderLineRet").Select(l => (string)l.Element("SalesTaxCodeRef").Element("FullName") == "Tax" ? "T" : ""),
+                    details.Select(d => d.TaxFlag));
                 var order = new SalesOrder(company.Session);
                 Assert.True(order.Find(new Filter(enFilterType.EntityFullName, row.OrderID), new Filter(enFilterType.IncludeLineItems)));
 
@@ -196,6 +199,24 @@ namespace ZalteVia.Tests
 
                 Assert.Equal(new[] { "1004", "1005" }, november.Values.Select(i => i.FullName).OrderBy(n => n));
                 Assert.All(november, pair => Assert.Equal(pair.Key, pair.Value.ID));
+            }
+        }
+
+        [Fact]
+        public void StatementTransactionsCarryWhatTheyWereAppliedTo()
+        {
+            using (var company = new SampleCompany())
+            {
+                var deli = new Filter(enFilterType.CustomerList, "Abercrombie Foods:Harbor Deli");
+                PaymentReceipt payment = PaymentReceipt.TxnList(company.Session, deli, new Filter(enFilterType.ne__TxnID_ReceivePayment)).Values.Single();
+                CreditMemo credit = CreditMemo.TxnList(company.Session, deli, new Filter(enFilterType.ne__TxnID)).Values.Single();
+                Charge charge = Charge.TxnList(company.Session, new Filter(enFilterType.CustomerList, "Baker Hardware")).Values.Single();
+
+                string invoice1005 = company.Company.Elements("InvoiceRet").Single(i => (string)i.Element("RefNumber") == "1005").Element("TxnID").Value;
+                Assert.Equal(new object[] { invoice1005, "1005", 100.0 }, new object[] { payment.DetailList.Single().ID, payment.DetailList.Single().FullName, payment.DetailList.Single().Amount });
+                Assert.Equal("Accounts Receivable", payment.ARAccount.FullName);
+                Assert.Equal(invoice1005, credit.LinkedInvoiceList.Single().TxnID);
+                Assert.Equal(new object[] { "SC-2", 45.0 }, new object[] { charge.FullName, charge.Amount });
             }
         }
 
