@@ -48,7 +48,7 @@ namespace ZalteVia.Tests
                 var detail = Rows(new QBReportCustomerBalanceDetail(company.Session));
                 var open = Rows(new QBReportOpenInvoices(company.Session));
 
-                // Harbor Deli: invoice 1005 (due 5 Dec), less payment 5604 and credit memo 4001, is 26 days due.
+                // Harbor Deli: invoice 1005 (due 5 Dec), less payment 5604 and credit memo 4001, is 26 days past due.
                 var invoice = detail.Single(r => r.CustomerFullName == "Abercrombie Foods:Harbor Deli" && r.RefNumber == "1005");
                 Assert.Equal(new[] { 267.38, 147.22, 147.22 }, new[] { invoice.AmountOriginal, invoice.AmountOpen, invoice.Aging30 });
                 Assert.Equal(-100, detail.Single(r => r.RefNumber == "5604").AmountOriginal);
