@@ -87,7 +87,7 @@ namespace DALROTIX
             gridResults.Columns.AddRange(new GridColumn[] {
                 new GridColumn { Name = "colKey", FieldName = "Key", Caption = "Key", VisibleIndex = 0, Width = 140 },
                 new GridColumn { Name = "colStatus", FieldName = "Status", Caption = "Status", VisibleIndex = 1, Width = 70 },
-                new GridColumn { Name = "colMessage", FieldName = "Message", Caption = "Message", VisibleIndex = 2, Width = 360 },
+                new GridColumn { Name = "colMessage", FieldName = "Message", Caption = "Message", VisibleIndex = 2, Width = 260 },
                 colOption001 = new GridColumn { Name = "colOption001", FieldName = "Option001" },
                 colOption002 = new GridColumn { Name = "colOption002", FieldName = "Option002" } });
             dgResults.Name = "dgResults";

@@ -284,7 +284,7 @@ namespace DevExpress.XtraBars
                 bool bottom = bar.DockStyle == BarDockStyle.Bottom;
                 if (bar.Strip == null)
                 {
-                    bar.Strip = bottom ? new StatusStrip() : (ToolStrip)new MenuStrip();
+                    bar.Strip = bottom ? new StatusStrip { MinimumSize = new Size(0, 22) } : (ToolStrip)new MenuStrip();
                     bar.Strip.Dock = bottom ? DockStyle.Bottom : DockStyle.Top;
                     BarDockControl host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock);
                     if (host == null)
