@@ -11,6 +11,7 @@ namespace DALROTIX.Quick
     /// </summary>
     public class Item : BaseListObject
     {
+        private static ParmletQValue[] itemDefinitions;
         private enObjectType fldItemType;
         private string fldParentName;
         private string fldManufacturersPartNumber;
@@ -18,6 +19,7 @@ namespace DALROTIX.Quick
         private string fldSalesTaxCodeName;
         private string fldDescription;
         private double fldSalesPrice;
+        private enOrderRate fldRateType;
         private string fldIncomeAccountName;
         private string fldPurchaseDescription;
         private double fldPurchaseCost;
@@ -30,7 +32,7 @@ namespace DALROTIX.Quick
         private double fldQuantityOnOrder;
         private double fldQuantityOnSaleOrder;
 
-        public Item(Session inSession) : base(inSession, "Item", enObjectType.Item)
+        public Item(Session inSession) : base(inSession, "Item", enObjectType.Item, true)
         {
         }
 
@@ -59,6 +61,11 @@ namespace DALROTIX.Quick
         /// </summary>
         public string Description { get { return fldDescription; } }
         public double SalesPrice { get { return fldSalesPrice; } }
+
+        /// <summary>
+        /// RatePercent when the sales price is a percentage (other charges, discounts, tax items).
+        /// </summary>
+        public enOrderRate RateType { get { return fldRateType; } }
         public string IncomeAccountName { get { return fldIncomeAccountName; } }
         public string PurchaseDescription { get { return fldPurchaseDescription; } }
         public double PurchaseCost { get { return fldPurchaseCost; } }
@@ -88,6 +95,7 @@ namespace DALROTIX.Quick
         {
             base.Clear();
             fldItemType = enObjectType.Item;
+            fldRateType = enOrderRate.Rate;
             fldParentName = fldManufacturersPartNumber = fldUnitOfMeasure = fldSalesTaxCodeName = "";
             fldDescription = fldIncomeAccountName = fldPurchaseDescription = "";
             fldCOGSAccountName = fldPreferredVendorName = fldAssetAccountName = "";
@@ -98,6 +106,7 @@ namespace DALROTIX.Quick
         protected override void TransferIn(XmlNode inData)
         {
             base.TransferIn(inData);
+            SetCustomFieldMaps(itemDefinitions);
             if (inData == null) return;
             switch (inData.Name)
             {
@@ -134,11 +143,14 @@ namespace DALROTIX.Quick
                     break;
                 case "SalesPrice":
                 case "Price":
-                case "PricePercent":
                 case "DiscountRate":
+                    fldSalesPrice = xmlToDouble(node.InnerText);
+                    break;
+                case "PricePercent":
                 case "DiscountRatePercent":
                 case "TaxRate":
                     fldSalesPrice = xmlToDouble(node.InnerText);
+                    fldRateType = enOrderRate.RatePercent;
                     break;
                 case "IncomeAccountRef":
                 case "AccountRef":
@@ -160,18 +172,21 @@ namespace DALROTIX.Quick
             }
         }
 
+        #region Custom fields
         /// <summary>
-        /// Items are asked for with their QuickBooks custom fields (owner 0).
+        /// Keeps the switched-on item field maps (CompanyItemOption) of the settings; the items
+        /// read afterwards carry them as their custom field maps.
         /// </summary>
-        protected override XmlNodeList Query(params Filter[] inFilter)
+        public static void SetCustomFieldDefinitions(CCRQOrderParmCommon parm)
         {
-            return Query(MinLevel(), WithCustomFields(inFilter));
+            itemDefinitions = CustomFieldDefinitions(parm, enQParmUserType.CompanyItemOption);
         }
 
-        public static double MinLevel()
+        public static ParmletQValue[] GetCustomFieldDefinitions()
         {
-            return 2.0;
+            return itemDefinitions;
         }
+        #endregion
 
         /// <summary>
         /// The items found, as their full names and as the item data the order lines read

@@ -13,7 +13,7 @@ namespace DALROTIX.Quick
         Estimate = ESTIMATE,
         SALESORDER,
         SalesOrder = SALESORDER,
-        ARSalesOrder,
+        ARSalesOrder = SALESORDER,
         CREDITMEMO,
         SALESRECEIPT,
         RentalAgreement,
@@ -32,25 +32,25 @@ namespace DALROTIX.Quick
         TxnItemLine,
         InvoiceList,
         PartList,
+        INVENTORYPART = PartList,
         AssemblyList,
         NonPartList,
+        PARTS = NonPartList,
         ServiceList,
+        SERVICE = ServiceList,
         OtherList,
+        OTHERCHARGE = OtherList,
         kSTDItem,
         LABOR,
-        PARTS,
-        INVENTORYPART,
-        SERVICE,
-        OTHERCHARGE,
         GROUP,
         Group = GROUP,
         OrderDetailGroup = GROUP,
         SUBTOTAL,
         SubTotal = SUBTOTAL,
         SalesOrderSubtotalLine = SUBTOTAL,
-        COMMENT,
-        Comment = COMMENT,
         DESCRIPTIONONLY,
+        COMMENT = DESCRIPTIONONLY,
+        Comment = DESCRIPTIONONLY,
         mtNumber,
         Col,
         Num,
@@ -197,5 +197,30 @@ namespace DALROTIX.Quick
     public enum enFieldType
     {
         String
+    }
+}
+
+namespace DALROTIX.Quick
+{
+    /// <summary>
+    /// What a custom field needs written: nothing, an add, a change; Used when a calculation read it.
+    /// </summary>
+    public enum enUpdateStatus
+    {
+        None,
+        Add,
+        Update,
+        Used
+    }
+
+    /// <summary>
+    /// How a line's rate is given: an amount per unit, or a percentage (RatePercent).
+    /// </summary>
+    public enum enOrderRate
+    {
+        Rate,
+        RatePercent,
+        PERCENT = RatePercent,
+        PriceLevel
     }
 }
