@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DALROTIXGlobal;
-using DALROTIX.Presentation.UI;
 using DALROTIX.Quick;
 
 using DevExpress.XtraGrid;
@@ -1103,7 +1101,7 @@ namespace DALROTIX
 						
 			StatusWait("Locating orders");
 			DALROTIXResult result = new DALROTIXResult("Processing Results", "InvoiceGenerate", (DALROTIXParmUser)companyParm.ApplicationParm);
-			DALROTIX.Quick.ZalteViaGenerate invoiceGenerate = new ZalteViaGenerate(companyParm, result);
+			ZalteViaGenerate invoiceGenerate = new ZalteViaGenerate(companyParm, result);
 			try
 			{
 				// The text "(auto)" set on load is passed through unchanged. After processing, the

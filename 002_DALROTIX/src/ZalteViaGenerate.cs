@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using DALROTIX.Collections.Generic;
 
 namespace DALROTIX
 {
