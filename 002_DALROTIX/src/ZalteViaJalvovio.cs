@@ -74,7 +74,7 @@ namespace DALROTIX
                 DALROTIXQuickInvoice.InvoiceDataRow row = (DALROTIXQuickInvoice.InvoiceDataRow)inRow;
                 Quick.SalesOrder so = new Quick.SalesOrder(this.companyParm.CurrentSession);
                 if (!so.Find(new Quick.Filter(Quick.enFilterType.RefNumber, row.RefNumber),
-                     new Quick.Filter(Quick.enFilterType.FullNameInclSpaces)))
+                     new Quick.Filter(Quick.enFilterType.FullNameInclSpaces), new Quick.Filter(Quick.enFilterType.IncludeLineItems)))
                 {
                     this.processResult.Post(ENLogRequest.Error, row.RefNumber, enResultStatus.Failed, "Cannot find sales order");
                     return;

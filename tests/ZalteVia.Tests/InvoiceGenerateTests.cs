@@ -44,6 +44,14 @@ namespace ZalteVia.Tests
             return company.Company.Elements("InvoiceRet").Skip(after).ToList();
         }
 
+        /// <summary>The invoice linked to the sales order, which holds each of the order's item lines.</summary>
+        static XElement InvoiceOf(XElement order, List<XElement> invoices)
+        {
+            XElement invoice = invoices.Single(i => i.Elements("LinkedTxn").Any(l => (string)l.Element("TxnID") == (string)order.Element("TxnID")));
+            Assert.All(order.Elements("SalesOrderLineRet"), l => Assert.Contains(invoice.Elements("InvoiceLineRet"), il => (string)il.Element("ItemRef")?.Element("FullName") == (string)l.Element("ItemRef")?.Element("FullName")));
+            return invoice;
+        }
+
         static void CloseResults()
         {
             foreach (Form open in Application.OpenForms.OfType<DALROTIXResult>().ToList()) open.Close();
@@ -76,9 +84,8 @@ namespace ZalteVia.Tests
                 Assert.All(added, i => Assert.Equal("Accounts Receivable", (string)i.Element("ARAccountRef").Element("FullName")));
                 foreach (XElement order in company.Company.Elements("SalesOrderRet").Where(o => (string)o.Element("TxnDate") != "2026-11-25"))
                 {
-                    XElement invoice = added.Single(i => i.Elements("LinkedTxn").Any(l => (string)l.Element("TxnID") == (string)order.Element("TxnID")));
+                    XElement invoice = InvoiceOf(order, added);
                     Assert.Equal((string)order.Element("CustomerRef").Element("FullName"), (string)invoice.Element("CustomerRef").Element("FullName"));
-                    Assert.True(order.Elements("SalesOrderLineRet").All(l => invoice.Elements("InvoiceLineRet").Any(il => (string)il.Element("ItemRef")?.Element("FullName") == (string)l.Element("ItemRef")?.Element("FullName"))));
                 }
             }
         }
