@@ -41,8 +41,9 @@ namespace DALROTIX
 			}
 
 			// The rate type comes from holdCalculationType, which
-			// wizardPageCalcRate_PageValidating sets, not from rgTypeCalcRate directly.
-			companyParm.RateCalculation.Value = holdCalculationType.ToString();
+			// wizardPageCalcRate_PageValidating sets, not from rgTypeCalcRate directly. It is saved
+			// as the radio value, which Load reads back.
+			companyParm.RateCalculation.Value = holdCalculationType == enCalculationType.ctMultiply ? "Multiply" : "Normal";
 			companyParm.RateRoundingPreference.Value = txtRoundPref.Text;
 			companyParm.RateConversionFactor.Value = txtFactor.Text;
 
@@ -71,6 +72,7 @@ namespace DALROTIX
 
 			}
 
+			companyParm.CalcColType[1].Enabled = companyParm.CalcColTarget[1].Enabled = companyParm.CalcColSource[1].Enabled = chkColCal1.Checked;
 			if (chkColCal1.Checked == true)
 			{
 				companyParm.CalcColSource[1].Value = comboSource1.EditValue.ToString();
@@ -78,6 +80,7 @@ namespace DALROTIX
 				companyParm.CalcColType[1].Value = comboCalcType1.EditValue.ToString();
 			}
 
+			companyParm.CalcColType[2].Enabled = companyParm.CalcColTarget[2].Enabled = companyParm.CalcColSource[2].Enabled = chkColCal2.Checked;
 			if (chkColCal2.Checked == true)
 			{
 				companyParm.CalcColSource[2].Value = comboSource2.EditValue.ToString();
@@ -85,6 +88,7 @@ namespace DALROTIX
 				companyParm.CalcColType[2].Value = comboCalcType2.EditValue.ToString();
 			}
 
+			companyParm.CalcColType[3].Enabled = companyParm.CalcColTarget[3].Enabled = companyParm.CalcColSource[3].Enabled = chkColCal3.Checked;
 			if (chkColCal3.Checked == true)
 			{
 				companyParm.CalcColSource[3].Value = comboSource3.EditValue.ToString();
@@ -92,6 +96,7 @@ namespace DALROTIX
 				companyParm.CalcColType[3].Value = comboCalcType3.EditValue.ToString();
 			}
 
+			companyParm.CalcColType[4].Enabled = companyParm.CalcColTarget[4].Enabled = companyParm.CalcColSource[4].Enabled = chkColCal4.Checked;
 			if (chkColCal4.Checked == true)
 			{
 				companyParm.CalcColSource[4].Value = comboSource4.EditValue.ToString();
@@ -554,7 +559,7 @@ namespace DALROTIX
 		{
 			// holdCalculationType changes only when the page passes: an early return leaves the
 			// previous value for the commit.
-			if (((string)rgTypeCalcRate.EditValue) == enCalculationType.ctMultiply.ToString())
+			if (((string)rgTypeCalcRate.EditValue) == "Multiply")
 			{
 				if (companyParm.PrefFieldSetting(comboMultiplyBy.EditValue, companyParm.RateCalculationField, enObjectType.mtNumber) == false)
 				{

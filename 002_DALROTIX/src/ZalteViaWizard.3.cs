@@ -7,14 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using DevExpress.XtraWizard;
-using ZalteVia;
-using DALROTIX.Misc;
-using DALROTIX.Misc.Report;
-using DALROTIX.Form;
-using DALROTIX.Form.Interface;
 using DALROTIX.Quick;
-using DALROTIX.App;
-using DALROTIX.XML.Q6;
 
 namespace DALROTIX
 {

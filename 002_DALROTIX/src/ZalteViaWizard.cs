@@ -419,8 +419,10 @@ namespace DALROTIX
             comboMultiplyBy.Properties.Items.AddRange(CCRQParmCommon.CustomFieldList(itemNames, companyParm.RateCalculationField, CCRQParmCommon.NumberOfItemFields));
             comboMultiplyBy.EditValue = companyParm.RateCalculationField.ParmValue;
             // The rate calculation type is set after both field pickers are filled. Unlike the
-            // quantity type, it triggers no panel update here.
+            // quantity type, it triggers no panel update here. The commit keeps it unless the page
+            // is validated again.
             rgTypeCalcRate.EditValue = companyParm.RateCalculation.Value;
+            holdCalculationType = companyParm.transCalculationType(companyParm.RateCalculation.Value);
         }
 
         private void Sort(string[] customerNames)
@@ -446,10 +448,9 @@ namespace DALROTIX
 
         private void TotalQuantity(string[] vendorNames, string[] customerNames)
         {
-            // This test is the reverse of the one in TotalWeight and CalcQuantity. Here any list
-            // type other than Customer gets vendor fields and the vendor field count. There, any
-            // type other than Vendor gets customer fields.
-            if (companyParm.ListType() == DALROTIX.Quick.enObjectType.Customer)
+            // Same split as in TotalWeight and CalcQuantity: only Vendor uses vendor fields, every
+            // other list type uses customer fields.
+            if (companyParm.ListType() != DALROTIX.Quick.enObjectType.Vendor)
             {
                 comboTotalQty.Properties.Items.AddRange(CCRQParmCommon.CustomFieldList(customerNames, companyParm.TotalQuantity, CCRQParmCommon.NumberOfCustomerFields));
             }
