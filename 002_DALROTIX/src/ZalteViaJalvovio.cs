@@ -53,8 +53,8 @@ namespace DALROTIX
             {
                 // Any value containing "auto" in any case switches back to automatic numbering; a
                 // null value throws here.
-                this.nextInvoiceRefNum = value.ToLower();
-                if (this.nextInvoiceRefNum.Contains("auto"))
+                this.nextInvoiceRefNum = value;
+                if (value.ToLower().Contains("auto"))
                     this.nextInvoiceRefNum = null;
             }
         }
