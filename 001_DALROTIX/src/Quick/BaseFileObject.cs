@@ -9,7 +9,7 @@ namespace DALROTIX.Quick
     /// Base of every QuickBooks record: its query (one *QueryRq built from the filters in order),
     /// the *Ret nodes of the response, the record's ID and name, and qbXML value conversions.
     /// </summary>
-    public abstract class BaseFileObject
+    public abstract partial class BaseFileObject
     {
         protected XmlNode originalData;
         protected Session localSession;
@@ -68,18 +68,6 @@ namespace DALROTIX.Quick
         public string FullName
         {
             get { return fldFullName; }
-        }
-
-        /// <summary>
-        /// The value of the custom field of that name in the record read last ("" when it has none).
-        /// </summary>
-        public string getField(string fieldName)
-        {
-            if (originalData != null)
-                foreach (XmlNode ext in originalData.SelectNodes("DataExtRet"))
-                    if (string.Equals(ext["DataExtName"]?.InnerText, fieldName, StringComparison.OrdinalIgnoreCase) && ext["DataExtValue"] != null)
-                        return ext["DataExtValue"].InnerText;
-            return "";
         }
 
         protected void SetID(string inID)

@@ -23,6 +23,12 @@ namespace DALROTIX.Quick
         Customer,
         Vendor,
         Item,
+        Account,
+        Template,
+        ShipMethod,
+        SalesTax,
+        SalesTaxGroup,
+        UnitOfMeasureSet,
         TxnItemLine,
         InvoiceList,
         PartList,
@@ -191,5 +197,30 @@ namespace DALROTIX.Quick
     public enum enFieldType
     {
         String
+    }
+}
+
+namespace DALROTIX.Quick
+{
+    /// <summary>
+    /// What a custom field needs written: nothing, an add, a change; Used when a calculation read it.
+    /// </summary>
+    public enum enUpdateStatus
+    {
+        None,
+        Add,
+        Update,
+        Used
+    }
+
+    /// <summary>
+    /// How a line's rate is given: an amount per unit, or a percentage (RatePercent).
+    /// </summary>
+    public enum enOrderRate
+    {
+        Rate,
+        RatePercent,
+        PERCENT = RatePercent,
+        PriceLevel
     }
 }
