@@ -81,9 +81,8 @@ namespace DALROTIX {
                 NaftaProcess(workingOrder, dsNAFTA, sortCount);
             }
             if (companyParm.CustomJallatia.Enabled) {
-                // This assignment replaces any true value set earlier, so updateOrderEXT ends up
-                // as whatever jallatia.Process returns.
-                updateOrderEXT = jallatia.Process(workingOrder);
+                // Added to any update set earlier, so the weight and quantity totals are kept.
+                updateOrderEXT |= jallatia.Process(workingOrder);
             }
         }
         /// <summary>

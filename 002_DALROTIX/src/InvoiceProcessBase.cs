@@ -771,7 +771,7 @@ namespace DALROTIX
                             bool ExpandGroup = oDetail.PrintItemsInGroup;
                             // Company-level options override the group's own print flag. Never
                             // wins, because it is checked last.
-                            if (GroupExpand == enGroupExpandOptions.TransactionLevel)
+                            if (GroupExpand == enGroupExpandOptions.Always)
                             {
                                 ExpandGroup = true;
                             }
@@ -1354,7 +1354,7 @@ namespace DALROTIX
                         minusPlus = "+";
                     }
 
-                    sortBy = String.Format("{0,6:G}{1,-1}{2,20:G}{3,6:G}", breaker, minusPlus, workingDouble, loop);
+                    sortBy = String.Format("{0,6:G}{1,-1}{2,20:F6}{3,6:G}", breaker, minusPlus, workingDouble, loop);
 
                 }
                 else
@@ -1427,8 +1427,7 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// Sorting is skipped for the whole order when the customer's skip field has any value.
-        /// This reads workingInvoice, so it must only run after an invoice was loaded.
+        /// Sorting is skipped for the whole order when the order's skip field has any value.
         /// </summary>
         protected void ProcessSort(String RefNumber)
         {
@@ -1436,7 +1435,7 @@ namespace DALROTIX
             if (companyParm.SkipCustomerSort.Enabled)
             {
                 // customer sort is being skipped
-                skippers.Append(this.workingInvoice.getField(companyParm.SkipCustomerSort.mapClassification()));
+                skippers.Append(this.workingOrder.getField(companyParm.SkipCustomerSort.mapClassification()));
             }
 
             if (skippers.Length > 0)

@@ -78,7 +78,7 @@ namespace DALROTIX
 
         public void ReportSetup(DateTime startDate, DateTime endDate)
         {
-            this.CISData.InitDataList(startDate, endDate);
+            CISData.InitDataList(startDate, endDate);
             DoCalcBO = false;
         }
 
@@ -111,7 +111,7 @@ namespace DALROTIX
                                 // the line quantity.
                                 HoursWorked= oneDetail.getFieldDouble(companyParm.CommunityHoursPerMonth.mapClassification());
 
-                                this.CISData.AddData(chargeClass, oneDetail.ItemRefName, oneDetail.Description, HoursWorked, oneDetail.Amount, workingOrder.TxnDate, workingOrder.FullName);
+                                CISData.AddData(chargeClass, oneDetail.ItemRefName, oneDetail.Description, HoursWorked, oneDetail.Amount, workingOrder.TxnDate, workingOrder.FullName);
                             }
                             catch (Exception e)
                             {
