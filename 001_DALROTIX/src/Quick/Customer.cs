@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Xml;
 
 namespace DALROTIX.Quick
@@ -10,6 +9,7 @@ namespace DALROTIX.Quick
     /// </summary>
     public class Customer : BaseListObject
     {
+        private static ParmletQValue[] customerDefinitions;
         private string fldCompanyName;
         private string fldSalutation;
         private string fldFirstName;
@@ -39,7 +39,7 @@ namespace DALROTIX.Quick
         private Address fldBillAddress;
         private Address fldShipAddress;
 
-        public Customer(Session inSession) : base(inSession, "Customer", enObjectType.Customer)
+        public Customer(Session inSession) : base(inSession, "Customer", enObjectType.Customer, true)
         {
         }
 
@@ -148,23 +148,25 @@ namespace DALROTIX.Quick
             }
         }
 
+        #region Custom fields
         /// <summary>
-        /// Customers are asked for with their QuickBooks custom fields (owner 0).
+        /// Keeps the switched-on customer field maps (userCustomerDatabaseField) of the settings.
         /// </summary>
-        protected override XmlNodeList Query(params Filter[] inFilter)
+        public static void SetCustomFieldDefinitions(CCRQOrderParmCommon parm)
         {
-            return Query(MinLevel(), WithCustomFields(inFilter));
+            customerDefinitions = CustomFieldDefinitions(parm, enQParmUserType.userCustomerDatabaseField);
         }
 
-        public static double MinLevel()
+        public static ParmletQValue[] GetCustomFieldDefinitions()
         {
-            return 2.0;
+            return customerDefinitions;
         }
+        #endregion
 
         /// <summary>
         /// The customers found, one CustData row each in the order QuickBooks returns them:
         /// CustomerName is the full name, Index the row's position, OpenCompanyName the company
-        /// open in QuickBooks.
+        /// open in QuickBooks, CustomerOption001.. the custom fields the settings map.
         /// </summary>
         public DALROTIXQuickInvoice DataList(params Filter[] inFilter)
         {
@@ -211,6 +213,7 @@ namespace DALROTIX.Quick
                     row.TotalBalance = work.TotalBalance;
                     row.BillAddressBlock = work.BillAddress.Block;
                     row.ShipAddressBlock = work.ShipAddress.Block;
+                    work.UpdateDataRowCustomFields(row, customerDefinitions, enQParmUserType.userCustomerDatabaseField);
                     retData.CustData.AddCustDataRow(row);
                 }
                 return retData;
