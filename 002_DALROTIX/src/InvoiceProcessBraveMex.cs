@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using DALROTIX.Quick;
+using QBaseObject = DALROTIX.Quick.BaseFileObject;
 
 namespace DALROTIX
 {

@@ -214,6 +214,16 @@ namespace DALROTIX.Quick
     }
 
     /// <summary>
+    /// What processing does with an order: nothing yet, add it again, or update it.
+    /// </summary>
+    public enum enAction
+    {
+        None,
+        Add,
+        Update
+    }
+
+    /// <summary>
     /// How a line's rate is given: an amount per unit, or a percentage (RatePercent).
     /// </summary>
     public enum enOrderRate
