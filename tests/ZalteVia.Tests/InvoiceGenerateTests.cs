@@ -113,5 +113,31 @@ namespace ZalteVia.Tests
                 Assert.Equal(6, company.Company.Elements("InvoiceRet").Count());
             }
         }
+
+        [Fact]
+        public void JalvovioNumbersInvoicesUpwardsAndClosesTheSalesOrders()
+        {
+            using (var company = new SampleCompany())
+            {
+                using (var form = new JalvovioInvoiceGenerate(Parm()))
+                {
+                    LoadDecember(form);
+                    Get<TextEdit>(form, "txtStartInvoice").Text = "7001";
+                    Get<SimpleButton>(form, "btnProcessSelected").PerformClick();
+                    CloseResults();
+                    Assert.Equal("7004", Get<TextEdit>(form, "txtStartInvoice").Text);
+                }
+
+                List<XElement> added = Invoices(company, 6);
+                Assert.Equal(new[] { "7001", "7002", "7003" }, added.Select(i => (string)i.Element("RefNumber")));
+                Assert.Equal(new[] { "Abercrombie Foods", "Baker Hardware", "Dunmore Market" }, added.Select(i => (string)i.Element("CustomerRef").Element("FullName")));
+                foreach (string refNumber in new[] { "2001", "2003", "2004" })
+                {
+                    XElement order = company.Company.Elements("SalesOrderRet").Single(o => (string)o.Element("RefNumber") == refNumber);
+                    Assert.Equal("true", (string)order.Element("IsManuallyClosed"));
+                    InvoiceOf(order, added);
+                }
+            }
+        }
     }
 }

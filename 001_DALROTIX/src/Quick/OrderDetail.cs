@@ -194,7 +194,6 @@ namespace DALROTIX.Quick
         /// </summary>
         protected override void TransferIn(XmlNode inData)
         {
-            throw new NotSupportedException("Order lines are read with their order");
         }
         #endregion
 
@@ -289,10 +288,11 @@ namespace DALROTIX.Quick
         }
 
         /// <summary>
-        /// Takes the item, text, amounts and codes of another line.
+        /// Takes the item, text, amounts and codes of another line (and sends back what it was read with).
         /// </summary>
         internal void CopyLine(OrderDetail inLine)
         {
+            originalData = inLine.originalData;
             ItemRefName = inLine.ItemRefName;
             Description = inLine.Description;
             Quantity = inLine.Quantity;
@@ -334,7 +334,7 @@ namespace DALROTIX.Quick
                 row.Other2 = Other2;
                 row.UnitOfMeasure = UOM;
                 row.UOMSet = UOMSet;
-                row.TaxFlag = SalesTaxCode;
+                if (DALROTIXDatasetSalesTaxCode.Taxable(SalesTaxCode)) row.TaxFlag = "T";
                 if (ServiceDate.Ticks != 0) row.ServiceDate = ServiceDate;
                 UpdateDataRowCustomFields(row, GetCustomFieldMaps(), enQParmUserType.All);
                 return row;
