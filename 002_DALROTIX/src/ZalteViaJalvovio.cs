@@ -53,8 +53,8 @@ namespace DALROTIX
             {
                 // Any value containing "auto" in any case switches back to automatic numbering; a
                 // null value throws here.
-                this.nextInvoiceRefNum = value.ToLower();
-                if (this.nextInvoiceRefNum.Contains("auto"))
+                this.nextInvoiceRefNum = value;
+                if (value.ToLower().Contains("auto"))
                     this.nextInvoiceRefNum = null;
             }
         }
@@ -74,7 +74,7 @@ namespace DALROTIX
                 DALROTIXQuickInvoice.InvoiceDataRow row = (DALROTIXQuickInvoice.InvoiceDataRow)inRow;
                 Quick.SalesOrder so = new Quick.SalesOrder(this.companyParm.CurrentSession);
                 if (!so.Find(new Quick.Filter(Quick.enFilterType.RefNumber, row.RefNumber),
-                     new Quick.Filter(Quick.enFilterType.FullNameInclSpaces)))
+                     new Quick.Filter(Quick.enFilterType.FullNameInclSpaces), new Quick.Filter(Quick.enFilterType.IncludeLineItems)))
                 {
                     this.processResult.Post(ENLogRequest.Error, row.RefNumber, enResultStatus.Failed, "Cannot find sales order");
                     return;
