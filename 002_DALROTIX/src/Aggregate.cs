@@ -386,17 +386,17 @@ namespace DALROTIX
             {
                 case enObjectType.INVOICE:
                     invoice = new Invoice(companyParm.ApplicationParm.CurrentSession);
-                    if (invoice.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed)))
+                    if (invoice.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed), new Filter(enFilterType.IncludeLineItems)))
                         result = invoice;
                     break;
                 case enObjectType.ESTIMATE:
                     estimate = new Estimate(companyParm.ApplicationParm.CurrentSession);
-                    if (estimate.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed)))
+                    if (estimate.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed), new Filter(enFilterType.IncludeLineItems)))
                         result = estimate;
                     break;
                 case enObjectType.SALESORDER:
                     salesOrder = new SalesOrder(companyParm.ApplicationParm.CurrentSession);
-                    if (salesOrder.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed)))
+                    if (salesOrder.Find(new Filter(enFilterType.CriteriaList, txnID), new Filter(enFilterType.XTIsActive), new Filter(enFilterType.IsManuallyClosed), new Filter(enFilterType.IncludeLineItems)))
                         result = salesOrder;
                     break;
             }
