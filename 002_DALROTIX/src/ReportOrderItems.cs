@@ -243,6 +243,7 @@ namespace DALROTIX
                 {
                     this.newItemRowAdd(newRow, foundItem);
                 }
+                else { dsOrderItem.ItemData.AddItemDataRow(newRow); }
             }
             //Insert the detail
             this.newDetailRowAdd(tempOrder, oDetail, itemKey);
