@@ -144,7 +144,7 @@ namespace DALROTIX
                 if (workDetail.LineItemType != enObjectType.SUBTOTAL)
                 {
                     // Groups Information
-                    string group = workDetail.ItemRefName.Substring(0, 1);
+                    string group = GroupName(workDetail.ItemRefName);
 
                     string groupFound;
 
@@ -263,6 +263,14 @@ namespace DALROTIX
                     WorkDataMeat.DetailData.AddDetailDataRow(detailRow);
                 }
             }
+        }
+
+        /// <summary>
+        /// The group of an item: the first character of its reference name.
+        /// </summary>
+        protected virtual string GroupName(string itemRefName)
+        {
+            return itemRefName.Substring(0, 1);
         }
 
         /// <summary>
