@@ -24,6 +24,8 @@ namespace DALROTIX
         {
             ItemData = inItemData;
             companyParm = incompanyParm;
+            // Lines read from here on know their kind (subtotal, group...) from the item list.
+            OrderDetail.SetItemData(ItemData.Data);
             workData = new dsCustomerItem();
         }
 
@@ -216,17 +218,17 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// Appends the lines of one transaction. Lines whose LineItemType is None are skipped and
-        /// get no line number.
+        /// Appends the lines of one transaction. Subtotal lines are skipped and get no line
+        /// number.
         /// </summary>
         protected virtual void ProcessOrders(string customerName, Order workOrder)
         {
             // Line numbers restart at 1 for each transaction and count only kept lines. If a
-            // transaction holds item, None, item, the kept lines are numbered 1 and 2.
+            // transaction holds item, subtotal, item, the kept lines are numbered 1 and 2.
             int detailLine = 1;
             foreach (OrderDetail orderItem in workOrder.DetailLines)
             {
-                if (orderItem.LineItemType != enObjectType.None)
+                if (orderItem.LineItemType != enObjectType.SUBTOTAL)
                 {
                     string itemkey = orderItem.ItemRefName;
                     string dummy;
@@ -266,8 +268,8 @@ namespace DALROTIX
                             itemRow.ItemAverageCost = workItem.AverageCost;
                             itemRow.ItemQuantityOnOrder = workItem.QuantityOnOrder;
                             itemRow.ItemQuantityOnSalesOrder = workItem.QuantityOnSaleOrder;
+                            workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.Item);
                         }
-                        workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.Item);
 
                         workData.ItemData.AddItemDataRow(itemRow);
                     }

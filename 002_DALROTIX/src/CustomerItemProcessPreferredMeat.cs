@@ -196,10 +196,10 @@ namespace DALROTIX
                             itemRow.ItemAverageCost = workItem.AverageCost;
                             itemRow.ItemQuantityOnOrder = workItem.QuantityOnOrder;
                             itemRow.ItemQuantityOnSalesOrder = workItem.QuantityOnSaleOrder;
+                            // Custom fields are copied using the item field definitions, and under
+                            // the ITEM user type.
+                            workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.ITEM);
                         }
-                        // Custom fields are copied using the item field definitions, and under the
-                        // ITEM user type.
-                        workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.ITEM);
                         WorkDataMeat.ItemData.AddItemDataRow(itemRow);
                     }
 
@@ -266,11 +266,12 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// The group of an item: the first character of its reference name.
+        /// The group of an item: the first character of its reference name (none for a line
+        /// without an item).
         /// </summary>
         protected virtual string GroupName(string itemRefName)
         {
-            return itemRefName.Substring(0, 1);
+            return itemRefName.Substring(0, Math.Min(1, itemRefName.Length));
         }
 
         /// <summary>

@@ -73,7 +73,11 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A panel with a caption.
     /// </summary>
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     /// <summary>
     /// A one-line text editor; EditValue is what was set or else the text typed. A numeric mask
