@@ -381,7 +381,7 @@ namespace DALROTIX
 						companyItemData = new DALROTIXDatasetItem(this);
 						if (companyParm.IncludeInactiveItems.Enabled)
 						{
-							companyItemData.AddFilter(new DALROTIX.Quick.Filter(enActiveStatus.Active));
+							companyItemData.AddFilter(new DALROTIX.Quick.Filter(enActiveStatus.All));
 						}
 					}
 
@@ -415,8 +415,7 @@ namespace DALROTIX
 		}
 
 		/// <summary>
-		/// Switches the menu entries that need company settings on or off together;
-		/// mnuReportsAggregate is the only Reports entry in this list.
+		/// Switches the menu entries that need company settings on or off together.
 		/// </summary>
 		protected override void setupOpt1(bool value)
 		{
@@ -426,6 +425,10 @@ namespace DALROTIX
 			mnuReportsAggregate.Enabled = value;
 			mnuRefresh.Enabled = value;
 			mnuGenerate.Enabled = value;
+			mnuReportsOrderItems.Enabled = value;
+			mnuReportsCustomerItems.Enabled = value;
+			mnuStatement.Enabled = value;
+			mnuJalvovio.Enabled = value;
 		}
 
 		/// <summary>

@@ -128,7 +128,6 @@ namespace DALROTIX.Quick
     public enum enActiveStatus
     {
         activeOnly,
-        Active = activeOnly,
         inactiveOnly,
         All
     }
