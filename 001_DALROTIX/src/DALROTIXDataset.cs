@@ -80,7 +80,8 @@ namespace DALROTIX
     }//end DALROTIXDataset
 
     /// <summary>
-    /// The items, keyed by full name, with the filters added before loading.
+    /// The items, keyed by full name, with the filters added before loading; the lines of the
+    /// orders read afterwards take their kind and item data from them.
     /// </summary>
     public class DALROTIXDatasetItem : DALROTIXDataset
     {
@@ -100,6 +101,7 @@ namespace DALROTIX
             SortedList<string, Item> items;
             new Item(Session.ActiveSession).MultiList(out _nameList, out items, filters.ToArray());
             data = items;
+            OrderDetail.SetItemData(items);
         }
 
         public SortedList<string, Item> Data

@@ -383,6 +383,8 @@ namespace DALROTIX
 						{
 							companyItemData.AddFilter(new DALROTIX.Quick.Filter(enActiveStatus.All));
 						}
+						// Loaded now, so order lines know their items in every window.
+						OrderDetail.SetItemData(companyItemData.Data);
 					}
 
 					if (companyCustomerData == null)

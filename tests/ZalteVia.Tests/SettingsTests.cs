@@ -118,7 +118,7 @@ namespace ZalteVia.Tests
         }
 
         /// <summary>
-        /// Closes the message box the next call shows.
+        /// Closes the message box the next call shows (no other window).
         /// </summary>
         static void CloseDialogs()
         {
@@ -127,7 +127,7 @@ namespace ZalteVia.Tests
                 for (int ii = 0; ii < 100; ii++)
                 {
                     Thread.Sleep(100);
-                    Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+                    Form[] open = Application.OpenForms.OfType<DALROTIXError>().ToArray();
                     foreach (Form form in open) form.BeginInvoke((Action)form.Close);
                     if (open.Length > 0) return;
                 }
