@@ -28,7 +28,7 @@ namespace DALROTIX
 
             foreach (DALROTIX.Quick.OrderDetail oneDetail in workingOrder.DetailLines)
             {
-                if (oneDetail.LineItemType == enObjectType.kSTDItem)
+                if (oneDetail.IsRealItem)
                 {
                     // An exception on one line is logged and the loop moves on, so earlier lines
                     // keep any values already set.
@@ -94,14 +94,14 @@ namespace DALROTIX
                 double HoursWorked;
                 // Fills workingOrder as a side effect; its FullName is used for the per-line error
                 // log.
-                if (this.getOrders(OrderID, enFilterType.kRefNumber, out workingOrder))
+                if (this.getOrders(OrderID, enFilterType.FullName, out workingOrder))
                 {
                     if (workingOrder.DetailLines == null || workingOrder.DetailLines.Count < 1)
                         return;
 
                     foreach (DALROTIX.Quick.OrderDetail oneDetail in workingOrder.DetailLines)
                     {
-                        if (oneDetail.LineItemType == enObjectType.kSTDItem)
+                        if (oneDetail.IsRealItem)
                         {
                             try
                             {

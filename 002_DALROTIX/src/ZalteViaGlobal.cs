@@ -109,8 +109,8 @@ namespace DALROTIX
 
 		/// <summary>
 		/// Flattens the estimate's detail lines into the grid table, recursing once into each
-		/// subtotal's GroupLines. Line is the index within the list being walked, and groupLine is
-		/// the index of the owning subtotal, or 0 for the top level.
+		/// group's GroupLines. Line is the index within the list being walked, and groupLine is
+		/// the index of the owning group, or 0 for the top level.
 		/// </summary>
 		private void doDetails(System.Collections.ArrayList DetailLines, int groupLine)
 		{
@@ -141,10 +141,10 @@ namespace DALROTIX
 				else
 					dr.CanEdit = det.IsRealItem;
 
-				// The subtotal row itself is added before its group lines, so the table keeps the
+				// The group row itself is added before its lines, so the table keeps the
 				// estimate's order.
 				this.dsDetails.DetailData.AddDetailDataRow(dr);
-				if(det.LineItemType == DALROTIX.Quick.enObjectType.SubTotal)
+				if(det.LineItemType == DALROTIX.Quick.enObjectType.Group)
 					doDetails(det.GroupLines,i);
 			}
 		}
@@ -163,7 +163,7 @@ namespace DALROTIX
 				string orderID = (string)workRow["OrderID"];
 
 				if(!localProcess.getWorkingOrders(orderID,
-					DALROTIX.Quick.enFilterType.Estimate))
+					DALROTIX.Quick.enFilterType.FullName))
 				{
 					DALROTIX.DALROTIXError.Warning("Cannot find estimate "+refNumber);
 					init = false;
@@ -238,9 +238,9 @@ namespace DALROTIX
 					DALROTIX.Quick.EstimateDetail wItem;
 					if(dr.GroupLine != 0)
 					{
-						// Rows from a subtotal's group have GroupLine set to that subtotal's index
+						// Rows from a group have GroupLine set to that group's index
 						// in DetailLines, and Line set to their index within its GroupLines. A
-						// top-level row uses Line alone. A group under the subtotal at index 0
+						// top-level row uses Line alone. A group at index 0
 						// also gets GroupLine 0, so it is looked up at the top level.
 						Quick.EstimateDetail grpTotalLine = (Quick.EstimateDetail)localProcess.CurrentEstimate.DetailLines[dr.GroupLine];
 						wItem = (DALROTIX.Quick.EstimateDetail)grpTotalLine.GroupLines[dr.Line];

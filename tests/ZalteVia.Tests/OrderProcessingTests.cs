@@ -15,8 +15,22 @@ namespace ZalteVia.Tests
     /// <summary>
     /// Order Processing (ZalteViaClassic) driven through its controls on the sample company.
     /// </summary>
-    public class OrderProcessingTests
+    public class OrderProcessingTests : IDisposable
     {
+        readonly List<string> shown = new List<string>();
+        readonly Func<DALROTIXError, DialogResult> showDialog = DALROTIXError.ShowDialogHook;
+
+        /// <summary>Messages and error dialogs are answered and kept in shown.</summary>
+        public OrderProcessingTests()
+        {
+            DALROTIXError.ShowDialogHook = dialog => { shown.Add(dialog.Message + dialog.Controls["txtDetails"]?.Text); return DialogResult.OK; };
+        }
+
+        public void Dispose()
+        {
+            DALROTIXError.ShowDialogHook = showDialog;
+        }
+
         static ZalteViaParmCommon Parm()
         {
             var parm = new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm");
@@ -105,6 +119,103 @@ namespace ZalteVia.Tests
                 Assert.Equal("248.6", Field(invoice, "Route"));
                 Assert.Equal("11", Field(invoice, "Region"));
                 Assert.Equal("358.80", (string)invoice.Element("Subtotal"));
+            }
+        }
+
+        [Fact]
+        public void TheOrderFormPrintedWithPrintFormsOnShowsTheOrder()
+        {
+            using (var company = new SampleCompany())
+            {
+                using (var form = Open(Parm(), "Invoice", "1002"))
+                {
+                    Find<CheckBox>(form, "chkPrint").Checked = true;
+                    Click(form, "btnProcessSelected");
+                }
+
+                string printed = string.Join("\n", Directory.GetFiles(company.PrintFolder).Select(File.ReadAllText));
+                Assert.Contains("1002", printed);
+                Assert.Contains("Bread flour, 50 lb bag", printed);
+                Assert.Contains("Main Street Store", printed);
+            }
+        }
+
+        [Fact]
+        public void AMarkupAppliedInGlobalMarkupIsSavedToTheEstimate()
+        {
+            using (var company = new SampleCompany())
+            {
+                EventHandler drive = null;
+                drive = (s, e) =>
+                {
+                    ZalteViaGlobal global = Application.OpenForms.OfType<ZalteViaGlobal>().FirstOrDefault(f => f.Visible);
+                    if (global == null) return;
+                    Application.Idle -= drive;
+                    Find<TextBox>(global, "txtNewMarkup").Text = "35";
+                    Click(global, "btnApply");
+                    Click(global, "btnSave");
+                };
+                Application.Idle += drive;
+                using (var form = Open(Parm(), "Estimate", "3002"))
+                    Click(form, "btnGlobal");
+
+                XElement kit = company.Record("80000070-1767344400").Elements("EstimateLineRet").First();
+                Assert.Equal(new string[0], shown);
+                Assert.Equal("35", (string)kit.Element("MarkupRatePercent"));
+            }
+        }
+
+        [Fact]
+        public void BraveMexPrintsItsRegroupedLinesAndLeavesTheCompanyUnchanged()
+        {
+            using (var company = new SampleCompany())
+            {
+                string before = File.ReadAllText(company.CompanyFile);
+                ZalteViaParmCommon parm = Parm();
+                parm.CustomBraveMex.Enabled = true;
+                using (var form = Open(parm, "Invoice", "1002"))
+                    Click(form, "btnProcessSelected");
+
+                Assert.Equal(before, File.ReadAllText(company.CompanyFile));
+                Assert.Contains("UNITS COST", string.Join("\n", Directory.GetFiles(company.PrintFolder).Select(File.ReadAllText)));
+            }
+        }
+
+        [Fact]
+        public void TheCisReportSumsTheHoursAndAmountsOfEachDescription()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.CustomNorleRix.Enabled = true;
+                parm.CommunityChargeClass.Value = "Color";
+                parm.CommunityHoursPerMonth.Value = "Weight";
+                using (var form = Open(parm, "Invoice"))
+                    Click(form, "btnCIS");
+
+                CISdtaReport.tblCISRow flour = CISData.ReportData().tblCIS.Cast<CISdtaReport.tblCISRow>().Single(r => r.Description == "Bread flour, 50 lb bag");
+                Assert.Equal(new[] { 100.0, 455.0, 0.0 }, new[] { flour.HoursYear, flour.TotalYear, flour.HoursMonth });
+                Assert.Equal(2, CISData.AuditData().tblCIS.Cast<CISdtaReport.tblCISRow>().Count(r => r.Description == "Granulated sugar, 25 lb bag"));
+            }
+        }
+
+        [Fact]
+        public void AnOrderThatCannotBeFoundIsPostedAndTheRunGoesOn()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.Weight.Enabled = true;
+                parm.UnitWeight.Value = "Weight";
+                parm.TotalWeight.Value = "Route";
+                using (var form = Open(parm, "Invoice"))
+                {
+                    BaseFileObject.DeleteTransaction("80000045-1767344400", enTransactionType.Invoice);
+                    Click(form, "btnProcessAll");
+                }
+
+                Assert.Contains("1003: Cannot find this order", Results());
+                Assert.Equal("248.6", Field(company.Record("8000004B-1767344400"), "Route"));
             }
         }
     }
