@@ -263,13 +263,14 @@ namespace DALROTIX
         private void GetCustomerData()
         {
             this.selectedCustomer = new DataView(this.dsCustomer.CustData);
+            // Bound before it is filtered: binding clears the view's filter under Mono.
+            this.bindingSourceCustomer.DataSource = this.selectedCustomer;
             if (this.chkCombine.Checked)
             {
                 // With combine on, only rows whose CustomerName equals Name are kept, which leaves
                 // one row per top-level customer instead of one per job.
                 this.selectedCustomer.RowFilter = "CustomerName=Name";
             }
-            this.bindingSourceCustomer.DataSource = this.selectedCustomer;
         }
 
         private void InitializeComponent()
