@@ -59,9 +59,12 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A panel; BorderStyle picks its frame.
     /// </summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles borderStyle;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public new BorderStyles BorderStyle
         {
