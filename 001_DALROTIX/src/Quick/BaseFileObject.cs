@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Xml;
@@ -9,7 +10,7 @@ namespace DALROTIX.Quick
     /// Base of every QuickBooks record: its query (one *QueryRq built from the filters in order),
     /// the *Ret nodes of the response, the record's ID and name, and qbXML value conversions.
     /// </summary>
-    public abstract class BaseFileObject
+    public abstract partial class BaseFileObject
     {
         protected XmlNode originalData;
         protected Session localSession;
@@ -68,18 +69,6 @@ namespace DALROTIX.Quick
         public string FullName
         {
             get { return fldFullName; }
-        }
-
-        /// <summary>
-        /// The value of the custom field of that name in the record read last ("" when it has none).
-        /// </summary>
-        public string getField(string fieldName)
-        {
-            if (originalData != null)
-                foreach (XmlNode ext in originalData.SelectNodes("DataExtRet"))
-                    if (string.Equals(ext["DataExtName"]?.InnerText, fieldName, StringComparison.OrdinalIgnoreCase) && ext["DataExtValue"] != null)
-                        return ext["DataExtValue"].InnerText;
-            return "";
         }
 
         protected void SetID(string inID)
@@ -147,6 +136,25 @@ namespace DALROTIX.Quick
             string path = childName == null ? elementName : elementName + "/" + childName;
             return result.Cast<XmlNode>().Select(node => node.SelectSingleNode(path))
                 .Where(node => node != null).Select(node => node.InnerText).ToArray();
+        }
+
+        /// <summary>
+        /// The records the filters select, keyed by ID, added to inList (a new list when null).
+        /// </summary>
+        protected static SortedList<string, T> TxnList<T>(T inQuery, Func<T> newRecord, Filter[] inFilter, SortedList<string, T> inList = null) where T : BaseFileObject
+        {
+            SortedList<string, T> retVal = inList ?? new SortedList<string, T>();
+            XmlNodeList result = inQuery.Query(inFilter);
+            if (result != null)
+            {
+                foreach (XmlNode node in result)
+                {
+                    T record = newRecord();
+                    record.TransferIn(node);
+                    retVal[record.ID] = record;
+                }
+            }
+            return retVal;
         }
 
         /// <summary>
