@@ -86,7 +86,8 @@ namespace ZalteVia.Tests
         }
 
         // With the preferred-meats option both boxes show; the report groups by first character,
-        // or by item when "Report by Item Only" is checked, and totals groups and customer.
+        // or by item when "Report by Item Only" is checked, and totals groups and customers (1002's
+        // line with no item included).
         [Theory]
         [InlineData(false, "Total for Group F | 5.0 | $145.00 | $29.00")]
         [InlineData(true, "Total for Group Flour 50lb | 4.0 | $130.00 | $32.50")]
@@ -95,13 +96,14 @@ namespace ZalteVia.Tests
             Open(true);
             Assert.True(Find<CheckEdit>("chkPreferredMeats").Visible && Find<CheckEdit>("chkPreferredMeats").Checked);
             Find<CheckEdit>("chkPreferredMeatsByItem").Checked = byItem;
-            ProcessSelected("Carlton Catering:Wedding Expo");
+            ProcessSelected("Carlton Catering:Wedding Expo", "Abercrombie Foods:Main Street Store");
 
             Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text.StartsWith("Preview"));
             string text = preview.Controls["txtDocument"].Text;
             preview.Close();
             Assert.Contains(group, text);
             Assert.Contains("Total for Customer Carlton Catering:Wedding Expo | 11.0 | $358.80", text);
+            Assert.Contains("Total for Customer Abercrombie Foods:Main Street Store | 16.0 | $443.75", text);
             Assert.DoesNotContain("Subtotal", text);
         }
     }
