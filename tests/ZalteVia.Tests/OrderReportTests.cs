@@ -31,6 +31,7 @@ namespace ZalteVia.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
             DALROTIXError.ShowDialogHook = dialog => ((Form)dialog).ShowDialog();
+            OrderDetail.SetItemData(null);
             company.Dispose();
         }
 
@@ -101,6 +102,26 @@ namespace ZalteVia.Tests
                 Assert.Contains("8/14/2026 | 1001 | Sugar 25lb | Granulated sugar, 25 lb bag | 4 | 18.75 | 75.00", baker);
                 Assert.Contains("10/5/2026 | 1003 | Paper Bags | Kraft paper bag, large | 100 | 0.25 | 25.00", baker);
                 Assert.Contains("Total | $342.50", baker);
+            }
+        }
+
+        // With the items' kinds known (Generate Invoices pushes the item list), subtotal lines are not counted twice.
+        [Fact]
+        public void AggregateDetailsLeaveOutSubtotalLines()
+        {
+            OrderDetail.SetItemData(new DALROTIXDatasetItem(null).Data);
+            using (var form = new Aggregate(Parm()))
+            {
+                Load(form);
+                Find<ComboBoxEdit>(form, "comboOrderType").EditValue = "Estimate";
+                Find<DateEdit>(form, "dateEnd").DateTime = new DateTime(2026, 12, 31);
+                Click(form, "btnLoad");
+                Find<CheckEdit>(form, "chkDetails").Checked = true;
+                Click(form, "btnProcessAll");
+
+                string expo = Printed().Single(p => p.Contains("Carlton Catering:Wedding Expo"));
+                Assert.DoesNotContain("Subtotal", expo);
+                Assert.Contains("Total | $681.25", expo);
             }
         }
 
