@@ -131,6 +131,22 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void CombineJobsListsOnlyTopLevelCustomers()
+        {
+            using (var company = new SampleCompany())
+            using (var window = new Statement(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm")))
+            {
+                window.Show();
+                ((CheckEdit)window.Controls.Find("chkCombine", true).Single()).Checked = true;
+                var view = (GridView)((GridControl)window.Controls.Find("dgCustomer", true).Single()).MainView;
+
+                var names = Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetDataRow(i)["CustomerName"]).ToArray();
+                Assert.Contains("Abercrombie Foods", names);
+                Assert.DoesNotContain(names, n => n.Contains(":"));
+            }
+        }
+
+        [Fact]
         public void ARAccountChosenIsKeptAndABlankOneRefused()
         {
             using (var company = new SampleCompany())

@@ -1650,13 +1650,14 @@ namespace DALROTIX.Quick
         {
             selectedCustomer = new DataView(
                 dsCustomer.CustData);
+            // Bound before it is filtered: binding clears the view's filter under Mono.
+            bindingSourceCustomer.DataSource = selectedCustomer;
             if (chkCombine.Checked)
             {
                 // With Combine Jobs on, only rows whose CustomerName equals Name are shown, which
                 // the combined run uses as its parent rows.
                 selectedCustomer.RowFilter = "CustomerName=Name";
             }
-            bindingSourceCustomer.DataSource = selectedCustomer;
         }
         #endregion
 
