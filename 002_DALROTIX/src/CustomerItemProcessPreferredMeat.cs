@@ -144,7 +144,7 @@ namespace DALROTIX
                 if (workDetail.LineItemType != enObjectType.SUBTOTAL)
                 {
                     // Groups Information
-                    string group = workDetail.ItemRefName.Substring(0, 1);
+                    string group = GroupName(workDetail.ItemRefName);
 
                     string groupFound;
 
@@ -196,10 +196,10 @@ namespace DALROTIX
                             itemRow.ItemAverageCost = workItem.AverageCost;
                             itemRow.ItemQuantityOnOrder = workItem.QuantityOnOrder;
                             itemRow.ItemQuantityOnSalesOrder = workItem.QuantityOnSaleOrder;
+                            // Custom fields are copied using the item field definitions, and under
+                            // the ITEM user type.
+                            workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.ITEM);
                         }
-                        // Custom fields are copied using the item field definitions, and under the
-                        // ITEM user type.
-                        workItem.UpdateDataRowCustomFields(itemRow, Item.GetCustomFieldDefinitions(), enQParmUserType.ITEM);
                         WorkDataMeat.ItemData.AddItemDataRow(itemRow);
                     }
 
@@ -263,6 +263,15 @@ namespace DALROTIX
                     WorkDataMeat.DetailData.AddDetailDataRow(detailRow);
                 }
             }
+        }
+
+        /// <summary>
+        /// The group of an item: the first character of its reference name (none for a line
+        /// without an item).
+        /// </summary>
+        protected virtual string GroupName(string itemRefName)
+        {
+            return itemRefName.Substring(0, Math.Min(1, itemRefName.Length));
         }
 
         /// <summary>
