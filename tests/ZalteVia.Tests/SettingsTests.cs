@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DALROTIX;
 using DALROTIX.Quick;
@@ -69,8 +68,18 @@ namespace ZalteVia.Tests
             Assert.True(parm.PrefFieldSetting(CCRQParmCommon.disableValue, parm.UnitWeight, enObjectType.mtNumber));
             Assert.False(parm.UnitWeight.Enabled);
 
-            CloseDialogs();
-            Assert.False(parm.PrefFieldSetting(new string('W', 32), parm.ExtWeight, enObjectType.mtNumber));
+            var messages = new List<string>();
+            var shown = DALROTIXError.ShowDialogHook;
+            DALROTIXError.ShowDialogHook = dialog => { messages.Add(dialog.Message); return DialogResult.OK; };
+            try
+            {
+                Assert.False(parm.PrefFieldSetting(new string('W', 32), parm.ExtWeight, enObjectType.mtNumber));
+            }
+            finally
+            {
+                DALROTIXError.ShowDialogHook = shown;
+            }
+            Assert.Single(messages);
             Assert.False(parm.ExtWeight.Enabled);
         }
 
@@ -115,23 +124,6 @@ namespace ZalteVia.Tests
             Assert.Equal(enOptimize.Custom, ZalteViaParmCommon.testOptimize("Custom"));
             Assert.Equal(enOptimize.Standard, ZalteViaParmCommon.testOptimize("custom"));
             Assert.Equal(enOptimize.Standard, ZalteViaParmCommon.testOptimize(null));
-        }
-
-        /// <summary>
-        /// Closes the message box the next call shows.
-        /// </summary>
-        static void CloseDialogs()
-        {
-            new Thread(() =>
-            {
-                for (int ii = 0; ii < 100; ii++)
-                {
-                    Thread.Sleep(100);
-                    Form[] open = Application.OpenForms.Cast<Form>().ToArray();
-                    foreach (Form form in open) form.BeginInvoke((Action)form.Close);
-                    if (open.Length > 0) return;
-                }
-            }) { IsBackground = true }.Start();
         }
     }
 }
