@@ -59,9 +59,12 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A panel; BorderStyle picks its frame.
     /// </summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles borderStyle;
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public new BorderStyles BorderStyle
         {
@@ -73,7 +76,11 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// A panel with a caption.
     /// </summary>
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     /// <summary>
     /// A one-line text editor; EditValue is what was set or else the text typed. A numeric mask
