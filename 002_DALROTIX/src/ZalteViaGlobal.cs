@@ -110,7 +110,7 @@ namespace DALROTIX
 		/// <summary>
 		/// Flattens the estimate's detail lines into the grid table, recursing once into each
 		/// group's GroupLines. Line is the index within the list being walked, and groupLine is
-		/// the index of the owning group, or 0 for the top level.
+		/// the owning group's index plus one, or 0 for the top level.
 		/// </summary>
 		private void doDetails(System.Collections.ArrayList DetailLines, int groupLine)
 		{
@@ -145,7 +145,7 @@ namespace DALROTIX
 				// estimate's order.
 				this.dsDetails.DetailData.AddDetailDataRow(dr);
 				if(det.LineItemType == DALROTIX.Quick.enObjectType.Group)
-					doDetails(det.GroupLines,i);
+					doDetails(det.GroupLines,i + 1);
 			}
 		}
 
@@ -238,11 +238,10 @@ namespace DALROTIX
 					DALROTIX.Quick.EstimateDetail wItem;
 					if(dr.GroupLine != 0)
 					{
-						// Rows from a group have GroupLine set to that group's index
+						// Rows from a group have GroupLine set to that group's index plus one
 						// in DetailLines, and Line set to their index within its GroupLines. A
-						// top-level row uses Line alone. A group at index 0
-						// also gets GroupLine 0, so it is looked up at the top level.
-						Quick.EstimateDetail grpTotalLine = (Quick.EstimateDetail)localProcess.CurrentEstimate.DetailLines[dr.GroupLine];
+						// top-level row uses Line alone.
+						Quick.EstimateDetail grpTotalLine = (Quick.EstimateDetail)localProcess.CurrentEstimate.DetailLines[dr.GroupLine - 1];
 						wItem = (DALROTIX.Quick.EstimateDetail)grpTotalLine.GroupLines[dr.Line];
 					}
 					else
@@ -336,7 +335,7 @@ namespace DALROTIX
 						DALROTIX.Quick.EstimateDetail wItem;
 						if(dr.GroupLine != 0)
 						{
-							Quick.EstimateDetail grpTotalLine = (Quick.EstimateDetail)localProcess.CurrentEstimate.DetailLines[dr.GroupLine];
+							Quick.EstimateDetail grpTotalLine = (Quick.EstimateDetail)localProcess.CurrentEstimate.DetailLines[dr.GroupLine - 1];
 							wItem = (DALROTIX.Quick.EstimateDetail)grpTotalLine.GroupLines[dr.Line];
 						}
 						else

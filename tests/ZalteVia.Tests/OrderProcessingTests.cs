@@ -23,7 +23,7 @@ namespace ZalteVia.Tests
         /// <summary>Messages and error dialogs are answered and kept in shown.</summary>
         public OrderProcessingTests()
         {
-            DALROTIXError.ShowDialogHook = dialog => { shown.Add(dialog.Message + dialog.Controls["txtDetails"]?.Text); return DialogResult.OK; };
+            DALROTIXError.ShowDialogHook = dialog => { shown.Add(dialog.Message); return DialogResult.OK; };
         }
 
         public void Dispose()
@@ -156,12 +156,13 @@ namespace ZalteVia.Tests
                     Click(global, "btnSave");
                 };
                 Application.Idle += drive;
-                using (var form = Open(Parm(), "Estimate", "3002"))
+                using (var form = Open(Parm(), "Estimate", "3001"))
                     Click(form, "btnGlobal");
 
-                XElement kit = company.Record("80000070-1767344400").Elements("EstimateLineRet").First();
+                // The lines of the group at the top and the line after it.
+                XElement estimate = company.Record("80000068-1767344400");
                 Assert.Equal(new string[0], shown);
-                Assert.Equal("35", (string)kit.Element("MarkupRatePercent"));
+                Assert.Equal(new[] { "35", "35", "35", "35" }, estimate.Descendants("EstimateLineRet").Take(4).Select(l => (string)l.Element("MarkupRatePercent")));
             }
         }
 
