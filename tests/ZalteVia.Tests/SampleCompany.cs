@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
@@ -49,6 +50,13 @@ namespace ZalteVia.Tests
 
         public void Dispose()
         {
+            // Windows a test left open save their layouts now, while the data folder is still there,
+            // and from here on no dialog waits for an answer (a test that reads one sets its own hook).
+            DALROTIXError.ShowDialogHook = dialog => DialogResult.OK;
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                form.Close();
+            }
             Session.Close();
             Directory.Delete(Folder, true);
         }
