@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 namespace DALROTIX
@@ -155,7 +156,9 @@ namespace DALROTIX
                         // add the interesting part of the sales order
                         Quick.InvoiceDetail detail;
 
-                        foreach (Quick.SalesOrderDetail soDetail in currentSalesOrder.DetailLines)
+                        // A group comes as its own lines.
+                        foreach (Quick.SalesOrderDetail soDetail in currentSalesOrder.DetailLines.Cast<Quick.SalesOrderDetail>()
+                            .SelectMany(line => line.IsGroup ? line.GroupLines.Cast<Quick.SalesOrderDetail>() : new[] { line }))
                         {
                             detail = Quick.Order.SalesOrderToInvoiceDetail(soDetail, this.companyParm.CurrentSession);
                             // Lines that cannot be converted come back null and are left out of

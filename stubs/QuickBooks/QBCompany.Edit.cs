@@ -495,11 +495,11 @@ namespace Interop.QBXMLRP2
         private void LinkOrders(XElement invoice, XElement add)
         {
             var linked = new List<XElement>();
+            bool ownLines = invoice.Elements().Any(e => IsLine(e, "Invoice"));
             foreach (XElement id in add.Elements("LinkToTxnID"))
             {
                 XElement order = OrderOf(id.Value);
                 string kind = KindOf(order);
-                bool ownLines = invoice.Elements().Any(e => IsLine(e, "Invoice"));
                 foreach (XElement line in order.Descendants(kind + "LineRet").Where(l => l.Element("ItemRef") != null))
                 {
                     double open = Num(line, "Quantity") - Num(line, "Invoiced");

@@ -44,11 +44,11 @@ namespace ZalteVia.Tests
             return company.Company.Elements("InvoiceRet").Skip(after).ToList();
         }
 
-        /// <summary>The invoice linked to the sales order, which holds each of the order's item lines.</summary>
+        /// <summary>The invoice linked to the sales order, which holds each of the order's item lines, in groups too.</summary>
         static XElement InvoiceOf(XElement order, List<XElement> invoices)
         {
             XElement invoice = invoices.Single(i => i.Elements("LinkedTxn").Any(l => (string)l.Element("TxnID") == (string)order.Element("TxnID")));
-            Assert.All(order.Elements("SalesOrderLineRet"), l => Assert.Contains(invoice.Elements("InvoiceLineRet"), il => (string)il.Element("ItemRef")?.Element("FullName") == (string)l.Element("ItemRef")?.Element("FullName")));
+            Assert.All(order.Descendants("SalesOrderLineRet"), l => Assert.Contains(invoice.Elements("InvoiceLineRet"), il => (string)il.Element("ItemRef")?.Element("FullName") == (string)l.Element("ItemRef")?.Element("FullName")));
             return invoice;
         }
 
@@ -66,7 +66,8 @@ namespace ZalteVia.Tests
             {
                 var second = new SalesOrder(company.Session);
                 string message;
-                Assert.True(second.Find(new Filter(enFilterType.RefNumber, "2004"), new Filter(enFilterType.IncludeLineItems)));
+                Assert.True(second.Find(new Filter(enFilterType.RefNumber, "2001"), new Filter(enFilterType.IncludeLineItems)));
+                second.CustomerName = "Dunmore Market";
                 Assert.True(second.Add("2005", out message), message);
                 int before = company.Company.Elements("InvoiceRet").Count();
 
