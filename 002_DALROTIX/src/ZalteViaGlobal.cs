@@ -89,11 +89,11 @@ namespace DALROTIX
 				{
 					this.doDetails(localProcess.CurrentEstimate.DetailLines, 0);
 					System.Data.DataView dv = new System.Data.DataView(this.dsDetails.DetailData);
+					// Bound before it is filtered: binding clears the view's filter under Mono.
+					this.bindingSourceDetails.DataSource = dv;
 					// Only editable lines are shown. Apply, Clear, Save and Protect All walk the
 					// visible view rows, so subtotal and non-item lines are never touched.
 					dv.RowFilter = "CanEdit = true";
-					
-					this.bindingSourceDetails.DataSource = dv;
 				}
 				catch (Exception ex)
 				{

@@ -163,6 +163,7 @@ namespace ZalteVia.Tests
                 XElement estimate = company.Record("80000068-1767344400");
                 Assert.Equal(new string[0], shown);
                 Assert.Equal(new[] { "35", "35", "35", "35" }, estimate.Descendants("EstimateLineRet").Take(4).Select(l => (string)l.Element("MarkupRatePercent")));
+                Assert.Null(estimate.Elements("EstimateLineRet").Single(l => (string)l.Descendants("FullName").FirstOrDefault() == "Subtotal").Element("MarkupRatePercent"));
             }
         }
 
