@@ -88,6 +88,10 @@ namespace DALROTIX
             RateConversionFactor = hold(new ParmletValue("RateConversionFactor", this, applicationNode));
             GroupMaterialLabor = hold(new Parmlet("GroupMaterialLabor", this, applicationNode));
             CustomPreferredMeats = hold(new Parmlet("PreferredMeats", this, applicationNode));
+            // The order form prints the totals from the order's option columns 1 and 2.
+            TotalQuantity.OptionType = TotalWeight.OptionType = enQParmUserType.OrderHeaderTable;
+            TotalQuantity.OptionNumber = 1;
+            TotalWeight.OptionNumber = 2;
             // Item and line fields fill the ItemOption and DetailOption columns; customer and
             // order header fields the CustomerOption and OrderOption columns.
             for (int ii = 1; ii <= NumberOfItemFields; ii++)

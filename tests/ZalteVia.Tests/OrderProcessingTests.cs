@@ -127,7 +127,12 @@ namespace ZalteVia.Tests
         {
             using (var company = new SampleCompany())
             {
-                using (var form = Open(Parm(), "Invoice", "1002"))
+                ZalteViaParmCommon parm = Parm();
+                parm.Weight.Enabled = parm.Quantity.Enabled = true;
+                parm.UnitWeight.Value = "Weight";
+                parm.TotalWeight.Value = "Route";
+                parm.TotalQuantity.Value = "Region";
+                using (var form = Open(parm, "Invoice", "1002"))
                 {
                     Find<CheckBox>(form, "chkPrint").Checked = true;
                     Click(form, "btnProcessSelected");
@@ -137,6 +142,7 @@ namespace ZalteVia.Tests
                 Assert.Contains("1002", printed);
                 Assert.Contains("Bread flour, 50 lb bag", printed);
                 Assert.Contains("Main Street Store", printed);
+                Assert.Contains("Total Quantity = | 16 | Total Weight = | 625", printed);
             }
         }
 
