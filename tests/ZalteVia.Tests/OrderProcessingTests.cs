@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
@@ -119,6 +120,39 @@ namespace ZalteVia.Tests
                 Assert.Equal("248.6", Field(invoice, "Route"));
                 Assert.Equal("11", Field(invoice, "Region"));
                 Assert.Equal("358.80", (string)invoice.Element("Subtotal"));
+            }
+        }
+
+        [Fact]
+        public void AddDeleteAddsTheOrderWithItsLinesCustomFields()
+        {
+            using (var company = new SampleCompany())
+            {
+                foreach (string name in new[] { "ExtWeight", "OrigRate" })
+                {
+                    XmlDocument request = Session.NewRequest(2.0, "DataExtDefAddRq", out XmlElement element);
+                    XmlElement add = (XmlElement)element.AppendChild(request.CreateElement("DataExtDefAdd"));
+                    company.Session.AppendRequest(request, add, "OwnerID", "0");
+                    company.Session.AppendRequest(request, add, "DataExtName", name);
+                    company.Session.AppendRequest(request, add, "DataExtType", "STR255TYPE");
+                    company.Session.ProcessRequest(request);
+                }
+                ZalteViaParmCommon parm = Parm();
+                parm.Sort.Value = "Quantity";
+                parm.NumericSort.Enabled = parm.Weight.Enabled = true;
+                parm.UnitWeight.Value = "Weight";
+                parm.ExtWeight.Value = "ExtWeight";
+                parm.RateCalculation.Value = "Multiply";
+                parm.RateOriginal.Value = "OrigRate";
+                parm.Optimize.Value = "Delete";
+                using (var form = Open(parm, "Sales Order", "2001"))
+                    Click(form, "btnProcessSelected");
+
+                XElement order = company.Company.Elements("SalesOrderRet").Single(e => (string)e.Element("RefNumber") == "2001");
+                IEnumerable<XElement> lines = order.Elements("SalesOrderLineRet");
+                Assert.NotEqual("80000054-1767344400", (string)order.Element("TxnID"));
+                Assert.Equal(new[] { "250", "1000", "20" }, lines.Select(l => Field(l, "ExtWeight")));
+                Assert.Equal(new[] { "18.75", "32.5", "0.25" }, lines.Select(l => Field(l, "OrigRate")));
             }
         }
 

@@ -92,7 +92,8 @@ namespace DALROTIX.Quick
         public bool AddSalesTaxAsLine { get; set; }
 
         /// <summary>
-        /// Set before an order is added again, whose custom fields the caller then adds to it.
+        /// Set before an order is added again: its lines' custom fields go with the add, and the
+        /// caller then adds the order's own.
         /// </summary>
         public bool AllowAddDataExt { get; set; }
 
@@ -528,7 +529,8 @@ namespace DALROTIX.Quick
         /// <summary>
         /// A group is added by its item (QuickBooks adds its lines) and changed with its lines; a
         /// line without an item is a text line. A line read from QuickBooks sends the amounts it
-        /// came with (a subtotal none), a new line its quantity, rate and amount.
+        /// came with (a subtotal none), a new line its quantity, rate and amount. With
+        /// AllowAddDataExt an added line takes its custom fields along.
         /// </summary>
         private void WriteLine(XmlDocument xdoc, XmlElement parent, OrderDetail detail, string action)
         {
@@ -563,6 +565,16 @@ namespace DALROTIX.Quick
                 XmlElement link = append(xdoc, line, "LinkToTxn");
                 localSession.AppendRequest(xdoc, link, "TxnID", detail.LinkTxnID);
                 localSession.AppendRequest(xdoc, link, "TxnLineID", detail.LinkTxnLineID);
+            }
+            if (action == "Add" && AllowAddDataExt)
+            {
+                foreach (DataExtTransaction ext in detail.dataExtensions)
+                {
+                    XmlElement dataExt = append(xdoc, line, "DataExt");
+                    localSession.AppendRequest(xdoc, dataExt, "OwnerID", CustomFieldOwner);
+                    localSession.AppendRequest(xdoc, dataExt, "DataExtName", ext.FullName);
+                    localSession.AppendRequest(xdoc, dataExt, "DataExtValue", ext.Value);
+                }
             }
         }
 
