@@ -1262,9 +1262,10 @@ namespace DALROTIX
 
 
         /// <summary>
-        /// Builds the SortedList key for one line. Numeric keys are the group counter (width 6), a
-        /// sign, the absolute value (width 20) and the loop position (width 6). Text keys are the
-        /// group counter (width 6), the value left-justified in 40 and the loop position (width 6).
+        /// Builds the SortedList key for one line. Numeric keys are the block counter (width 6,
+        /// counting down in a descending sort), a sign, the absolute value (width 20) and the loop
+        /// position (width 6). Text keys are the block counter (width 6), the value left-justified
+        /// in 40 and the loop position (width 6).
         /// The trailing loop position keeps keys unique, so SortedList.Add does not throw on equal
         /// values. It also keeps equal values in their original order. Any error is posted and the
         /// key built so far is still returned.
@@ -1279,9 +1280,14 @@ namespace DALROTIX
             jalvovioUpdate = false;
             try
             {
-                // A subtotal bumps the group counter before its own key is built. Lines after it
-                // can never sort above it, so sorting stays within each subtotal-delimited block.
+                // A subtotal opens a block of its own (odd counter), with the comment and percentage
+                // lines right after it; the next other line opens the block of the lines up to the
+                // next subtotal. No line sorts across a subtotal, and a descending sort, whose
+                // counter counts down, reverses the lines only within their block.
+                bool withLineAbove = sourceLine.LineItemType == enObjectType.COMMENT || sourceLine.RateType == enOrderRate.RatePercent;
                 if (sourceLine.LineItemType == enObjectType.SUBTOTAL)
+                { breaker += 1 + breaker % 2; }
+                else if (breaker % 2 == 1 && ! withLineAbove)
                 { breaker++; }
 
                 // Service dates always sort as text of their Ticks, whatever SortNumeric was set
@@ -1301,10 +1307,10 @@ namespace DALROTIX
                         workingDouble = 0;
 
                     }
-                    else if (sourceLine.LineItemType == enObjectType.COMMENT)
+                    else if (withLineAbove)
                     {//TextLine Process above...                    
-                        // Comment lines reuse the previous line's value, so they sort together
-                        // with the line above them.
+                        // Comment lines, and percentage lines that apply to the line above them,
+                        // reuse the previous line's value, so they sort together with that line.
                         workingDouble = sortPriorDouble;
                     }
                     else if (sourceLine.LineItemType == enObjectType.DESCRIPTIONONLY)
@@ -1354,7 +1360,7 @@ namespace DALROTIX
                         minusPlus = "+";
                     }
 
-                    sortBy = String.Format("{0,6:G}{1,-1}{2,20:F6}{3,6:G}", breaker, minusPlus, workingDouble, loop);
+                    sortBy = String.Format("{0,6:G}{1,-1}{2,20:F6}{3,6:G}", sortDescending ? 999999 - breaker : breaker, minusPlus, workingDouble, loop);
 
                 }
                 else
@@ -1364,7 +1370,7 @@ namespace DALROTIX
                     {
                         workingBy = " ";
                     }
-                    else if (sourceLine.LineItemType == enObjectType.COMMENT)
+                    else if (withLineAbove)
                     {//TextLine Process  above..                    
                         workingBy = sortPriorBy;
                     }
@@ -1413,7 +1419,7 @@ namespace DALROTIX
 
                     // The remembered text is the value alone, without counter or position, so the
                     // next comment line copies only the value.
-                    sortBy = String.Format("{0,6:G}{1,-40}{2,6:G}", breaker, workingBy, loop);
+                    sortBy = String.Format("{0,6:G}{1,-40}{2,6:G}", sortDescending ? 999999 - breaker : breaker, workingBy, loop);
                     sortPriorBy = workingBy;
 
                 }

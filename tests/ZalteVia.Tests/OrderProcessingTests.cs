@@ -124,6 +124,25 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void ADescendingSortReversesTheLinesOfEachSubtotalBlockAndKeepsTheTotals()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.Sort.Value = "Quantity";
+                parm.NumericSort.Enabled = parm.DescendingSort.Enabled = true;
+                using (var form = Open(parm, "Estimate"))
+                    Click(form, "btnProcessAll");
+
+                XElement first = company.Record("80000068-1767344400"), second = company.Record("80000070-1767344400");
+                Assert.Equal(new[] { "Labor", "Bakery Starter", "Subtotal", "Promo 5" }, Lines(first));
+                // The discount stays under the subtotal it takes its 10 % of.
+                Assert.Equal(new[] { "Baking Kit", "Subtotal", "Volume Discount", "Freight" }, Lines(second));
+                Assert.Equal(new[] { "696.33", "262.50" }, new[] { first, second }.Select(e => (string)e.Element("TotalAmount")));
+            }
+        }
+
+        [Fact]
         public void AddDeleteAddsTheOrderWithItsLinesCustomFields()
         {
             using (var company = new SampleCompany())
