@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
@@ -123,11 +124,68 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void ADescendingSortReversesTheLinesOfEachSubtotalBlockAndKeepsTheTotals()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.Sort.Value = "Quantity";
+                parm.NumericSort.Enabled = parm.DescendingSort.Enabled = true;
+                using (var form = Open(parm, "Estimate"))
+                    Click(form, "btnProcessAll");
+
+                XElement first = company.Record("80000068-1767344400"), second = company.Record("80000070-1767344400");
+                Assert.Equal(new[] { "Labor", "Bakery Starter", "Subtotal", "Promo 5" }, Lines(first));
+                // The discount stays under the subtotal it takes its 10 % of.
+                Assert.Equal(new[] { "Baking Kit", "Subtotal", "Volume Discount", "Freight" }, Lines(second));
+                Assert.Equal(new[] { "696.33", "262.50" }, new[] { first, second }.Select(e => (string)e.Element("TotalAmount")));
+            }
+        }
+
+        [Fact]
+        public void AddDeleteAddsTheOrderWithItsLinesCustomFields()
+        {
+            using (var company = new SampleCompany())
+            {
+                foreach (string name in new[] { "ExtWeight", "OrigRate" })
+                {
+                    XmlDocument request = Session.NewRequest(2.0, "DataExtDefAddRq", out XmlElement element);
+                    XmlElement add = (XmlElement)element.AppendChild(request.CreateElement("DataExtDefAdd"));
+                    company.Session.AppendRequest(request, add, "OwnerID", "0");
+                    company.Session.AppendRequest(request, add, "DataExtName", name);
+                    company.Session.AppendRequest(request, add, "DataExtType", "STR255TYPE");
+                    company.Session.ProcessRequest(request);
+                }
+                ZalteViaParmCommon parm = Parm();
+                parm.Sort.Value = "Quantity";
+                parm.NumericSort.Enabled = parm.Weight.Enabled = true;
+                parm.UnitWeight.Value = "Weight";
+                parm.ExtWeight.Value = "ExtWeight";
+                parm.RateCalculation.Value = "Multiply";
+                parm.RateOriginal.Value = "OrigRate";
+                parm.Optimize.Value = "Delete";
+                using (var form = Open(parm, "Sales Order", "2001"))
+                    Click(form, "btnProcessSelected");
+
+                XElement order = company.Company.Elements("SalesOrderRet").Single(e => (string)e.Element("RefNumber") == "2001");
+                IEnumerable<XElement> lines = order.Elements("SalesOrderLineRet");
+                Assert.NotEqual("80000054-1767344400", (string)order.Element("TxnID"));
+                Assert.Equal(new[] { "250", "1000", "20" }, lines.Select(l => Field(l, "ExtWeight")));
+                Assert.Equal(new[] { "18.75", "32.5", "0.25" }, lines.Select(l => Field(l, "OrigRate")));
+            }
+        }
+
+        [Fact]
         public void TheOrderFormPrintedWithPrintFormsOnShowsTheOrder()
         {
             using (var company = new SampleCompany())
             {
-                using (var form = Open(Parm(), "Invoice", "1002"))
+                ZalteViaParmCommon parm = Parm();
+                parm.Weight.Enabled = parm.Quantity.Enabled = true;
+                parm.UnitWeight.Value = "Weight";
+                parm.TotalWeight.Value = "Route";
+                parm.TotalQuantity.Value = "Region";
+                using (var form = Open(parm, "Invoice", "1002"))
                 {
                     Find<CheckBox>(form, "chkPrint").Checked = true;
                     Click(form, "btnProcessSelected");
@@ -137,6 +195,7 @@ namespace ZalteVia.Tests
                 Assert.Contains("1002", printed);
                 Assert.Contains("Bread flour, 50 lb bag", printed);
                 Assert.Contains("Main Street Store", printed);
+                Assert.Contains("Total Quantity = | 16 | Total Weight = | 625", printed);
             }
         }
 
@@ -163,6 +222,7 @@ namespace ZalteVia.Tests
                 XElement estimate = company.Record("80000068-1767344400");
                 Assert.Equal(new string[0], shown);
                 Assert.Equal(new[] { "35", "35", "35", "35" }, estimate.Descendants("EstimateLineRet").Take(4).Select(l => (string)l.Element("MarkupRatePercent")));
+                Assert.Null(estimate.Elements("EstimateLineRet").Single(l => (string)l.Descendants("FullName").FirstOrDefault() == "Subtotal").Element("MarkupRatePercent"));
             }
         }
 
