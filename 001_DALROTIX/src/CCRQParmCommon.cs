@@ -88,7 +88,9 @@ namespace DALROTIX
 
         /// <summary>
         /// Takes the field chosen for a custom-field setting: blank or the disable entry switches the
-        /// setting off. A name QuickBooks can't take is refused with a message, and false returned.
+        /// setting off. A name the company lacks for the kind of record (items for Item, Col,
+        /// TxnItemLine and mtNumber, vendors for Vendor, else customers) is added to QuickBooks. A name
+        /// QuickBooks can't take is refused with a message, and false returned.
         /// </summary>
         public bool PrefFieldSetting(object value, ParmletQValue parm, enObjectType kind)
         {
@@ -102,6 +104,19 @@ namespace DALROTIX
             {
                 DALROTIXError.Stop(String.Format("\"{0}\" is too long for a QuickBooks custom field name (at most {1} characters).", name, MaxFieldName));
                 return false;
+            }
+            string assignTo = kind == enObjectType.Vendor ? "Vendor" : kind == enObjectType.Item || kind == enObjectType.Col || kind == enObjectType.TxnItemLine || kind == enObjectType.mtNumber ? "Item" : "Customer";
+            if (!QuickField.ListNames(CurrentSession, assignTo).Contains(name, StringComparer.OrdinalIgnoreCase))
+            {
+                try
+                {
+                    QuickField.AddName(CurrentSession, name, assignTo);
+                }
+                catch (DALROTIXException err)
+                {
+                    DALROTIXError.Stop(err.Message);
+                    return false;
+                }
             }
             parm.Value = name;
             return true;

@@ -728,10 +728,14 @@ namespace Interop.QBXMLRP2
         #endregion
 
         #region Custom fields
-        /// <summary>DataExtDefAddRq: a new custom field definition for an owner; names are unique per owner.</summary>
+        /// <summary>DataExtDefAddRq: a new custom field definition for an owner; names are unique per owner. Custom fields (owner 0) only in single-user mode.</summary>
         private XElement DataExtDefAdd(XElement add)
         {
             string owner = (string)add.Element("OwnerID");
+            if (owner == "0" && fileMode != "SingleUser")
+            {
+                throw new QBError(3180, "There was an error when saving a DataExtDef. QuickBooks error message: You must be in single-user mode to add custom fields.");
+            }
             var defs = root.Elements("DataExtDefRet").Where(d => (string)d.Element("OwnerID") == owner).ToList();
             if (defs.Any(d => Same((string)d.Element("DataExtName"), (string)add.Element("DataExtName"))))
             {

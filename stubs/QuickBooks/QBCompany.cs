@@ -39,11 +39,12 @@ namespace Interop.QBXMLRP2
         private bool changed;
         private long lastID;
 
+        /// <summary>fileMode is the session's; null (qbFileOpenDoNotCare) takes the mode the company is open in, HostRet's QBFileMode.</summary>
         public QBCompany(string path, string fileMode)
         {
             this.path = path;
-            this.fileMode = fileMode;
             root = XDocument.Load(path).Root;
+            this.fileMode = fileMode ?? (string)root.Element("HostRet").Element("QBFileMode");
         }
 
         #region Requests

@@ -65,7 +65,7 @@ namespace Interop.QBXMLRP2
         public string ProcessRequest(string ticket, string qbXMLRequest)
         {
             KeyValuePair<string, QBFileMode> session = Session(ticket);
-            return new QBCompany(session.Key, session.Value == QBFileMode.qbFileOpenSingleUser ? "SingleUser" : "MultiUser").Process(qbXMLRequest);
+            return new QBCompany(session.Key, session.Value == QBFileMode.qbFileOpenDoNotCare ? null : session.Value == QBFileMode.qbFileOpenSingleUser ? "SingleUser" : "MultiUser").Process(qbXMLRequest);
         }
 
         public void EndSession(string ticket)

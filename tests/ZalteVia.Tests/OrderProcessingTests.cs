@@ -31,7 +31,7 @@ namespace ZalteVia.Tests
             DALROTIXError.ShowDialogHook = showDialog;
         }
 
-        static ZalteViaParmCommon Parm()
+        internal static ZalteViaParmCommon Parm()
         {
             var parm = new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm");
             parm.IncludePart.Enabled = parm.IncludeNonPart.Enabled = parm.IncludeService.Enabled = parm.IncludeOther.Enabled = true;
@@ -52,7 +52,7 @@ namespace ZalteVia.Tests
         /// The window as the main menu opens it, with the orders of this type in 2026 loaded and
         /// the ones numbered selected.
         /// </summary>
-        static ZalteViaClassic Open(ZalteViaParmCommon parm, string type, params string[] select)
+        internal static ZalteViaClassic Open(ZalteViaParmCommon parm, string type, params string[] select)
         {
             var host = new DALROTIX.Windows.BaseIIForm();
             var form = new ZalteViaClassic(parm, new DALROTIXDatasetItem(host), new DALROTIXDatasetCustomer(host));
@@ -94,7 +94,7 @@ namespace ZalteVia.Tests
                 .Select(e => (string)e.Descendants("FullName").FirstOrDefault() ?? (string)e.Element("Desc")).ToArray();
         }
 
-        static string Field(XElement record, string name)
+        internal static string Field(XElement record, string name)
         {
             return record.Elements("DataExtRet").Where(d => (string)d.Element("DataExtName") == name).Select(d => (string)d.Element("DataExtValue")).SingleOrDefault();
         }

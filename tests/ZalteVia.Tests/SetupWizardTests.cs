@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
 using DevExpress.XtraEditors;
@@ -72,6 +73,55 @@ namespace ZalteVia.Tests
             FieldInfo handlers = typeof(BaseWizardPage).GetField("PageValidating", BindingFlags.Instance | BindingFlags.NonPublic);
             ((Delegate)handlers.GetValue(page)).DynamicInvoke(page, e);
             return e.Valid ? null : e.ErrorText;
+        }
+
+        /// <summary>
+        /// The wizard after Next on the Total Weight page, enabled with the sample's item fields and
+        /// this order field.
+        /// </summary>
+        static ZalteViaWizard WeightTotalInto(string field)
+        {
+            ZalteViaWizard wizard = new ZalteViaWizard(Settings());
+            wizard.Show();
+            Next(wizard, 3);
+            Find<RadioGroup>(wizard, "rgSelectOption").EditValue = "TotalWeight";
+            Next(wizard);
+            Find<RadioGroup>(wizard, "rgEnabled").EditValue = true;
+            Find<ComboBoxEdit>(wizard, "comboUnit").EditValue = "Weight";
+            Find<ComboBoxEdit>(wizard, "comboExtended").EditValue = "Color";
+            Find<ComboBoxEdit>(wizard, "comboTotal").EditValue = field;
+            Next(wizard);
+            return wizard;
+        }
+
+        [Fact]
+        public void ANewOrderFieldIsDefinedInQuickBooksAndOrderProcessingWritesTheTotalWeightIntoIt()
+        {
+            using (ZalteViaWizard wizard = WeightTotalInto("Order Weight"))
+            {
+                Assert.Equal("wizardPageMenu", Page(wizard));
+                Next(wizard);
+                Click(wizard, "wizardFinish");
+            }
+            Assert.Equal("Customer", (string)company.Company.Elements("DataExtDefRet").Single(d => (string)d.Element("DataExtName") == "Order Weight").Element("AssignToObject"));
+
+            using (ZalteViaClassic form = OrderProcessingTests.Open(OrderProcessingTests.Parm(), "Sales Order", "2001"))
+                Click(form, "btnProcessSelected");
+            Assert.Equal("1270", OrderProcessingTests.Field(company.Record("80000054-1767344400"), "Order Weight"));
+        }
+
+        [Fact]
+        public void ANewFieldQuickBooksRefusesKeepsTheWizardPageAndShowsWhy()
+        {
+            XDocument file = XDocument.Load(company.CompanyFile);
+            file.Root.Element("HostRet").SetElementValue("QBFileMode", "MultiUser");
+            file.Save(company.CompanyFile);
+            using (ZalteViaWizard wizard = WeightTotalInto("Order Weight"))
+            {
+                Assert.Equal("wizardPageTotalWeight", Page(wizard));
+                Assert.Contains("single-user mode", shown.Single());
+            }
+            Assert.DoesNotContain(company.Company.Elements("DataExtDefRet"), d => (string)d.Element("DataExtName") == "Order Weight");
         }
 
         [Fact]

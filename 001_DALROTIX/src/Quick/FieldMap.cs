@@ -54,13 +54,28 @@ namespace DALROTIX.Quick
         /// <summary>
         /// The names of the custom fields QuickBooks defines for one kind of record.
         /// </summary>
-        private static string[] ListNames(Session inSession, string assignedTo)
+        internal static string[] ListNames(Session inSession, string assignedTo)
         {
             XmlElement request;
             XmlDocument xdoc = Session.NewRequest(2.0, "DataExtDefQueryRq", out request);
             inSession.AppendRequest(xdoc, request, "OwnerID", new DALROTIXGuidCustom().ToString());
             return inSession.ProcessRequest(xdoc).SelectNodes("//DataExtDefRet[AssignToObject='" + assignedTo + "']/DataExtName")
                 .Cast<XmlNode>().Select(name => name.InnerText).ToArray();
+        }
+
+        /// <summary>
+        /// Defines a new custom field for one kind of record in QuickBooks (DataExtDefAddRq).
+        /// </summary>
+        internal static void AddName(Session inSession, string name, string assignedTo)
+        {
+            XmlElement request;
+            XmlDocument xdoc = Session.NewRequest(2.0, "DataExtDefAddRq", out request);
+            XmlElement add = (XmlElement)request.AppendChild(xdoc.CreateElement("DataExtDefAdd"));
+            inSession.AppendRequest(xdoc, add, "OwnerID", new DALROTIXGuidCustom().ToString());
+            inSession.AppendRequest(xdoc, add, "DataExtName", name);
+            inSession.AppendRequest(xdoc, add, "DataExtType", "STR255TYPE");
+            inSession.AppendRequest(xdoc, add, "AssignToObject", assignedTo);
+            inSession.ProcessRequest(xdoc);
         }
     }
 }
