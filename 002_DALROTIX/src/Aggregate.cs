@@ -511,7 +511,7 @@ namespace DALROTIX
                             // other code leaves the field at its default.
                             if (detTemp.SalesTaxCode.ToUpper() == "TAX") insertRow.TaxFlag = "T";
                             insertRow.UOMSet = detTemp.UOMSet;
-                            insertRow.ServiceDate = detTemp.ServiceDate;
+                            if (detTemp.ServiceDate != new DateTime(0)) insertRow.ServiceDate = detTemp.ServiceDate;
                             insertRow.StateDate = workingOrder.TxnDate;
 
                             dsStatement.DetailData.AddDetailDataRow(insertRow);

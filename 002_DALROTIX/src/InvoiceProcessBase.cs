@@ -367,7 +367,7 @@ namespace DALROTIX
             workingRow.OrderTimeCreated = workingOrder.TimeCreated;
             workingRow.OrderTimeModified = workingOrder.TimeModified;
             workingRow.OrderDate = workingOrder.TxnDate;
-            workingRow.OrderShipDate = workingOrder.ShipDate;
+            if (workingOrder.ShipDate != new DateTime(0)) workingRow.OrderShipDate = workingOrder.ShipDate;
             workingRow.OrderIsToBePrinted = workingOrder.IsToBePrinted;
             workingRow.OrderIsToBeEmailed = workingOrder.IsToBeEmailed;
 
@@ -448,13 +448,13 @@ namespace DALROTIX
             if (OrderType == enObjectType.INVOICE)
             {
                 workingRow.InvoiceSuggestedDiscountAmount = workingInvoice.SuggestedDiscountAmount;
-                workingRow.InvoiceSuggestedDiscountDate = workingInvoice.SuggestedDiscountDate;
+                if (workingInvoice.SuggestedDiscountDate != new DateTime(0)) workingRow.InvoiceSuggestedDiscountDate = workingInvoice.SuggestedDiscountDate;
                 workingRow.InvoiceAmountApplied = workingInvoice.AppliedAmount;
                 workingRow.InvoiceAmountOpen = workingInvoice.AmountOpen;
                 workingRow.InvoiceIsPending = workingInvoice.IsPending;
                 workingRow.InvoiceIsFinanceCharge = workingInvoice.IsFinanceCharge;
                 workingRow.InvoiceIsPaid = workingInvoice.IsPaid;
-                workingRow.InvoiceDueDate = workingInvoice.DueDate;
+                if (workingInvoice.DueDate != new DateTime(0)) workingRow.InvoiceDueDate = workingInvoice.DueDate;
                 workingRow.InvoiceARAccount = workingInvoice.ARAccount.FullName;
                 // Several linked sales orders are shown as "Multiple". With none, the field is
                 // left unset.

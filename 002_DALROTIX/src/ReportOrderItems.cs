@@ -333,7 +333,7 @@ namespace DALROTIX
             // TaxFlag is set to "T" only for taxable codes. Otherwise it is left unset.
             if (DALROTIXDatasetSalesTaxCode.Taxable(oDetail.SalesTaxCode)) { newRow.TaxFlag = "T"; }
             newRow.Class = oDetail.Class;
-            newRow.ServiceDate = oDetail.ServiceDate;
+            if (oDetail.ServiceDate != new DateTime(0)) { newRow.ServiceDate = oDetail.ServiceDate; }
             //Custom Fields
             ParmletQValue[] customFieldMaps = oDetail.GetCustomFieldMaps();
             if (customFieldMaps != null)

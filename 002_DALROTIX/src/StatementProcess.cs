@@ -101,7 +101,7 @@ namespace DALROTIX
                     // Aging runs on the negated open amount, so any open credit always lands in
                     // AgingCredit.
                     Aging(workRecord, statementDate);
-                    workRecord.ShipDate = wkTrans.ShipDate;
+                    if (wkTrans.ShipDate != new DateTime(0)) workRecord.ShipDate = wkTrans.ShipDate;
                     workRecord.ShipMethod = wkTrans.ShipMethod;
                     CustomFields(wkTrans, workRecord);
                     switch (type)
@@ -282,7 +282,7 @@ namespace DALROTIX
                         , "Invoice", wkTrans.CustomerName, wkTrans.FullName
                         , "");
                     Aging(workRecord, statementDate);
-                    workRecord.ShipDate = wkTrans.ShipDate;
+                    if (wkTrans.ShipDate != new DateTime(0)) workRecord.ShipDate = wkTrans.ShipDate;
                     workRecord.ShipMethod = wkTrans.ShipMethod;
                     CustomFields(wkTrans, workRecord);
                     switch (type)

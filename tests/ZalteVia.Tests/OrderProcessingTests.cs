@@ -52,7 +52,7 @@ namespace ZalteVia.Tests
         /// The window as the main menu opens it, with the orders of this type in 2026 loaded and
         /// the ones numbered selected.
         /// </summary>
-        static ZalteViaClassic Open(ZalteViaParmCommon parm, string type, params string[] select)
+        internal static ZalteViaClassic Open(ZalteViaParmCommon parm, string type, params string[] select)
         {
             var host = new DALROTIX.Windows.BaseIIForm();
             var form = new ZalteViaClassic(parm, new DALROTIXDatasetItem(host), new DALROTIXDatasetCustomer(host));

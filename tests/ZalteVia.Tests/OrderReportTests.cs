@@ -179,6 +179,32 @@ namespace ZalteVia.Tests
             Assert.Equal("Standard", Parm().OrderItemForm.ParmValue);
         }
 
+        // A line without a service date and an order without a ship date print no date, not 1/1/0001.
+        [Fact]
+        public void OrderItemsAndTheOrderFormPrintOnlyTheDatesTheOrdersHave()
+        {
+            using (var form = new ReportOrderItems(new DALROTIXDatasetItem(null), Parm()))
+            {
+                Load(form);
+                Find<DateEdit>(form, "dateEnd").DateTime = new DateTime(2026, 11, 30);
+                Click(form, "btnLoad");
+                Click(form, "btnProcessAll");
+
+                string text = Previewed();
+                Assert.Contains("1005 | 11/19/2026 | Baking consultation, per hour", text);
+                Assert.Contains("1005 | Baking kit: flour and sugar", text);
+            }
+            using (var form = OrderProcessingTests.Open(Parm(), "Sales Order"))
+            {
+                Find<CheckBox>(form, "chkPrint").Checked = true;
+                Find<Button>(form, "btnProcessAll").PerformClick();
+            }
+
+            string printed = string.Join("\f", Printed());
+            Assert.Contains("JD | 12/15/2026 | UPS", printed);
+            Assert.Contains("Net 30 | MK | Our Truck", printed);
+        }
+
         // An item missing from the item list (here made inactive after it was sold) keeps its row and lines.
         [Fact]
         public void OrderItemsKeepsAnItemThatIsNotInTheItemList()
