@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -127,6 +128,26 @@ namespace ZalteVia.Tests
                 Assert.Equal(rows, lines.Where(l => l.StartsWith("Bal Fwd") || (l.Length > 10 && l[2] == '/' && l[10] == ' ')));
                 Assert.Contains(lines, l => l.EndsWith(harborAging));
                 Assert.Contains(lines, l => l.EndsWith(mainStreetAging));
+            }
+        }
+
+        [Fact]
+        public void ButtonsShowTheirCaptionsAtTheDesignerSize()
+        {
+            using (var company = new SampleCompany())
+            using (var window = new Statement(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm")))
+            {
+                window.Show();
+                foreach (string name in new[] { "btnPrint", "btnPreview", "btnClose" })
+                {
+                    Control button = window.Controls.Find(name, true).Single();
+                    using (var picture = new Bitmap(button.Width, button.Height))
+                    {
+                        button.DrawToBitmap(picture, button.ClientRectangle);
+                        // dark pixels of the caption, inside the frame and the focus rectangle
+                        Assert.True(Enumerable.Range(5, button.Width - 10).Any(x => Enumerable.Range(5, button.Height - 10).Any(y => picture.GetPixel(x, y).GetBrightness() < 0.3f)), name);
+                    }
+                }
             }
         }
 

@@ -49,11 +49,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A push button.
+    /// A push button. Its caption may come within 2 pixels of the edge (the base button keeps 4
+    /// and draws no caption lower than that leaves), so it shows at the designers' 64 x 19.
     /// </summary>
     public class SimpleButton : Button
     {
         public string ToolTip { get; set; }
+
+        protected override Padding DefaultPadding { get { return new Padding(-2); } }
     }
 
     /// <summary>
