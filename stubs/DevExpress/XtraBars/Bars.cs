@@ -200,7 +200,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>
-    /// A bar: a row of links docked on a side of the form.
+    /// A bar: a row of links docked on a side of the form; a MultiLine bar wraps them onto more rows.
     /// </summary>
     public class Bar : Component
     {
@@ -286,6 +286,8 @@ namespace DevExpress.XtraBars
                 {
                     bar.Strip = bottom ? new StatusStrip { MinimumSize = new Size(0, 22) } : (ToolStrip)new MenuStrip();
                     bar.Strip.Dock = bottom ? DockStyle.Bottom : DockStyle.Top;
+                    if (bar.OptionsBar.MultiLine) bar.Strip.LayoutStyle = ToolStripLayoutStyle.Flow;
+                    bar.Strip.SizeChanged += (s, e) => { if (Form.IsHandleCreated) Form.BeginInvoke(new MethodInvoker(FitDocks)); else FitDocks(); };
                     BarDockControl host = DockControls.FirstOrDefault(d => d.Dock == bar.Strip.Dock);
                     if (host == null)
                     {
@@ -299,9 +301,18 @@ namespace DevExpress.XtraBars
                 bar.LinksPersistInfo.Show(bar.Strip.Items, bottom);
                 bar.Strip.Visible = bar.Visible;
             }
+            FitDocks();
+        }
+
+        /// <summary>
+        /// Makes each dock control as high as the bars in it (a side one zero wide); called later
+        /// when a bar's height changes, as a resize nested in the form's layout would not hold.
+        /// </summary>
+        private void FitDocks()
+        {
             foreach (BarDockControl dock in DockControls)
             {
-                int size = dock.Controls.OfType<ToolStrip>().Sum(s => s.PreferredSize.Height);
+                int size = dock.Controls.OfType<ToolStrip>().Sum(s => s.Height);
                 if (dock.Dock == DockStyle.Left || dock.Dock == DockStyle.Right) dock.Width = 0;
                 else dock.Height = size;
             }
