@@ -123,8 +123,8 @@ namespace DALROTIX
                                 {
                                     // BalanceForward only grows here when the invoice is already
                                     // in ListOfInvoices; the lookup branch below adds a row but
-                                    // leaves BalanceForward unchanged.
-                                    BalanceForward = BalanceForward + item.Amount;
+                                    // leaves BalanceForward unchanged. The applied amount is negative.
+                                    BalanceForward = BalanceForward - item.Amount;
                                     dtaStatement.StateDataRow balFwdRecord = ProcessRecord(dsBalFwdInvoice
                                         , CombineJobs
                                         , item.Amount, item.Amount
@@ -440,6 +440,7 @@ namespace DALROTIX
             List<DALROTIX.Quick.TransactionQuery> queryList,
             DALROTIX.dtaStatement dsPayment,
             DateTime statementDate,
+            DateTime startDate,
             DALROTIX.Quick.Session localSession,
             SortedList<string, DALROTIX.Quick.Invoice> ListOfInvoices,
             DALROTIX.dtaStatement dsBalFwdInvoice,
@@ -502,13 +503,7 @@ namespace DALROTIX
                                 DALROTIX.Quick.Invoice workInvoice;
                                 if (ListOfInvoices.TryGetValue(item.ID, out workInvoice))
                                 {
-                                    // For a current-period payment the applied amounts are left
-                                    // out of BalanceForward, but the balance-forward rows are
-                                    // still added.
-                                    if (!isCurrent)
-                                    {
-                                        BalanceForward += item.Amount;
-                                    }
+                                    BalanceForward += item.Amount;
                                     dtaStatement.StateDataRow balFwdRecord = ProcessRecord(dsBalFwdInvoice
                                         , CombineJobs
                                         , item.Amount, item.Amount
@@ -523,7 +518,9 @@ namespace DALROTIX
                                     workInvoice = new DALROTIX.Quick.Invoice(localSession);
                                     if (workInvoice.Find(new DALROTIX.Quick.Filter(DALROTIX.Quick.enFilterType.eq_TxnID_List,item.ID)))
                                     {
-                                        if (!isCurrent)
+                                        // An earlier invoice now fully paid is not open, so the
+                                        // applied amount is added back; one in the period is not.
+                                        if (workInvoice.TxnDate < startDate)
                                         {
                                             BalanceForward += item.Amount;
                                         }

@@ -65,10 +65,13 @@ namespace ZalteVia.Tests
 
         /// <summary>
         /// Opens the Statement window as the main menu does, with the type and A/R account chosen,
-        /// prints November 2026 for the customers named and returns the printed text; messages
-        /// shown go to the list given.
+        /// prints the period (November 2026 unless given) for the customers named and returns the
+        /// printed text; messages shown go to the list given.
         /// </summary>
         static string Print(ZalteViaParmCommon parm, string type, string account, List<string> messages, params string[] customers)
+            => Print(parm, type, account, messages, new DateTime(2026, 11, 1), new DateTime(2026, 11, 30), customers);
+
+        static string Print(ZalteViaParmCommon parm, string type, string account, List<string> messages, DateTime from, DateTime to, params string[] customers)
         {
             DALROTIXError.ShowDialogHook = dialog => { messages.Add(dialog.Message); return DialogResult.OK; };
             try
@@ -77,9 +80,9 @@ namespace ZalteVia.Tests
                 {
                     window.Show();
                     Control Find(string name) => window.Controls.Find(name, true).Single();
-                    ((DateEdit)Find("dateStatementDate")).DateTime = new DateTime(2026, 11, 30);
-                    ((DateEdit)Find("dateFrom")).DateTime = new DateTime(2026, 11, 1);
-                    ((DateEdit)Find("dateTo")).DateTime = new DateTime(2026, 11, 30);
+                    ((DateEdit)Find("dateStatementDate")).DateTime = to;
+                    ((DateEdit)Find("dateFrom")).DateTime = from;
+                    ((DateEdit)Find("dateTo")).DateTime = to;
                     ((RadioGroup)Find("rgStatementType")).EditValue = type;
                     ((RadioGroup)Find("rgSelection")).EditValue = false;
                     if (account != null) ((ComboBoxEdit)Find("comboARAccount")).EditValue = account;
@@ -99,6 +102,10 @@ namespace ZalteVia.Tests
             Array.ForEach(Directory.GetFiles(folder), File.Delete);
             return text;
         }
+
+        /// <summary>The balance-forward and dated transaction rows among the printed lines.</summary>
+        static IEnumerable<string> StatementRows(IEnumerable<string> lines) =>
+            lines.Where(l => l.StartsWith("Bal Fwd") || (l.Length > 10 && l[2] == '/' && l[10] == ' '));
 
         const string harborAging = "Amount Due | .00 | 147.22 | .00 | .00 | .00 | .00 | 147.22";
         const string mainStreetAging = "Amount Due | .00 | 50.00 | .00 | 275.16 | .00 | .00 | 325.16";
@@ -124,7 +131,7 @@ namespace ZalteVia.Tests
                     "Abercrombie Foods:Harbor Deli", "Abercrombie Foods:Main Street Store").Split('\n').Select(l => l.Trim()).ToArray();
 
                 Assert.Empty(messages);
-                Assert.Equal(rows, lines.Where(l => l.StartsWith("Bal Fwd") || (l.Length > 10 && l[2] == '/' && l[10] == ' ')));
+                Assert.Equal(rows, StatementRows(lines));
                 Assert.Contains(lines, l => l.EndsWith(harborAging));
                 Assert.Contains(lines, l => l.EndsWith(mainStreetAging));
             }
@@ -168,6 +175,28 @@ namespace ZalteVia.Tests
                 var messages = new List<string>();
                 Assert.Equal("", Print(parm, "Open", "", messages, "Abercrombie Foods:Harbor Deli"));
                 Assert.Equal(new[] { "Please select an A/R account" }, messages);
+            }
+        }
+
+        /// <summary>
+        /// Activity in Period: the balance forward adds back what the period's credit memo (Harbor Deli
+        /// 4001) and payments paid on earlier invoices, still open (1005, 1002) or now fully paid
+        /// (Baker Hardware's 1001), so the running balance ends at the Amount Due.
+        /// </summary>
+        [Theory]
+        [InlineData("Abercrombie Foods:Harbor Deli", "2026-11-22", "2026-12-13", new[] { "Bal Fwd | 267.38 | 267.38",
+            "11/25/2026 | Credit Memo | 4001 | -20.16 | 247.22", "11/28/2026 | Payment | 5604 | -100.00 | 147.22" })]
+        [InlineData("Abercrombie Foods:Main Street Store", "2026-10-01", "2026-10-31", new[] { "Bal Fwd | 475.16 | 475.16",
+            "10/15/2026 | Payment | 5521 | -200.00 | 275.16" })]
+        [InlineData("Baker Hardware", "2026-09-01", "2026-09-30", new[] { "Bal Fwd | 104.50 | 104.50",
+            "09/01/2026 | Payment | 3318 | -104.50 | .00" })]
+        public void PeriodBalanceForwardAddsBackWhatThePeriodPaidOnEarlierInvoices(string customer, string from, string to, string[] rows)
+        {
+            using (var company = new SampleCompany())
+            {
+                string text = Print(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm"), "Period", null,
+                    new List<string>(), DateTime.Parse(from), DateTime.Parse(to), customer);
+                Assert.Equal(rows, StatementRows(text.Split('\n').Select(l => l.Trim())));
             }
         }
     }

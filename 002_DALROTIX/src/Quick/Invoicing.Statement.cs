@@ -1180,7 +1180,7 @@ namespace DALROTIX.Quick
 
                 // The false/true flag on ProcessPayment is the only argument that differs between
                 // the prior-period call here and the in-period call further down.
-                StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, false, enStatementType.balfwd, ARAccount);
 
                 StatementProcess.ProcessInvoice(invoiceOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
@@ -1194,7 +1194,7 @@ namespace DALROTIX.Quick
                 StatementProcess.ProcessCreditMemo(creditmemoOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original);
 
-                StatementProcess.ProcessPayment(paymentOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime,
+                StatementProcess.ProcessPayment(paymentOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, true, enStatementType.original, ARAccount);
 
                     // Process
@@ -1242,7 +1242,7 @@ namespace DALROTIX.Quick
                     StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
                         companyParm.CurrentSession, null, null, chkCombine.Checked, enStatementType.open);
 
-                    StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                    StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                         companyParm.CurrentSession,  null, null, chkCombine.Checked, false, enStatementType.open, ARAccount);
 
                     // Process
@@ -1333,7 +1333,7 @@ namespace DALROTIX.Quick
 
                     // In the combo style, payments run before credit memos, unlike the period
                     // style. Both use the merged invoice list.
-                    StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                    StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, false, enStatementType.combo, ARAccount);
 
                     StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
@@ -1342,7 +1342,7 @@ namespace DALROTIX.Quick
                     StatementProcess.ProcessCreditMemo(creditmemoCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo);
 
-                    StatementProcess.ProcessPayment(paymentCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime,
+                    StatementProcess.ProcessPayment(paymentCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, true, enStatementType.combo, ARAccount);
 
 
