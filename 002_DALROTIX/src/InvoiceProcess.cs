@@ -68,9 +68,7 @@ namespace DALROTIX {
             }
         }
         private void ProcessCustom(string RefNumber) {
-            if (companyParm.CustomZenvirio.Enabled) {
-                zenvirio(RefNumber, workingOrder.DetailLines);
-            }
+            ProcessPrintValues(RefNumber);
             if (doEstimateSalesPrice) {
                 priceEstimateLines(RefNumber, workingOrder.DetailLines);
             }
@@ -83,6 +81,11 @@ namespace DALROTIX {
             if (companyParm.CustomJallatia.Enabled) {
                 // Added to any update set earlier, so the weight and quantity totals are kept.
                 updateOrderEXT |= jallatia.Process(workingOrder);
+            }
+        }
+        protected override void ProcessPrintValues(string RefNumber) {
+            if (companyParm.CustomZenvirio.Enabled) {
+                zenvirio(RefNumber, workingOrder.DetailLines);
             }
         }
         /// <summary>

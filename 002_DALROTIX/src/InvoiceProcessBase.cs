@@ -218,6 +218,13 @@ namespace DALROTIX
         protected abstract void ProcessDetail(String RefNumber);
 
         /// <summary>
+        /// Builds the values that are only printed, never written, on the current workingOrder.
+        /// </summary>
+        protected virtual void ProcessPrintValues(String RefNumber)
+        {
+        }
+
+        /// <summary>
         /// Handles one order row. It loads the order, lets the subclass process the details, writes
         /// back unless only printing, and appends it to each print dataset. Errors are posted and
         /// also shown in a dialog, so a failed order does not stop the caller's loop.
@@ -1095,25 +1102,16 @@ namespace DALROTIX
                     }
                     else
                     {
-                        for (int dedtail = 0; dedtail < detailDataExt.Count; dedtail++)
-                        {
-                            OrderDetail detail = (OrderDetail)detailDataExt[dedtail];
-                            if (detail.dataExtensions != null)
-                            {
-                                foreach (DataExtTransaction workExt in detail.dataExtensions)
-                                {
-                                    UpdateDataExt(RefNumber, workExt);
-                                }
-                            }
-                        }
+                        UpdateDetailDataExt(RefNumber, detailDataExt);
                     }
                 }
             }
             if (DoPrint)
             {
                 // The order is re-read by reference number. This replaces workingOrder for
-                // AddOrderToDataSet.
+                // AddOrderToDataSet, so the values only printed are built again.
                 getOrders(RefNumber, enFilterType.RefNumber, out workingOrder);
+                ProcessPrintValues(RefNumber);
             }
         }
 
@@ -1492,8 +1490,9 @@ namespace DALROTIX
         }
 
         /// <summary>
-        /// Other1 and Other2 are never written as data extensions; they are logged and dropped. An
-        /// extension whose status is neither Add nor Update is skipped without error.
+        /// Other1 and Other2 are never written as data extensions; they are logged and dropped. A
+        /// field marked Used (read by processing) is written like one marked Update; an extension
+        /// with no status is skipped without error.
         /// </summary>
         protected void UpdateDataExt( String RefNumber, DataExtTransaction workExt)
         {
@@ -1510,7 +1509,7 @@ namespace DALROTIX
             {
                 r = workExt.AddTrans(companyParm.CurrentSession, out updateMessage);
             }
-            else if (workExt.UpdateStatus == enUpdateStatus.Update)
+            else if (workExt.UpdateStatus == enUpdateStatus.Update || workExt.UpdateStatus == enUpdateStatus.Used)
             {
                 r = workExt.UpdateTrans(companyParm.CurrentSession, out updateMessage);
             }
@@ -1569,6 +1568,29 @@ namespace DALROTIX
                 DALROTIXInfo.CurrentLogger.logError(ex.Message);
             }
 
+        }
+
+        /// <summary>
+        /// Writes the lines' custom fields in place, the lines inside each group too, as
+        /// RecaptureDataExt does after a sort.
+        /// </summary>
+        public void UpdateDetailDataExt(String RefNumber, ArrayList detailDataExt)
+        {
+            for (int dedtail = 0; dedtail < detailDataExt.Count; dedtail++)
+            {
+                OrderDetail detail = (OrderDetail)detailDataExt[dedtail];
+                if (detail.dataExtensions != null)
+                {
+                    foreach (DataExtTransaction workExt in detail.dataExtensions)
+                    {
+                        UpdateDataExt(RefNumber, workExt);
+                    }
+                }
+                if (detail.IsGroup && detail.GroupLines != null)
+                {
+                    UpdateDetailDataExt(RefNumber, detail.GroupLines);
+                }
+            }
         }
 
 

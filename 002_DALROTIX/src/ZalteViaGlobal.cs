@@ -323,6 +323,9 @@ namespace DALROTIX
 						localProcess.priceEstimateLines(
 							localProcess.CurrentEstimate.FullName,
 							localProcess.CurrentEstimate.DetailLines);
+					// The prices are written to the lines as processing writes them
+					localProcess.UpdateDetailDataExt(localProcess.CurrentEstimate.FullName,
+						localProcess.CurrentEstimate.DetailLines);
 
 					// Now Set (or clear) the Protected field
 					for(int i=0; i<v.RowCount; i++)

@@ -99,6 +99,42 @@ namespace ZalteVia.Tests
             return record.Elements("DataExtRet").Where(d => (string)d.Element("DataExtName") == name).Select(d => (string)d.Element("DataExtValue")).SingleOrDefault();
         }
 
+        /// <summary>A custom field of the company file: its definition for item lines, or with a value a line's DataExtRet.</summary>
+        static XElement Ext(string name, string value = null)
+        {
+            return new XElement(value == null ? "DataExtDefRet" : "DataExtRet", new XElement("OwnerID", "0"), new XElement("DataExtName", name),
+                new XElement("DataExtType", "STR255TYPE"), value == null ? new XElement("AssignToObject", "Item") : new XElement("DataExtValue", value));
+        }
+
+        /// <summary>The copied company file changed by edit (the stand-in reads it at each request).</summary>
+        static void Edit(SampleCompany company, Action<XElement> edit)
+        {
+            XDocument file = XDocument.Load(company.CompanyFile);
+            edit(file.Root);
+            file.Save(company.CompanyFile);
+        }
+
+        /// <summary>Settings with Estimate Unit Sales Price on, into the line field UnitPrice, defined in the company.</summary>
+        static ZalteViaParmCommon PriceParm(SampleCompany company)
+        {
+            Edit(company, root => root.Add(Ext("UnitPrice")));
+            ZalteViaParmCommon parm = Parm();
+            parm.EstimateUnitSalesPrice.Value = "UnitPrice";
+            return parm;
+        }
+
+        /// <summary>The unit prices of estimate 3001's group lines and of the line after the group.</summary>
+        static string[] Prices(SampleCompany company)
+        {
+            return company.Record("80000068-1767344400").Descendants("EstimateLineRet").Take(4).Select(l => Field(l, "UnitPrice")).ToArray();
+        }
+
+        /// <summary>The text of every form printed.</summary>
+        static string Printed(SampleCompany company)
+        {
+            return string.Join("\n", Directory.GetFiles(company.PrintFolder).Select(File.ReadAllText));
+        }
+
         [Fact]
         public void ProcessingAnInvoiceSortsItsLinesAndWritesItsWeightAndQuantityTotals()
         {
@@ -133,7 +169,7 @@ namespace ZalteVia.Tests
                     Click(form, "btnProcessSelected");
                 }
 
-                string printed = string.Join("\n", Directory.GetFiles(company.PrintFolder).Select(File.ReadAllText));
+                string printed = Printed(company);
                 Assert.Contains("1002", printed);
                 Assert.Contains("Bread flour, 50 lb bag", printed);
                 Assert.Contains("Main Street Store", printed);
@@ -141,10 +177,72 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
-        public void AMarkupAppliedInGlobalMarkupIsSavedToTheEstimate()
+        public void TheUnitSalesPricesOfAnEstimateReachTheLinesOfItsGroup()
         {
             using (var company = new SampleCompany())
             {
+                using (var form = Open(PriceParm(company), "Estimate", "3001"))
+                    Click(form, "btnProcessSelected");
+
+                Assert.Equal(new[] { "32.50", "18.75", "25.00", "45.00" }, Prices(company));
+            }
+        }
+
+        [Fact]
+        public void LimitCustomFieldsKeepsTheFieldsTheRatesAreCalculatedFromAfterASort()
+        {
+            using (var company = new SampleCompany())
+            {
+                // Invoice 1001's lines (Sugar 18.75, Delivery 25.00) with a factor of 2 and their original rates.
+                Edit(company, root =>
+                {
+                    root.Add(Ext("Factor"), Ext("OrigRate"));
+                    foreach (XElement line in root.Elements("InvoiceRet").Single(i => (string)i.Element("RefNumber") == "1001").Elements("InvoiceLineRet"))
+                        line.Add(Ext("Factor", "2"), Ext("OrigRate", (string)line.Element("Rate")));
+                });
+                ZalteViaParmCommon parm = Parm();
+                parm.Sort.Value = "Item";
+                parm.Optimize.Value = "Custom";
+                parm.RateCalculation.Value = "Multiply";
+                parm.RateCalculationField.Value = "Factor";
+                parm.RateOriginal.Value = "OrigRate";
+                using (var form = Open(parm, "Invoice", "1001"))
+                    Click(form, "btnProcessSelected");
+
+                XElement[] lines = company.Record("8000003D-1767344400").Elements("InvoiceLineRet").ToArray();
+                Assert.Equal(new[] { "Delivery:50:2:25.00", "Sugar 25lb:37.5:2:18.75" },
+                    lines.Select(l => string.Join(":", l.Element("ItemRef").Element("FullName").Value, (string)l.Element("Rate"), Field(l, "Factor"), Field(l, "OrigRate"))));
+            }
+        }
+
+        [Fact]
+        public void ZenvirioCodesPrintWhenTheOrderIsReadAgainForPrinting()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.CustomZenvirio.Enabled = true;
+                // A form of the user's that prints each line's code in place of its description.
+                string layout = new DALROTIXReportExpress(ZalteViaParmCommon.OrderFormName, parm).LayoutFile("Codes");
+                new RptOrderForm().SaveLayout(layout);
+                File.WriteAllText(layout, File.ReadAllText(layout).Replace("OrderDetail.Description", "OrderDetail.DetailParameter"));
+                using (var form = Open(parm, "Invoice", "1002"))
+                {
+                    Find<CheckBox>(form, "chkPrint").Checked = true;
+                    Find<ComboBox>(form, "comboOrderForm").SelectedItem = "Codes";
+                    Click(form, "btnProcessSelected");
+                }
+
+                Assert.Contains("00001002000000000Flour 5000000010", Printed(company));
+            }
+        }
+
+        [Fact]
+        public void AMarkupAppliedInGlobalMarkupIsSavedToTheEstimateWithItsUnitSalesPrices()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = PriceParm(company);
                 EventHandler drive = null;
                 drive = (s, e) =>
                 {
@@ -156,13 +254,14 @@ namespace ZalteVia.Tests
                     Click(global, "btnSave");
                 };
                 Application.Idle += drive;
-                using (var form = Open(Parm(), "Estimate", "3001"))
+                using (var form = Open(parm, "Estimate", "3001"))
                     Click(form, "btnGlobal");
 
                 // The lines of the group at the top and the line after it.
                 XElement estimate = company.Record("80000068-1767344400");
                 Assert.Equal(new string[0], shown);
                 Assert.Equal(new[] { "35", "35", "35", "35" }, estimate.Descendants("EstimateLineRet").Take(4).Select(l => (string)l.Element("MarkupRatePercent")));
+                Assert.Equal(new[] { "32.50", "18.75", "25.00", "45.00" }, Prices(company));
             }
         }
 
@@ -178,7 +277,7 @@ namespace ZalteVia.Tests
                     Click(form, "btnProcessSelected");
 
                 Assert.Equal(before, File.ReadAllText(company.CompanyFile));
-                Assert.Contains("UNITS COST", string.Join("\n", Directory.GetFiles(company.PrintFolder).Select(File.ReadAllText)));
+                Assert.Contains("UNITS COST", Printed(company));
             }
         }
 
