@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml;
 using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
@@ -183,15 +182,7 @@ namespace ZalteVia.Tests
         {
             using (var company = new SampleCompany())
             {
-                foreach (string name in new[] { "ExtWeight", "OrigRate" })
-                {
-                    XmlDocument request = Session.NewRequest(2.0, "DataExtDefAddRq", out XmlElement element);
-                    XmlElement add = (XmlElement)element.AppendChild(request.CreateElement("DataExtDefAdd"));
-                    company.Session.AppendRequest(request, add, "OwnerID", "0");
-                    company.Session.AppendRequest(request, add, "DataExtName", name);
-                    company.Session.AppendRequest(request, add, "DataExtType", "STR255TYPE");
-                    company.Session.ProcessRequest(request);
-                }
+                Edit(company, root => root.Add(Ext("ExtWeight"), Ext("OrigRate")));
                 ZalteViaParmCommon parm = Parm();
                 parm.Sort.Value = "Quantity";
                 parm.NumericSort.Enabled = parm.Weight.Enabled = true;
