@@ -50,6 +50,7 @@ namespace DALROTIX
             List<DALROTIX.Quick.TransactionQuery> queryList,
             dtaStatement dsCreditMemo,
             DateTime statementDate,
+            DateTime startDate,
             DALROTIX.Quick.Session localSession,
             SortedList<string, DALROTIX.Quick.Invoice> ListOfInvoices,
             dtaStatement dsBalFwdInvoice,
@@ -121,9 +122,7 @@ namespace DALROTIX
                                 DALROTIX.Quick.Invoice workInvoice;
                                 if (ListOfInvoices.TryGetValue(item.TxnID, out workInvoice))
                                 {
-                                    // BalanceForward only grows here when the invoice is already
-                                    // in ListOfInvoices; the lookup branch below adds a row but
-                                    // leaves BalanceForward unchanged. The applied amount is negative.
+                                    // The applied amount is negative, so subtracting it adds it back.
                                     BalanceForward = BalanceForward - item.Amount;
                                     dtaStatement.StateDataRow balFwdRecord = ProcessRecord(dsBalFwdInvoice
                                         , CombineJobs
@@ -142,6 +141,12 @@ namespace DALROTIX
                                     // it up again.
                                     if (workInvoice.Find(new DALROTIX.Quick.Filter(DALROTIX.Quick.enFilterType.eq_TxnID_List,item.TxnID)))
                                     {
+                                        // An earlier invoice now fully paid is not open, so the
+                                        // applied amount is added back; one in the period is not.
+                                        if (workInvoice.TxnDate < startDate)
+                                        {
+                                            BalanceForward = BalanceForward - item.Amount;
+                                        }
                                         dtaStatement.StateDataRow balFwdRecord = ProcessRecord(dsBalFwdInvoice
                                             , CombineJobs
                                             , item.Amount, item.Amount

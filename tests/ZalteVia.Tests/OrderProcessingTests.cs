@@ -107,7 +107,7 @@ namespace ZalteVia.Tests
         }
 
         /// <summary>The copied company file changed by edit (the stand-in reads it at each request).</summary>
-        static void Edit(SampleCompany company, Action<XElement> edit)
+        internal static void Edit(SampleCompany company, Action<XElement> edit)
         {
             XDocument file = XDocument.Load(company.CompanyFile);
             edit(file.Root);

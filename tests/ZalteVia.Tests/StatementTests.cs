@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Linq;
 using DALROTIX;
 using DALROTIX.Quick;
 using DevExpress.XtraEditors;
@@ -202,7 +203,7 @@ namespace ZalteVia.Tests
         /// <summary>
         /// Activity in Period: the balance forward adds back what the period's credit memo (Harbor Deli
         /// 4001) and payments paid on earlier invoices, still open (1005, 1002) or now fully paid
-        /// (Baker Hardware's 1001), so the running balance ends at the Amount Due.
+        /// (Baker Hardware's 1001, Riverside Cafe's 1009 by credit memo 4003), so the running balance ends at the Amount Due.
         /// </summary>
         [Theory]
         [InlineData("Abercrombie Foods:Harbor Deli", "2026-11-22", "2026-12-13", new[] { "Bal Fwd | 267.38 | 267.38",
@@ -211,10 +212,22 @@ namespace ZalteVia.Tests
             "10/15/2026 | Payment | 5521 | -200.00 | 275.16" })]
         [InlineData("Baker Hardware", "2026-09-01", "2026-09-30", new[] { "Bal Fwd | 104.50 | 104.50",
             "09/01/2026 | Payment | 3318 | -104.50 | .00" })]
+        [InlineData("Riverside Cafe", "2026-11-01", "2026-11-30", new[] { "Bal Fwd | 50.00 | 50.00",
+            "11/10/2026 | Credit Memo | 4003 | -50.00 | .00" })]
         public void PeriodBalanceForwardAddsBackWhatThePeriodPaidOnEarlierInvoices(string customer, string from, string to, string[] rows)
         {
             using (var company = new SampleCompany())
             {
+                const string customerRef = "<CustomerRef><ListID>8000003D-1</ListID><FullName>Riverside Cafe</FullName></CustomerRef>"
+                    + "<ARAccountRef><FullName>Accounts Receivable</FullName></ARAccountRef>";
+                OrderProcessingTests.Edit(company, root => root.Add(XElement.Parse("<CustomerRet><ListID>8000003D-1</ListID><Name>Riverside Cafe</Name>"
+                    + "<FullName>Riverside Cafe</FullName><IsActive>true</IsActive><Sublevel>0</Sublevel><Balance>0.00</Balance><TotalBalance>0.00</TotalBalance></CustomerRet>"),
+                    XElement.Parse("<InvoiceRet><TxnID>9009-1</TxnID>" + customerRef + "<TxnDate>2026-10-20</TxnDate><RefNumber>1009</RefNumber><DueDate>2026-11-19</DueDate>"
+                    + "<Subtotal>50.00</Subtotal><SalesTaxTotal>0.00</SalesTaxTotal><BalanceRemaining>0.00</BalanceRemaining><IsPaid>true</IsPaid>"
+                    + "<LinkedTxn><TxnID>9403-1</TxnID><TxnType>CreditMemo</TxnType><TxnDate>2026-11-10</TxnDate><RefNumber>4003</RefNumber><Amount>-50.00</Amount></LinkedTxn></InvoiceRet>"),
+                    XElement.Parse("<CreditMemoRet><TxnID>9403-1</TxnID>" + customerRef + "<TxnDate>2026-11-10</TxnDate><RefNumber>4003</RefNumber>"
+                    + "<TotalAmount>50.00</TotalAmount><CreditRemaining>0.00</CreditRemaining>"
+                    + "<LinkedTxn><TxnID>9009-1</TxnID><TxnType>Invoice</TxnType><TxnDate>2026-10-20</TxnDate><RefNumber>1009</RefNumber><Amount>-50.00</Amount></LinkedTxn></CreditMemoRet>")));
                 string text = Print(new ZalteViaParmCommon("ZalteVia", new CCRQParmUser(), "ZalteVia.chm"), "Period", null,
                     new List<string>(), DateTime.Parse(from), DateTime.Parse(to), customer);
                 Assert.Equal(rows, StatementRows(text.Split('\n').Select(l => l.Trim())));

@@ -1175,7 +1175,7 @@ namespace DALROTIX.Quick
                 StatementProcess.ProcessCharge(chargeOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
                     companyParm.CurrentSession, chkCombine.Checked, enStatementType.balfwd);
 
-                StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, enStatementType.balfwd);
 
                 // The false/true flag on ProcessPayment is the only argument that differs between
@@ -1191,7 +1191,7 @@ namespace DALROTIX.Quick
 
                 // Current-period credit memos and payments also get the prior open set, so they
                 // can be applied against items that sit in the balance forward.
-                StatementProcess.ProcessCreditMemo(creditmemoOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime,
+                StatementProcess.ProcessCreditMemo(creditmemoOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original);
 
                 StatementProcess.ProcessPayment(paymentOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
@@ -1239,7 +1239,7 @@ namespace DALROTIX.Quick
 
                     // The open style passes no invoice links to credit memos or payments, so
                     // nothing is matched to an invoice here.
-                    StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                    StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                         companyParm.CurrentSession, null, null, chkCombine.Checked, enStatementType.open);
 
                     StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
@@ -1336,10 +1336,10 @@ namespace DALROTIX.Quick
                     StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, false, enStatementType.combo, ARAccount);
 
-                    StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime,
+                    StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, enStatementType.combo);
 
-                    StatementProcess.ProcessCreditMemo(creditmemoCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime,
+                    StatementProcess.ProcessCreditMemo(creditmemoCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo);
 
                     StatementProcess.ProcessPayment(paymentCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
