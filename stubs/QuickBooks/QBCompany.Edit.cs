@@ -377,8 +377,14 @@ namespace Interop.QBXMLRP2
                     throw new QBError(3120, "Object \"" + id + "\" specified in the request cannot be found.");
                 }
                 double oldQuantity = Num(line, "Quantity");
+                // A changed markup (a price or a percentage, one replacing the other) works the amount out again.
+                bool markup = mod.Elements().Any(e => e.Name.LocalName.StartsWith("MarkupRate") && Num(mod, e.Name.LocalName) != Num(line, e.Name.LocalName));
+                if (markup)
+                {
+                    line.Elements().Where(e => e.Name.LocalName.StartsWith("MarkupRate")).Remove();
+                }
                 CopyInto(line, mod, kind);
-                if (!isGroup && mod.Element("Amount") == null && mod.Elements().Any(e => e.Name == "Quantity" || e.Name == "Rate" || e.Name == "RatePercent" || e.Name == "ItemRef"))
+                if (!isGroup && (markup || mod.Element("Amount") == null && mod.Elements().Any(e => e.Name == "Quantity" || e.Name == "Rate" || e.Name == "RatePercent" || e.Name == "ItemRef")))
                 {
                     line.Elements("Amount").Remove();
                 }
@@ -402,7 +408,7 @@ namespace Interop.QBXMLRP2
         }
 
         /// <summary>
-        /// Line amounts not given (Quantity x Rate, a percentage of the line before, a subtotal of
+        /// Line amounts not given (Quantity x Rate and markup, a percentage of the line before, a subtotal of
         /// the lines since the last subtotal; discounts negative), group totals, Subtotal, sales tax and total.
         /// </summary>
         private void Amounts(XElement rec, string kind)
@@ -464,8 +470,11 @@ namespace Interop.QBXMLRP2
             bool discount = ItemKind(line) == "ItemDiscount";
             if (line.Element("Amount") == null && (line.Element("ItemRef") != null || line.Element("Rate") != null))
             {
+                // An estimate line's rate is its cost: its markup, a price or a percentage, is added on.
+                double quantity = line.Element("Quantity") == null ? 1 : Num(line, "Quantity");
                 double amount = line.Element("RatePercent") != null ? previous * Num(line, "RatePercent") / 100
-                    : Num(line, "Rate") * (line.Element("Quantity") == null ? 1 : Num(line, "Quantity"));
+                    : discount ? Num(line, "Rate") * quantity
+                    : (Num(line, "Rate") * (1 + Num(line, "MarkupRatePercent") / 100) + Num(line, "MarkupRate")) * quantity;
                 line.Add(new XElement("Amount", Amt(discount ? -Math.Abs(amount) : amount)));
             }
             else if (line.Element("Amount") != null && Num(line, "Quantity") != 0 && line.Element("Rate") == null && line.Element("RatePercent") == null)

@@ -312,7 +312,8 @@ namespace ZalteVia.Tests
                 Assert.Equal(new string[0], shown);
                 Assert.Equal(new[] { "35", "35", "35", "35" }, estimate.Descendants("EstimateLineRet").Take(4).Select(l => (string)l.Element("MarkupRatePercent")));
                 Assert.Null(estimate.Elements("EstimateLineRet").Single(l => (string)l.Descendants("FullName").FirstOrDefault() == "Subtotal").Element("MarkupRatePercent"));
-                Assert.Equal(new[] { "32.50", "18.75", "25.00", "45.00" }, Prices(company));
+                Assert.Equal(new[] { "43.88", "25.31", "33.75", "60.75" }, Prices(company));
+                Assert.Equal("921.44", (string)estimate.Element("Subtotal"));
             }
         }
 

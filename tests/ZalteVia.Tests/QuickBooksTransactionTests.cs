@@ -122,10 +122,11 @@ namespace ZalteVia.Tests
             {
                 var estimate = new Estimate(company.Session);
                 Assert.True(estimate.Find(new Filter(enFilterType.RefNumber, "3002"), new Filter(enFilterType.IncludeLineItems)));
-                var line = (OrderDetail)estimate.DetailLines[0];
+                var line = (EstimateDetail)estimate.DetailLines[0];
                 string keptID = line.ID;
                 line.Quantity = 7;
-                line.Amount = line.Rate * 7;
+                // Baking Kit: the rate 35.00 is its cost, the new markup of 20 % is added on.
+                line.MarkupRatePercent = 20;
                 estimate.DetailLines.Add(estimate.NewComment("Delivered Tuesdays"));
 
                 string message;
@@ -134,10 +135,10 @@ namespace ZalteVia.Tests
                 var again = new Estimate(company.Session);
                 Assert.True(again.Find(new Filter(enFilterType.RefNumber, "3002"), new Filter(enFilterType.IncludeLineItems)));
                 var lines = again.DetailLines.Cast<OrderDetail>().ToList();
-                Assert.Equal(new object[] { keptID, 7.0, line.Rate * 7 }, new object[] { lines[0].ID, lines[0].Quantity, lines[0].Amount });
+                Assert.Equal(new object[] { keptID, 7.0, 294.0 }, new object[] { lines[0].ID, lines[0].Quantity, lines[0].Amount });
                 Assert.Equal("Delivered Tuesdays", lines.Last().Description);
                 Assert.Equal(estimate.DetailLines.Count, lines.Count);
-                Assert.Equal(7 * 55 * 0.9 + 15, again.SubTotal, 6);
+                Assert.Equal(294 * 0.9 + 15, again.SubTotal, 6);
             }
         }
 
