@@ -450,7 +450,6 @@ namespace DALROTIX
             SortedList<string, DALROTIX.Quick.Invoice> ListOfInvoices,
             DALROTIX.dtaStatement dsBalFwdInvoice,
             bool CombineJobs,
-            bool isCurrent,
             enStatementType type,
             string ARAccount
             )

@@ -1178,10 +1178,8 @@ namespace DALROTIX.Quick
                 StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, enStatementType.balfwd);
 
-                // The false/true flag on ProcessPayment is the only argument that differs between
-                // the prior-period call here and the in-period call further down.
                 StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
-                    companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, false, enStatementType.balfwd, ARAccount);
+                    companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, enStatementType.balfwd, ARAccount);
 
                 StatementProcess.ProcessInvoice(invoiceOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, chkCombine.Checked, enStatementType.original);
@@ -1195,7 +1193,7 @@ namespace DALROTIX.Quick
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original);
 
                 StatementProcess.ProcessPayment(paymentOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
-                    companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, true, enStatementType.original, ARAccount);
+                    companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original, ARAccount);
 
                     // Process
                     inPeriod =
@@ -1243,7 +1241,7 @@ namespace DALROTIX.Quick
                         companyParm.CurrentSession, null, null, chkCombine.Checked, enStatementType.open);
 
                     StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
-                        companyParm.CurrentSession,  null, null, chkCombine.Checked, false, enStatementType.open, ARAccount);
+                        companyParm.CurrentSession,  null, null, chkCombine.Checked, enStatementType.open, ARAccount);
 
                     // Process
                     inPeriod =
@@ -1334,7 +1332,7 @@ namespace DALROTIX.Quick
                     // In the combo style, payments run before credit memos, unlike the period
                     // style. Both use the merged invoice list.
                     StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, false, enStatementType.combo, ARAccount);
+                         companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, enStatementType.combo, ARAccount);
 
                     StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                          companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, enStatementType.combo);
@@ -1343,7 +1341,7 @@ namespace DALROTIX.Quick
                          companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo);
 
                     StatementProcess.ProcessPayment(paymentCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, true, enStatementType.combo, ARAccount);
+                         companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo, ARAccount);
 
 
                     // Process
