@@ -320,7 +320,7 @@ namespace DALROTIX
 
             // setup the report
             string templateName = (string)this.comboOrderForm.EditValue;
-            // An exception from reporter construction or Print propagates out of Process. In that
+            // An exception from reporter construction or Print is reported to the user. In that
             // case the settings save below does not run.
             this.StatusMessage("Printing");
             DALROTIXReportExpress reporter;
@@ -340,6 +340,12 @@ namespace DALROTIX
                 reporter.GetCompanyInfo(companyParm.CurrentSession);
                 reporter.Print(dsStatement, enReportPrint.Print);
 
+            }
+            catch (Exception ex)
+            {
+                using (DALROTIXError dlog = new DALROTIXError(ex))
+                    dlog.ShowDialog();
+                return;
             }
             finally
             {
