@@ -1116,15 +1116,15 @@ namespace DALROTIX
 
 				DevExpress.XtraGrid.Views.Grid.GridView grid = (GridView)dgOrders.MainView;
 
-				// When all is true, rows are read by visible index 0..RowCount-1 in the view's
+				// When all is true, rows are read by data row handle 0..DataRowCount-1 in the view's
 				// current order; otherwise by selected row handles. With nothing selected the
 				// progress bar starts at zero and the list stays empty.
 				if(all)
 				{
-					ProgBarStart(grid.RowCount);
+					ProgBarStart(grid.DataRowCount);
 
 					// process all orders
-					for(int i=0; i<grid.RowCount; i++)
+					for(int i=0; i<grid.DataRowCount; i++)
 					{
 						ProgBarStep();
 						invoiceGenerate.BuildOrderList(grid.GetDataRow(i), i);

@@ -277,6 +277,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0); }
         }
 
+        // This view shows no group rows, so every row shown is a data row.
+        public int DataRowCount { get { return RowCount; } }
+
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
 
         public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null; }
