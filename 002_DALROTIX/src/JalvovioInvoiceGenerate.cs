@@ -131,6 +131,7 @@ namespace DALROTIX
 
                     // The grid is bound to the table itself here, not to the data set plus
                     // DataMember as in the designer.
+                    dgOrders.DataMember = String.Empty;
                     dgOrders.DataSource = dsSalesOrders.InvoiceData;
                 }
                 catch (Exception thisException)
