@@ -83,7 +83,7 @@ namespace DALROTIX.Quick
             nodes = xmlDoc.GetElementsByTagName("ReportRet");
             // Only the first ReportRet is read, and the column map is built from its ColDesc
             // children before any data rows are parsed.
-            if (nodes[0].HasChildNodes == false)
+            if (nodes[0] == null || nodes[0].HasChildNodes == false)
             {
                 ((BaseLogger)DALROTIXInfo.CurrentLogger).logError("ReportHeader has no nodes");
                 return;
