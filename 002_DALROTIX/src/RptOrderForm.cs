@@ -169,7 +169,7 @@ namespace DALROTIX
         /// </summary>
         private void OrderFooterBand_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
-            // This only works if OrderLastPageBand's BeforePrint has already run on this page. If
+            // This only works if OrderLastPageBand's AfterPrint has already run on this page. If
             // the band order or levels change so that this footer is evaluated first, "Continued"
             // will appear under the totals.
             if (FooterPageCount == PrintingSystem.Document.PageCount)
@@ -182,9 +182,9 @@ namespace DALROTIX
         /// Records the page that receives the totals, message and barcode, so OrderFooterBand can
         /// skip that page.
         /// </summary>
-        private void OrderLastPageBand_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+        private void OrderLastPageBand_AfterPrint(object sender, EventArgs e)
         {
-            // This is set in BeforePrint rather than AfterPrint. KeepTogether and PrintAtBottom
+            // This is set in AfterPrint rather than BeforePrint. KeepTogether and PrintAtBottom
             // can move the band to a new page, which changes the page count it reads.
             FooterPageCount = PrintingSystem.Document.PageCount;
         }
@@ -1000,7 +1000,7 @@ namespace DALROTIX
             this.OrderLastPageBand.PageBreak = DevExpress.XtraReports.UI.PageBreak.AfterBand;
             this.OrderLastPageBand.PrintAtBottom = true;
             this.OrderLastPageBand.StyleName = "FooterStyle";
-            this.OrderLastPageBand.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.OrderLastPageBand_BeforePrint);
+            this.OrderLastPageBand.AfterPrint += new System.EventHandler(this.OrderLastPageBand_AfterPrint);
             // 
             // CustomerMessage
             // 

@@ -103,6 +103,21 @@ namespace ZalteVia.Tests
                 Assert.Contains(value, text);
         }
 
+        // An order whose totals move to the next page prints "Continued" under its lines only.
+        [Fact]
+        public void OrderFormPrintsContinuedOnlyOnThePageBeforeTheTotals()
+        {
+            dtaOrderToPrint ds = Orders();
+            for (int i = 2; i < 23; i++)
+                Add(ds.DetailData, "OrderID", "O1", "Index", i, "ItemFullName", "Rye", "Quantity", 1.0);
+            string[] pages = Print(new DALROTIXReportExpress("ORDR", "Standard", parm, new RptOrderForm()), ds).Split('\f');
+
+            Assert.Equal(2, pages.Length);
+            Assert.Contains("Continued", pages[0]);
+            Assert.Contains("$40.00", pages[1]);
+            Assert.DoesNotContain("Continued", pages[1]);
+        }
+
         // The statement prints each customer's own transactions through CustData_StateData.
         [Fact]
         public void StatementFollowsEachCustomersTransactions()
