@@ -89,6 +89,8 @@ namespace DALROTIX
         /// </summary>
         private ZalteViaParmCommon companyParm;
 
+        private bool loadFailed;
+
 		public ZalteViaPreference(ZalteViaParmCommon inParm)
 		{
 			//
@@ -677,7 +679,7 @@ namespace DALROTIX
 		/// <summary>
 		/// Fills the combo lists before setting row values, so a stored choice can appear among the
 		/// listed items. Any exception shows an error and closes the dialog. Close raises Closing,
-		/// which runs the save handler on whatever rows were filled before the failure.
+		/// which then skips the save.
 		/// </summary>
 		private void ZalteViaPreference_Load(object sender, System.EventArgs e)
 		{
@@ -769,6 +771,7 @@ namespace DALROTIX
 			{
 				errDialog.ShowDialog();
 			}
+                this.loadFailed = true;
                 this.Close();
 			}
 		}
@@ -780,6 +783,10 @@ namespace DALROTIX
 		/// </summary>
 		private void ZalteViaPreference_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			if (this.loadFailed)
+			{
+				return;
+			}
 			// The waiting window is shown without blocking. The finally block closes it on the
 			// cancel returns and on exceptions too.
 			Waiting waitingDialog = new Waiting("Saving preferences");
@@ -806,7 +813,7 @@ namespace DALROTIX
                 this.companyParm.GroupMaterialLabor.Enabled = (bool)this.edrowGroupMaterialLabor.Properties.Value;
 
                 this.companyParm.Freight.Enabled = (bool)this.edrowFreightEnable.Properties.Value;
-                if (null == this.edrowFreightEnable.Properties.Value)
+                if (null == this.edrowFreightItem.Properties.Value)
                 {
                     this.companyParm.FreightItem.Enabled = false;
                 }

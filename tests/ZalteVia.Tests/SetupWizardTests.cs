@@ -185,6 +185,19 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void PreferencesThatCannotLoadCloseWithoutSaving()
+        {
+            ZalteViaParmCommon settings = Settings();
+            Session.ActiveSession = null;
+            using (ZalteViaPreference preferences = new ZalteViaPreference(settings))
+            {
+                preferences.Show();
+                Assert.False(preferences.Visible);
+                Assert.Single(shown);
+            }
+        }
+
+        [Fact]
         public void NaftaSetupRefusesAMissingTariffFieldAndSavesOnOK()
         {
             using (CCRQInstallNafta nafta = new CCRQInstallNafta(Settings()))
