@@ -213,12 +213,12 @@ namespace DALROTIX
 
                 if (all)
                 {
-                    ProgBarStart(thisView.RowCount);
+                    ProgBarStart(thisView.DataRowCount);
 
                     // This walks the rows in the order and filter the view shows them, not the
                     // order of the underlying table. The index is also passed on as the row
                     // identifier.
-                    for (int i = 0; i < thisView.RowCount; i++)
+                    for (int i = 0; i < thisView.DataRowCount; i++)
                     {
                         ProgBarStep();
 

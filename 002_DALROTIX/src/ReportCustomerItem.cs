@@ -749,11 +749,11 @@ namespace DALROTIX
             GridView view = (GridView) this.dgCustomer.MainView;
             if (allofit)
             {
-                base.ProgBarStart(view.RowCount);
+                base.ProgBarStart(view.DataRowCount);
                 int rowHandle = 0;
-                // Row handles 0 through RowCount-1 are the visible rows after filtering and
+                // Row handles 0 through DataRowCount-1 are the data rows after filtering and
                 // sorting, so a combined or filtered list sends only what the user sees.
-                while (rowHandle < view.RowCount)
+                while (rowHandle < view.DataRowCount)
                 {
                     base.ProgBarStep();
                     processArray[0].SelectCustomerData(view.GetDataRow(rowHandle), rowHandle);

@@ -182,7 +182,7 @@ namespace DALROTIX
         /// </summary>
         private int[] WorkRows(bool all)
         {
-            return all ? Enumerable.Range(0, gridView1.RowCount).ToArray() : gridView1.GetSelectedRows();
+            return all ? Enumerable.Range(0, gridView1.DataRowCount).ToArray() : gridView1.GetSelectedRows();
         }
 
         /// <summary>
