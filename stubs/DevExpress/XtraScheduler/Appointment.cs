@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraScheduler (scheduler appointments and their import/export events):
-// only what 003_DevExpressXtraSchedulerOutlook derives from.
+// only what DevExpressXtraSchedulerOutlook derives from.
 using System;
 
 namespace DevExpress.XtraScheduler
