@@ -333,10 +333,10 @@ namespace DALROTIX
 
             workingRow.CustomerFullName = dsCustomer.FullName;
 
-            string n1, n2;
-            CCRQConvert.NameSplitCustomer(dsCustomer.FullName, out n1, out n2);
-            workingRow.CustomerName = n1;
-            workingRow.CustomerProject = n2;
+            string customerName, customerProject;
+            CCRQConvert.NameSplitCustomer(dsCustomer.FullName, out customerName, out customerProject);
+            workingRow.CustomerName = customerName;
+            workingRow.CustomerProject = customerProject;
 
             workingRow.CustomerCompanyName = dsCustomer.CompanyName;
             workingRow.CustomerSalutation = dsCustomer.Salutation;
@@ -516,12 +516,12 @@ namespace DALROTIX
                 if (AddSalesTaxAsLine && workingOrder.SalesTaxTotal > 0)
                 {
                     bool ItemFound = false;
-                    dtaOrderToPrint.DetailDataRow medRow = dsOrder.DetailData.NewDetailDataRow();
+                    dtaOrderToPrint.DetailDataRow taxRow = dsOrder.DetailData.NewDetailDataRow();
                     SalesTax tax = new SalesTax(Session.ActiveSession);
                     if ( tax.Find(workingOrder.ItemSalesTax) )
                     {
-                        medRow.ItemFullName = tax.FullName;
-                        medRow.Description = tax.Description;
+                        taxRow.ItemFullName = tax.FullName;
+                        taxRow.Description = tax.Description;
                         ItemFound = true;
                     }
                     else
@@ -531,8 +531,8 @@ namespace DALROTIX
                         if (grp.Find(workingOrder.ItemSalesTax) )
                         {
                             ItemFound = true;
-                            medRow.ItemFullName = grp.FullName;
-                            medRow.Description = grp.Description;
+                            taxRow.ItemFullName = grp.FullName;
+                            taxRow.Description = grp.Description;
                         }
                     }
 
@@ -541,19 +541,19 @@ namespace DALROTIX
                         String itemname;
                         String itemParent;
 
-                        CCRQConvert.NameSplitItem(medRow.ItemFullName, out itemname, out itemParent);
+                        CCRQConvert.NameSplitItem(taxRow.ItemFullName, out itemname, out itemParent);
 
                         // Takes the next index after all detail lines, so the tax line prints
                         // last.
-                        medRow.Index = index++;
-                        medRow.OrderID = workingOrder.ID;
-                        medRow.ItemName = itemname;
-                        medRow.ItemParent = itemParent;
-                        medRow.Amount = workingOrder.SalesTaxTotal;
-                        medRow.Rate = workingOrder.SalesTaxPercentage;
-                        medRow.RateIsPercent = true;
-                        medRow.ItemType = enObjectType.SALESTAXCODE.ToString();
-                        dsOrder.DetailData.Rows.Add(medRow);
+                        taxRow.Index = index++;
+                        taxRow.OrderID = workingOrder.ID;
+                        taxRow.ItemName = itemname;
+                        taxRow.ItemParent = itemParent;
+                        taxRow.Amount = workingOrder.SalesTaxTotal;
+                        taxRow.Rate = workingOrder.SalesTaxPercentage;
+                        taxRow.RateIsPercent = true;
+                        taxRow.ItemType = enObjectType.SALESTAXCODE.ToString();
+                        dsOrder.DetailData.Rows.Add(taxRow);
                     }
                 }
 
@@ -602,14 +602,14 @@ namespace DALROTIX
             else
             {
 
-                dtaOrderToPrint.DetailDataRow MainTank = ProcessDetailLine(dsOrder, ref index, DetailLine);
+                dtaOrderToPrint.DetailDataRow lineRow = ProcessDetailLine(dsOrder, ref index, DetailLine);
                 priorEligible = false;
                 if (Order.FreightAsLine)
                 {
                     if (DetailLine.IsRealItem)
                     {
                         priorEligible = true;
-                        priorRow = MainTank;
+                        priorRow = lineRow;
                     }
                 }
             }
@@ -841,33 +841,33 @@ namespace DALROTIX
 
             for (int g = 0; g < oDetail.GroupLines.Count; g++)
             {
-                OrderDetail temp = (OrderDetail)oDetail.GroupLines[g];
-                switch (temp.LineItemType)
+                OrderDetail groupLine = (OrderDetail)oDetail.GroupLines[g];
+                switch (groupLine.LineItemType)
                 {
                     case enObjectType.LABOR:
-                        labor = labor + temp.Amount;
+                        labor = labor + groupLine.Amount;
                         break;
                     case enObjectType.PARTS:
-                        material = material + temp.Amount;
+                        material = material + groupLine.Amount;
                         break;
                     case enObjectType.INVENTORYPART:
-                        material = material + temp.Amount;
+                        material = material + groupLine.Amount;
                         break;
                     case enObjectType.SERVICE:
-                        material = material + temp.Amount;
+                        material = material + groupLine.Amount;
                         break;
                     case enObjectType.OTHERCHARGE:
-                        material = material + temp.Amount;
+                        material = material + groupLine.Amount;
                         break;
                     default:
                         break;
                 }
                 if (!uomFound)
                 {
-                    if (!DALROTIXConvert.IsBlank(temp.UOM))
+                    if (!DALROTIXConvert.IsBlank(groupLine.UOM))
                     {
-                        uom = temp.UOM;
-                        uomset = temp.UOMSet;
+                        uom = groupLine.UOM;
+                        uomset = groupLine.UOMSet;
                         uomFound = true;
                     }
                 }
@@ -917,10 +917,10 @@ namespace DALROTIX
             dsOrder.DetailData.Rows.Add(DetailRow);
             for (int g = 0; g < oDetail.GroupLines.Count; g++)
             {
-                OrderDetail temp = (OrderDetail)oDetail.GroupLines[g];
+                OrderDetail groupLine = (OrderDetail)oDetail.GroupLines[g];
                 // Children go through the same path as top-level lines. A nested group can expand
                 // in turn.
-                ProcessDetailLine(dsOrder, ref index, temp);
+                ProcessDetailLine(dsOrder, ref index, groupLine);
             }
 
             //Group Subtotal Row
@@ -979,29 +979,29 @@ namespace DALROTIX
             if (ProcessOption == enOptimize.Delete && ProcessAction == enAction.Update)
             {
                 String ID;
-                enTransactionType LetterType;
+                enTransactionType transactionType;
                 ArrayList allExt;
 
                 switch (orderType)
                 {
                     case enObjectType.SALESRECEIPT:
-                        LetterType = enTransactionType.SalesReceipt;
+                        transactionType = enTransactionType.SalesReceipt;
                         break;
                     case enObjectType.SALESORDER:
-                        LetterType = enTransactionType.SalesOrder;
+                        transactionType = enTransactionType.SalesOrder;
                         break;
                     case enObjectType.ESTIMATE:
-                        LetterType = enTransactionType.Estimate;
+                        transactionType = enTransactionType.Estimate;
                         break;
                     case enObjectType.CREDITMEMO:
-                        LetterType = enTransactionType.CreditMemo;
+                        transactionType = enTransactionType.CreditMemo;
                         break;
                     case enObjectType.INVOICE:
-                        LetterType = enTransactionType.Invoice;
+                        transactionType = enTransactionType.Invoice;
                         break;
                     default:
                         // Unknown order types are deleted as invoices.
-                        LetterType = enTransactionType.Invoice;
+                        transactionType = enTransactionType.Invoice;
                         break;
                 }
 
@@ -1027,12 +1027,12 @@ namespace DALROTIX
                     //re-set
                     if (allExt != null)
                     {
-                        foreach (DataExtTransaction tempX in allExt)
+                        foreach (DataExtTransaction dataExt in allExt)
                         {
                             // Each extension is repointed to the ID assigned by the Add just
                             // above.
-                            tempX.parentTransactionID = workingOrder.ID;
-                            if (!tempX.AddTrans(companyParm.CurrentSession, out errorMessage))
+                            dataExt.parentTransactionID = workingOrder.ID;
+                            if (!dataExt.AddTrans(companyParm.CurrentSession, out errorMessage))
                             {
                                 ProcessResult.Post(ENLogRequest.Error, RefNumber, enResultStatus.CannotUpdate, errorMessage);
                             }
@@ -1042,7 +1042,7 @@ namespace DALROTIX
                     //Delete the prior order
                     try
                     {
-                        BaseFileObject.DeleteTransaction(ID, LetterType);
+                        BaseFileObject.DeleteTransaction(ID, transactionType);
                     }
                     catch (Exception ex)
                     {
@@ -1148,8 +1148,8 @@ namespace DALROTIX
             string sortPriorBy = " ";
             Double sortPriorDouble = 0;
 
-            String description1 = "";
-            String description2 = "";
+            String priorItemName = "";
+            String priorDescription = "";
             bool JalvovioUpdated = false;
 
             returnDetails = new ArrayList();
@@ -1200,12 +1200,12 @@ namespace DALROTIX
                     // so consecutive Jalvovio lines all copy the same item.
                     if (JalvovioUpdated)
                     {
-                        row.Description = String.Format("{0} - {1}", description1, description2);
+                        row.Description = String.Format("{0} - {1}", priorItemName, priorDescription);
                     }
                     else
                     {
-                        description1 = rowItemName;
-                        description2 = rowDescription;
+                        priorItemName = rowItemName;
+                        priorDescription = rowDescription;
                     }
                     details.Add(sortBy, row);
                     if (sortDescending)
@@ -1582,9 +1582,9 @@ namespace DALROTIX
         /// </summary>
         public void UpdateDetailDataExt(String RefNumber, ArrayList detailDataExt)
         {
-            for (int dedtail = 0; dedtail < detailDataExt.Count; dedtail++)
+            for (int lineIndex = 0; lineIndex < detailDataExt.Count; lineIndex++)
             {
-                OrderDetail detail = (OrderDetail)detailDataExt[dedtail];
+                OrderDetail detail = (OrderDetail)detailDataExt[lineIndex];
                 if (detail.dataExtensions != null)
                 {
                     foreach (DataExtTransaction workExt in detail.dataExtensions)
