@@ -1326,8 +1326,7 @@ namespace DALROTIX
                     }
                     else if (sortField == CCRQOrderParmCommon.SortServiceDate)
                     {
-                        DateTime serviceDate = sourceLine.ServiceDate;
-                        workingDouble = serviceDate.Ticks;
+                        workingDouble = sourceLine.ServiceDate.Ticks;
                     }
                     else if (sortField == CCRQOrderParmCommon.SortQuantity)
                     {
