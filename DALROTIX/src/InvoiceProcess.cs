@@ -33,8 +33,8 @@ namespace DALROTIX {
             string errMessage;
 
             if (doWeight) {
-                double d = totalLinesWeight(RefNumber, workingOrder.DetailLines);
-                if (workingOrder.updateLocalField(companyParm.TotalWeight.mapClassification(), d.ToString(), out errMessage)) {
+                double totalWeight = totalLinesWeight(RefNumber, workingOrder.DetailLines);
+                if (workingOrder.updateLocalField(companyParm.TotalWeight.mapClassification(), totalWeight.ToString(), out errMessage)) {
                     updateOrderEXT = true;
                 }
                 else {
@@ -42,8 +42,8 @@ namespace DALROTIX {
                 }
             }
             if (doQuantity) {
-                double d = totalLinesQuantity(RefNumber, workingOrder.DetailLines);
-                if (workingOrder.updateLocalField(companyParm.TotalQuantity.mapClassification(), d.ToString(), out errMessage)) {
+                double totalQuantity = totalLinesQuantity(RefNumber, workingOrder.DetailLines);
+                if (workingOrder.updateLocalField(companyParm.TotalQuantity.mapClassification(), totalQuantity.ToString(), out errMessage)) {
                     updateOrderEXT = true;
                 }
                 else {
@@ -102,7 +102,7 @@ namespace DALROTIX {
                 return 0;
             }
 
-            double d;
+            double unitWeight;
             double lineWeight;
             bool processed;
 
@@ -112,15 +112,15 @@ namespace DALROTIX {
                     lineWeight = 0.0;
 
                     if (companyParm.ApproveItem(orderDetail.LineItemType)) {
-                        d = orderDetail.getFieldDouble(companyParm.UnitWeight.mapClassification());
+                        unitWeight = orderDetail.getFieldDouble(companyParm.UnitWeight.mapClassification());
                         // Fields are marked as used only when sorting with the Custom optimize
                         // option. The same rule is repeated wherever a source field is read.
                         if (doSort && ProcessOption == DALROTIX.Quick.enOptimize.Custom) {
                             orderDetail.statusLocalField(companyParm.UnitWeight.mapClassification(), enUpdateStatus.Used);
                         }
-                        lineWeight = orderDetail.Quantity * d;
+                        lineWeight = orderDetail.Quantity * unitWeight;
                         processed = true;
-                        DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: qty ({1}) *unit ({2}) = {3}", orderDetail.ItemRefName, orderDetail.Quantity, d, lineWeight));
+                        DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: qty ({1}) *unit ({2}) = {3}", orderDetail.ItemRefName, orderDetail.Quantity, unitWeight, lineWeight));
                     } else if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
                         if (orderDetail.GroupLines != null && orderDetail.GroupLines.Count > 0) {
                             lineWeight = totalLinesWeight(orderno, orderDetail.GroupLines);
@@ -310,7 +310,7 @@ namespace DALROTIX {
             if (workingDetails == null || workingDetails.Count < 1) {
                 return 0.0;
             }
-            double d;
+            double quantity;
 
             foreach (OrderDetail orderDetail in workingDetails) {
                 // When GroupCount is enabled, a group line adds its own quantity and its children
@@ -320,17 +320,17 @@ namespace DALROTIX {
                     // assumes every approved line here is a SalesOrderDetail.
                     if (orderType == Quick.enObjectType.Invoice && useShip) {
                         SalesOrderDetail sodetail = (SalesOrderDetail)orderDetail;
-                        d = sodetail.QuantityInvoiced;
+                        quantity = sodetail.QuantityInvoiced;
                     }
                     else {
-                        d = orderDetail.Quantity;
+                        quantity = orderDetail.Quantity;
                     }
                     // Zero and negative quantities are skipped, so credit lines never lower the
                     // total.
-                    if (d > 0) {
-                        returnVal += d;
+                    if (quantity > 0) {
+                        returnVal += quantity;
                     }
-                    DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: qty ({1}) total ({2})", orderDetail.ItemRefName, d, returnVal));
+                    DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: qty ({1}) total ({2})", orderDetail.ItemRefName, quantity, returnVal));
                 }
                 else {
                     if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
@@ -351,7 +351,7 @@ namespace DALROTIX {
                 return;
             }
             string errMessage;
-            string d;
+            string unitPrice;
             foreach (OrderDetail orderDetail in workingDetails) {
                 if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
                     if (orderDetail.GroupLines != null && orderDetail.GroupLines.Count > 0) {
@@ -362,12 +362,12 @@ namespace DALROTIX {
                     // A zero quantity stores 0.00 and avoids a division by zero. Otherwise, for
                     // example, an amount of 25 over quantity 4 stores the unit price 6.25.
                     if (orderDetail.Quantity == 0) {
-                        d = "0.00";
+                        unitPrice = "0.00";
                     }
                     else {
-                        d = CCRQConvert.Amount(orderDetail.Amount / orderDetail.Quantity);
+                        unitPrice = CCRQConvert.Amount(orderDetail.Amount / orderDetail.Quantity);
                     }
-                    if (!orderDetail.updateLocalField(companyParm.EstimateUnitSalesPrice.mapClassification(), d, out errMessage)) {
+                    if (!orderDetail.updateLocalField(companyParm.EstimateUnitSalesPrice.mapClassification(), unitPrice, out errMessage)) {
                         ProcessResult.Post(ENLogRequest.Process, orderno, enResultStatus.PartialError, string.Format("Detail price not updated for item {0}: {1}", orderDetail.ItemRefName, errMessage));
                     }
                 }
@@ -488,7 +488,7 @@ namespace DALROTIX {
         protected void calculateRate(string orderno, ArrayList workingDetails) {
             double calcField = 1;
 
-            double ratio = 1;
+            double baseRate = 1;
 
             if (workingDetails == null || workingDetails.Count < 1) {
                 return;
@@ -509,23 +509,23 @@ namespace DALROTIX {
                     // this again does not compound the multiplier. For example, a saved rate of 4
                     // times 1.5 gives 6 each time.
                     if (companyParm.RateOriginal.Enabled) {
-                        ratio = orderDetail.getFieldDouble(companyParm.RateOriginal.mapClassification());
+                        baseRate = orderDetail.getFieldDouble(companyParm.RateOriginal.mapClassification());
                         if (doSort && ProcessOption == DALROTIX.Quick.enOptimize.Custom) {
                             orderDetail.statusLocalField(companyParm.RateOriginal.mapClassification(), enUpdateStatus.Used);
                         }
                     }
                     else {
-                        ratio = orderDetail.Rate;
+                        baseRate = orderDetail.Rate;
                     }
                     // A zero base is also treated as 1, so the new rate becomes the multiplier
                     // field itself.
-                    if (ratio == 0) {
-                        ratio = 1;
+                    if (baseRate == 0) {
+                        baseRate = 1;
                     }
-                    orderDetail.Rate = ratio * calcField;
+                    orderDetail.Rate = baseRate * calcField;
                     orderDetail.Amount = orderDetail.Rate * orderDetail.Quantity;
 
-                    DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: Original ({1}) *calc ({2}) = {3}", orderDetail.ItemRefName, ratio, calcField, orderDetail.Rate));
+                    DALROTIXInfo.CurrentLogger.logInfo(string.Format("{0}: Original ({1}) *calc ({2}) = {3}", orderDetail.ItemRefName, baseRate, calcField, orderDetail.Rate));
                 }
                 else if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
                     calculateRate(orderno, orderDetail.GroupLines);
@@ -595,10 +595,10 @@ namespace DALROTIX {
                         
                         DALROTIXQuickInvoice.DetailDataRow detailRow = prmDetail.DetailRow(dsOrder, index);
                         if (detailRow != null) {
-                            string cntryvar = ((DataRow)detailRow)[companyParm.NaftaCountry.OptionValue].ToString();
+                            string country = ((DataRow)detailRow)[companyParm.NaftaCountry.OptionValue].ToString();
                             // Only lines whose country column reads USA or US, in any case, go
                             // into the print set; other lines are dropped.
-                            if (cntryvar.ToUpper() == "USA" || cntryvar.ToUpper() == "US") {
+                            if (country.ToUpper() == "USA" || country.ToUpper() == "US") {
                                 dsOrder.DetailData.Rows.Add(detailRow);
                             }
                         }
@@ -618,16 +618,16 @@ namespace DALROTIX {
             string eaNumber;
             string detailParm = "";
 
-            string ponumber = "";
+            string paddedOrder = "";
 
             if (workingDetails == null || workingDetails.Count < 1) {
                 return;
             }
-            string paddedOrder;
-
             string paddedEA;
 
             string paddedItem;
+
+            string paddedQuantity;
 
             foreach (OrderDetail orderDetail in workingDetails) {
                 if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
@@ -639,34 +639,34 @@ namespace DALROTIX {
                     // Each part is cut or left-padded with zeros to a fixed width, giving an 8 + 9
                     // + 8 + 8 = 33 character code. For example, order 123 becomes 00000123.
                     if (orderno.Length < 8) {
-                        ponumber = orderno.PadLeft(8, '0');
+                        paddedOrder = orderno.PadLeft(8, '0');
                     }
                     else {
-                        ponumber = orderno.Substring(0, 8);
+                        paddedOrder = orderno.Substring(0, 8);
                     }
                     eaNumber = orderDetail.getField(((ParmletQValue)companyParm.ItemOption[1]).mapClassification());
                     if (eaNumber.Length < 9) {
-                        paddedOrder = eaNumber.PadLeft(9, '0');
+                        paddedEA = eaNumber.PadLeft(9, '0');
                     }
                     else {
-                        paddedOrder = eaNumber.Substring(0, 9);
+                        paddedEA = eaNumber.Substring(0, 9);
                     }
                     if (orderDetail.ItemRefName.Length < 8) {
-                        paddedEA = orderDetail.ItemRefName.PadLeft(8, '0');
+                        paddedItem = orderDetail.ItemRefName.PadLeft(8, '0');
                     }
                     else {
-                        paddedEA = orderDetail.ItemRefName.Substring(0, 8);
+                        paddedItem = orderDetail.ItemRefName.Substring(0, 8);
                     }
                     // The quantity is formatted with no decimals before padding, so 12.0 becomes
                     // 00000012.
                     eaNumber = string.Format("{0:F0}", orderDetail.Quantity);
                     if (eaNumber.Length < 8) {
-                        paddedItem = eaNumber.PadLeft(8, '0');
+                        paddedQuantity = eaNumber.PadLeft(8, '0');
                     }
                     else {
-                        paddedItem = eaNumber.Substring(0, 8);
+                        paddedQuantity = eaNumber.Substring(0, 8);
                     }
-                    detailParm = ponumber + paddedOrder + paddedEA + paddedItem;
+                    detailParm = paddedOrder + paddedEA + paddedItem + paddedQuantity;
                 }
                 // Group lines also receive detailParm, which holds the value from the last line
                 // built before them, or an empty string if none was built yet.
