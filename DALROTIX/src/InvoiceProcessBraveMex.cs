@@ -43,7 +43,7 @@ namespace DALROTIX
         protected override void ProcessDetail(string RefNumber)
         {
             string category = "";
-            string first4 = "";
+            string rateDescription = "";
             double CategoryRetail = 0;
             double CategoryUnits = 0;
             double CategoryCost = 0;
@@ -75,11 +75,11 @@ namespace DALROTIX
                     {
                         if (hasRateValues == true)
                         {
-                            GetHasRateValues(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
+                            RatePrint(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
                         }
                         CategoryPrint(category, CategoryRetail, CategoryCost, hasCategoryValues, NewDetailLines);
                         category = detail.Description;
-                        first4 = "";
+                        rateDescription = "";
                         CategoryRetail = 0;
                         CategoryUnits = 0;
                         CategoryCost = 0;
@@ -97,10 +97,10 @@ namespace DALROTIX
                         // A change in description starts a new rate group. The first real item
                         // also enters here, but nothing is written because no rate values exist
                         // yet.
-                        if (first4 != detail.Description)
+                        if (rateDescription != detail.Description)
                         {
-                            GetHasRateValues(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
-                            first4 = detail.Description;
+                            RatePrint(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
+                            rateDescription = detail.Description;
                         }
                         NewDetailLines.Add(detail);
 
@@ -147,7 +147,7 @@ namespace DALROTIX
             }
 
             // Close the last rate group and the last category before adding the invoice totals.
-            GetHasRateValues(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
+            RatePrint(ref RateRetail, ref RateUnits, ref RateCost, ref hasRateValues, NewDetailLines);
             CategoryPrint(category, CategoryRetail, CategoryCost, hasCategoryValues, NewDetailLines);
 
             NewDetailLines.Add(this.workingOrder.NewComment(" "));
@@ -168,7 +168,7 @@ namespace DALROTIX
         /// Writes the rate subtotal comment and resets its counters only if a rate line has been
         /// seen since the last reset.
         /// </summary>
-        private void GetHasRateValues(ref double RateRetail, ref double RateUnits, ref double RateCost, ref bool hasRateValues, ArrayList NewDetailLines)
+        private void RatePrint(ref double RateRetail, ref double RateUnits, ref double RateCost, ref bool hasRateValues, ArrayList NewDetailLines)
         {
             double RateC = Math.Round(RateCost, 2);
             if (hasRateValues == false)
