@@ -153,8 +153,7 @@ namespace DALROTIX
             NewDetailLines.Add(this.workingOrder.NewComment(" "));
 
             NewDetailLines.Add(this.workingOrder.NewComment(string.Format("* INVOICE TOTAL UNITS {0}", TotalUnits)));
-            double TotalR = Math.Round(TotalRetail, 2);
-            NewDetailLines.Add(this.workingOrder.NewComment(string.Format("* INVOICE TOTAL RETAIL ${0}", TotalR)));
+            NewDetailLines.Add(this.workingOrder.NewComment(string.Format("* INVOICE TOTAL RETAIL ${0}", Math.Round(TotalRetail, 2))));
             // Clear the details and enter the new ones in the order
             this.workingOrder.ClearDetails();
             foreach (OrderDetail detail in NewDetailLines)
@@ -189,10 +188,8 @@ namespace DALROTIX
         {
             if (hasCategoryValues == true)
             {
-                double ccost = Math.Round(CategoryCost, 2);
-                TheDetailLines.Add(this.workingOrder.NewComment(string.Format("* TOTAL COST {0} ${1}", category, ccost)));
-                double cret = Math.Round(CategoryRetail, 2);
-                TheDetailLines.Add(this.workingOrder.NewComment(string.Format("* TOTAL RETAIL {0} ${1}", category, cret)));
+                TheDetailLines.Add(this.workingOrder.NewComment(string.Format("* TOTAL COST {0} ${1}", category, Math.Round(CategoryCost, 2))));
+                TheDetailLines.Add(this.workingOrder.NewComment(string.Format("* TOTAL RETAIL {0} ${1}", category, Math.Round(CategoryRetail, 2))));
             }
         }
         #endregion
