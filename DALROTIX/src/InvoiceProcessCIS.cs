@@ -34,7 +34,7 @@ namespace DALROTIX
                     // keep any values already set.
                     try
                     {
-                        double hoursWorked = oneDetail.Quantity;
+                        double daysWorked = oneDetail.Quantity;
                         //Get the classification
                         chargeClass = oneDetail.getField(companyParm.CommunityChargeClass.mapClassification());
 
@@ -46,7 +46,7 @@ namespace DALROTIX
                             HoursPerDay = oneDetail.getFieldDouble(companyParm.CommunityHoursPerDay.mapClassification());
                             // Hours per month is hours per day times the line quantity, rounded
                             // half away from zero to 2 places, e.g. 7.5 x 20 = 150.
-                            HoursPerMonth = Math.Round(HoursPerDay * hoursWorked, 2, MidpointRounding.AwayFromZero);
+                            HoursPerMonth = Math.Round(HoursPerDay * daysWorked, 2, MidpointRounding.AwayFromZero);
                             if (companyParm.CommunityHoursPerMonth.Enabled)
                             {
                                 // A failed field update is only logged; Rate and Amount below are
