@@ -114,14 +114,14 @@ namespace DALROTIX
       double sqFt;
       double total;
 
-      string mto = detail.getField(companyParm.JallatiaType.mapClassification());
+      string typeCode = detail.getField(companyParm.JallatiaType.mapClassification());
 
-      if (DALROTIXConvert.IsBlank(mto))
+      if (DALROTIXConvert.IsBlank(typeCode))
       {
         return;
       }
 
-      string mt = mto.ToUpper();
+      string typeKey = typeCode.ToUpper();
 
       sqFt = detail.getFieldDouble(companyParm.JallatiaSqFt.mapClassification());
 
@@ -141,7 +141,7 @@ namespace DALROTIX
 
       // Lines whose type code matches no configured code are dropped silently, with nothing
       // logged.
-      if (typeList.TryGetValue(mt, out type))
+      if (typeList.TryGetValue(typeKey, out type))
       {
         if (type == typeOne)
         {
