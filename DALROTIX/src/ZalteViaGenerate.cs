@@ -59,15 +59,15 @@ namespace DALROTIX
         {
             try
             {
-            DALROTIXQuickInvoice.InvoiceDataRow device = (DALROTIXQuickInvoice.InvoiceDataRow)inRow;
+            DALROTIXQuickInvoice.InvoiceDataRow orderRow = (DALROTIXQuickInvoice.InvoiceDataRow)inRow;
 
             DALROTIX.Quick.SalesOrder selectedOrder = new DALROTIX.Quick.SalesOrder(companyParm.CurrentSession);
             if (!selectedOrder.Find(
-                new DALROTIX.Quick.Filter(DALROTIX.Quick.enFilterType.EntityFullName, device.OrderID),
+                new DALROTIX.Quick.Filter(DALROTIX.Quick.enFilterType.EntityFullName, orderRow.OrderID),
                 new DALROTIX.Quick.Filter(DALROTIX.Quick.enFilterType.IncludeLineItems),
                 new DALROTIX.Quick.Filter(new DALROTIXGuidCustom())))
             {
-                processResult.Post(ENLogRequest.logIgnore, device.RefNumber, enResultStatus.fail,
+                processResult.Post(ENLogRequest.logIgnore, orderRow.RefNumber, enResultStatus.fail,
                    "Cannot find sales order");
                 return;
             }
@@ -86,12 +86,12 @@ namespace DALROTIX
 
             // Upper-casing makes the sort ignore case, so rows for the same customer stay adjacent
             // no matter how the name was typed.
-            cname = device.CustomerName.PadRight(41, ' ').ToUpper();
-            pj = device.Project.PadRight(41, ' ').ToUpper();
+            cname = orderRow.CustomerName.PadRight(41, ' ').ToUpper();
+            pj = orderRow.Project.PadRight(41, ' ').ToUpper();
             rnum = selectedOrder.ID.PadRight(36, ' ');
             // Left padding makes numeric order hold: index 9 becomes eight spaces then "9", which
             // sorts before "       10".
-            ix = device.Index.ToString().PadLeft(9, ' ');
+            ix = orderRow.Index.ToString().PadLeft(9, ' ');
 
             // The key sorts orders by customer, then project, then order ID, then row index; each
             // part is padded to a fixed width so string order matches field order. Example:
