@@ -123,7 +123,7 @@ namespace DALROTIX
                     {
                         string key = item.Value.FullName;
                         Quick.SalesOrder currentSalesOrder = item.Value;
-                        String nameOnly, customerKey;
+                        String nameOnly, jobName;
 
                         // With separate jobs enabled the full customer name is compared, so each
                         // job gets its own invoice; otherwise only the name part from
@@ -131,7 +131,7 @@ namespace DALROTIX
                         if (companyParm.JalvovioGenerateSeparateJobs.Enabled)
                             nameOnly = currentSalesOrder.CustomerName;
                         else
-                            Quick.CCRQConvert.NameSplitCustomer(currentSalesOrder.CustomerName, out nameOnly, out customerKey);
+                            Quick.CCRQConvert.NameSplitCustomer(currentSalesOrder.CustomerName, out nameOnly, out jobName);
                         //
                         // Start a new one. 
                         if (lastCustomerName == null)
@@ -243,11 +243,11 @@ namespace DALROTIX
                         // A numeric number goes up by one for the next invoice, e.g. "1005"
                         // becomes "1006"; a number that does not convert to a positive value falls
                         // back to automatic numbering for the rest of the run.
-                        int tmpNum = DALROTIXConvert.Int(this.nextInvoiceRefNum);
-                        if (tmpNum > 0)
+                        int nextNumber = DALROTIXConvert.Int(this.nextInvoiceRefNum);
+                        if (nextNumber > 0)
                         {
-                            tmpNum++;
-                            this.nextInvoiceRefNum = tmpNum.ToString();
+                            nextNumber++;
+                            this.nextInvoiceRefNum = nextNumber.ToString();
                             DALROTIXInfo.CurrentLogger.logInfo("Next invoice number will be :" + this.nextInvoiceRefNum);
                         }
                         else
@@ -267,13 +267,13 @@ namespace DALROTIX
         /// </summary>
         private Quick.Invoice newOrder(Quick.SalesOrder fromOrder)
         {
-            Quick.Invoice tmpInv = new Quick.Invoice(this.companyParm.CurrentSession);
-            String nameOnly, customerKey;
+            Quick.Invoice invoice = new Quick.Invoice(this.companyParm.CurrentSession);
+            String nameOnly, jobName;
             if (this.companyParm.JalvovioGenerateSeparateJobs.Enabled)
                 nameOnly = fromOrder.CustomerName;
             else
-                Quick.CCRQConvert.NameSplitCustomer(fromOrder.CustomerName, out nameOnly, out customerKey);
-            tmpInv.CustomerName = nameOnly;
+                Quick.CCRQConvert.NameSplitCustomer(fromOrder.CustomerName, out nameOnly, out jobName);
+            invoice.CustomerName = nameOnly;
             //
             // retrieve the customer, so we can base invoice settings on it.
             //
@@ -287,26 +287,26 @@ namespace DALROTIX
                 this.processResult.Post(ENLogRequest.Error, fromOrder.CustomerName, enResultStatus.Failed, "Cannot find customer");
                 // Without a customer record the full order name is used and header values are
                 // copied from the sales order instead.
-                tmpInv.CustomerName = fromOrder.CustomerName;
-                tmpInv.Terms = fromOrder.Terms;
-                tmpInv.BillAddress = fromOrder.BillAddress;
-                tmpInv.ShipAddress = fromOrder.ShipAddress;
-                tmpInv.SalesRep = fromOrder.SalesRep;
-                tmpInv.CustomerSalesTaxCode  = fromOrder.CustomerSalesTaxCode;
+                invoice.CustomerName = fromOrder.CustomerName;
+                invoice.Terms = fromOrder.Terms;
+                invoice.BillAddress = fromOrder.BillAddress;
+                invoice.ShipAddress = fromOrder.ShipAddress;
+                invoice.SalesRep = fromOrder.SalesRep;
+                invoice.CustomerSalesTaxCode  = fromOrder.CustomerSalesTaxCode;
             }
             else
             {
-                tmpInv.Terms = customer.Terms;
-                tmpInv.BillAddress = customer.BillAddress;
-                tmpInv.ShipAddress = customer.ShipAddress;
-                tmpInv.SalesRep = customer.SalesRep;
-                tmpInv.CustomerSalesTaxCode = customer.SalesTaxCode;
+                invoice.Terms = customer.Terms;
+                invoice.BillAddress = customer.BillAddress;
+                invoice.ShipAddress = customer.ShipAddress;
+                invoice.SalesRep = customer.SalesRep;
+                invoice.CustomerSalesTaxCode = customer.SalesTaxCode;
             }
-            tmpInv.TxnDate = System.DateTime.Today;
-            tmpInv.IsToBePrinted = true;
+            invoice.TxnDate = System.DateTime.Today;
+            invoice.IsToBePrinted = true;
             if (this.companyParm.InvTemplate.Enabled)
-                tmpInv.Template = this.companyParm.InvTemplate.ParmValue;
-            return tmpInv;
+                invoice.Template = this.companyParm.InvTemplate.ParmValue;
+            return invoice;
         }
     }
 }
