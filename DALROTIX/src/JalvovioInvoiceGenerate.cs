@@ -62,8 +62,8 @@ namespace DALROTIX
             if (companyParm.Sort.Enabled)
             {
                 comboSort.Properties.Items.Clear();
-                comboSort.Properties.Items.Add((String)CCRQOrderParmCommon.SortItemID);
-                comboSort.Properties.Items.Add((String)CCRQOrderParmCommon.SortLineDescription);
+                comboSort.Properties.Items.Add(CCRQOrderParmCommon.SortItemID);
+                comboSort.Properties.Items.Add(CCRQOrderParmCommon.SortLineDescription);
                 rgDescending.Enabled = chkSort.Checked;
             }
             else
