@@ -123,8 +123,7 @@ namespace DALROTIX
 
             if (!DataList.ContainsKey(key))
             {
-                CISData add = new CISData(inItem, inDescription);
-                DataList.Add(key, add);
+                DataList.Add(key, new CISData(inItem, inDescription));
             }
 
             CISData audit = new CISData(inItem, inDescription);
