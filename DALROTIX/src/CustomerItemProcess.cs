@@ -153,10 +153,10 @@ namespace DALROTIX
             Filter sortByName = new Filter((DALROTIXGuid)new DALROTIXGuidCustom());
             // Together these ask for transactions with their detail lines in the date range,
             // sorted by name. ProcessOrders depends on DetailLines being filled.
-            Filter recordsOnly = new Filter(enFilterType.Detail);
+            Filter withLines = new Filter(enFilterType.Detail);
             if (orderType == "Invoice")
             {
-                SortedList<string, Invoice> invoiceList = Invoice.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, recordsOnly);
+                SortedList<string, Invoice> invoiceList = Invoice.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, withLines);
                 if (invoiceList.Count < 1)
                 {
                     return false;
@@ -168,7 +168,7 @@ namespace DALROTIX
             }
             else if (orderType == "Sales Order")
             {
-                SortedList<string, SalesOrder> soList = SalesOrder.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, recordsOnly);
+                SortedList<string, SalesOrder> soList = SalesOrder.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, withLines);
                 if (soList.Count < 1)
                 {
                     return false;
@@ -180,7 +180,7 @@ namespace DALROTIX
             }
             else if (orderType == "Estimate")
             {
-                SortedList<string, Estimate> estList = Estimate.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, recordsOnly);
+                SortedList<string, Estimate> estList = Estimate.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, withLines);
                 if (estList.Count < 1)
                 {
                     return false;
@@ -192,7 +192,7 @@ namespace DALROTIX
             }
             else if (orderType == "Credit Memo")
             {
-                SortedList<string, CreditMemo> cmList = CreditMemo.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, recordsOnly);
+                SortedList<string, CreditMemo> cmList = CreditMemo.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, withLines);
                 if (cmList.Count < 1)
                 {
                     return false;
@@ -204,7 +204,7 @@ namespace DALROTIX
             }
             else if (orderType == "Sales Receipt")
             {
-                SortedList<string, SalesReceipt> srList = SalesReceipt.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, recordsOnly);
+                SortedList<string, SalesReceipt> srList = SalesReceipt.TxnList(Session.ActiveSession, dateFilter, customerFilter, sortByName, withLines);
                 if (srList.Count < 1)
                 {
                     return false;
