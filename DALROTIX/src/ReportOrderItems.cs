@@ -396,10 +396,10 @@ namespace DALROTIX
                     // unchanged.
                     processData.ItemData.ImportRow(itemData);
                     //Get Details   
-                    String itemKey = String.Format("ItemKey='{0}'", FilterValue(itemData.ItemKey));
+                    String selectCriteria = String.Format("ItemKey='{0}'", FilterValue(itemData.ItemKey));
                     // Detail rows are matched to the selected item by its key. The key is escaped
                     // the same way as when the rows were added.
-                    dtaOrderItem.DetailDataRow[] detailRows = (dtaOrderItem.DetailDataRow[])dsOrderItem.DetailData.Select(itemKey);
+                    dtaOrderItem.DetailDataRow[] detailRows = (dtaOrderItem.DetailDataRow[])dsOrderItem.DetailData.Select(selectCriteria);
                     if (detailRows.Length > 0)
                     {
                         for (int detailCtr = 0; detailCtr < detailRows.Length; detailCtr++)
@@ -412,25 +412,25 @@ namespace DALROTIX
             }
             //Process Report
             String orderForm = (String)comboOrderForm.EditValue;
-            DALROTIXReportExpress rptAccount;
+            DALROTIXReportExpress reporter;
             // "Standard" prints with the built-in report class. Any other name loads the saved
             // form of that name.
             if (orderForm == "Standard")
             {
                 rptOrderItem report = new rptOrderItem();
-                rptAccount = new DALROTIXReportExpress(ZalteViaParmCommon.ReportOrderItemName, orderForm,
+                reporter = new DALROTIXReportExpress(ZalteViaParmCommon.ReportOrderItemName, orderForm,
                 (DALROTIXParmBase)companyParm, report);
             }
             else
             {
-                rptAccount = new DALROTIXReportExpress(ZalteViaParmCommon.ReportOrderItemName, orderForm,
+                reporter = new DALROTIXReportExpress(ZalteViaParmCommon.ReportOrderItemName, orderForm,
                 (DALROTIXParmBase)companyParm);
             }
-            rptAccount.GetCompanyInfo(this.companyParm.CurrentSession);
+            reporter.GetCompanyInfo(this.companyParm.CurrentSession);
             // The date range comes from the filter built by the last load, not from the current
             // date controls.
-            rptAccount.AddParameters("DateRange", this.dateFilter.DateParameter());
-            rptAccount.Print(processData, enReportPrint.Preview);
+            reporter.AddParameters("DateRange", this.dateFilter.DateParameter());
+            reporter.Print(processData, enReportPrint.Preview);
             //Save Last Form Used
             companyParm.OrderItemForm.Value = orderForm;
             this.companyParm.Save();
