@@ -404,7 +404,7 @@ namespace DALROTIX
                     {
                         for (int detailCtr = 0; detailCtr < detailRows.Length; detailCtr++)
                         {
-                            dtaOrderItem.DetailDataRow itemDetail = (dtaOrderItem.DetailDataRow)detailRows[detailCtr];
+                            dtaOrderItem.DetailDataRow itemDetail = detailRows[detailCtr];
                             processData.DetailData.ImportRow(itemDetail);
                         }
                     }
