@@ -132,8 +132,7 @@ namespace DALROTIX
             // without that the dataset would keep this closed form alive and keep calling it.
             this.CustomerData.SubscribeEvent(new DALROTIXDatasetEventHandler(this.CustomerDataRefreshing));
             this.ItemData = inItemData;
-            ParmletGrid[] parmletArray1 = new ParmletGrid[] { new ParmletGrid("ZalteViaReportCustomerItem", this.companyParm.ApplicationParm, this.dgCustomer, this) };
-            base.SetParmlet(parmletArray1);
+            base.SetParmlet(new ParmletGrid[] { new ParmletGrid("ZalteViaReportCustomerItem", this.companyParm.ApplicationParm, this.dgCustomer, this) });
             base.EnableActivity = true;
         }
 
@@ -193,8 +192,7 @@ namespace DALROTIX
             // this option is enabled for the company.
             if (this.companyParm.CustomPreferredMeats.Enabled)
             {
-                Control[] controlArray1 = new Control[] { this.chkPreferredMeats, this.chkPreferredMeatsByItem };
-                foreach (Control control1 in controlArray1)
+                foreach (Control control1 in new Control[] { this.chkPreferredMeats, this.chkPreferredMeatsByItem })
                 {
                     control1.Visible = true;
                 }
