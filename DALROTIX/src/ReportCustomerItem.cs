@@ -192,9 +192,9 @@ namespace DALROTIX
             // this option is enabled for the company.
             if (this.companyParm.CustomPreferredMeats.Enabled)
             {
-                foreach (Control control1 in new Control[] { this.chkPreferredMeats, this.chkPreferredMeatsByItem })
+                foreach (Control control in new Control[] { this.chkPreferredMeats, this.chkPreferredMeatsByItem })
                 {
-                    control1.Visible = true;
+                    control.Visible = true;
                 }
             }
             // The preferred-meats checkbox starts checked whenever the option is enabled for the
