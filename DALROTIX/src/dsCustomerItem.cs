@@ -76,7 +76,7 @@ namespace DALROTIX
                 Add(typeof(double), "ItemSalesPrice", "ItemCost", "ItemReorderBuildPoint",
                     "ItemQuantityOnHand", "ItemAverageCost", "ItemQuantityOnOrder",
                     "ItemQuantityOnSalesOrder");
-                AddOptions("ItemOption", 15);
+                AddOptions("ItemOption", CCRQParmCommon.NumberOfItemFields);
             }
 
             public ItemDataRow NewItemDataRow()
