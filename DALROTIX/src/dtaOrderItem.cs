@@ -37,7 +37,7 @@ namespace DALROTIX
                 Add(typeof(bool), "IsActive");
                 Add(typeof(double), "SalesPrice", "ItemCost", "ReorderBuildPoint", "QuantityOnHand",
                     "AverageCost", "QuantityOnOrder", "QuantityOnSalesOrder");
-                AddOptions("ItemOption", 15);
+                AddOptions("ItemOption", CCRQParmCommon.NumberOfItemFields);
             }
 
             public ItemDataRow NewItemDataRow()
