@@ -60,7 +60,7 @@ namespace DALROTIX
                     "InvoiceAmountApplied", "InvoiceAmountOpen");
                 Add(typeof(DateTime), "OrderTimeCreated", "OrderTimeModified", "OrderDate", "OrderShipDate",
                     "InvoiceSuggestedDiscountDate", "InvoiceDueDate");
-                AddOptions("CustomerOption", 12);
+                AddOptions("CustomerOption", CCRQParmCommon.NumberOfCustomerFields);
                 AddOptions("OrderOption", 15);
             }
 
