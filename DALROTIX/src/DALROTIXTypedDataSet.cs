@@ -131,7 +131,7 @@ namespace DALROTIX
             Add(typeof(double), "Balance", "TotalBalance", "CreditLimit", "ParameterDouble001",
                 "ParameterDouble002", "ParameterDouble003", "ParameterDouble004", "ParameterDouble005",
                 "ParameterDouble06");
-            AddOptions("CustomerOption", 12);
+            AddOptions("CustomerOption", CCRQParmCommon.NumberOfCustomerFields);
         }
     }
 
