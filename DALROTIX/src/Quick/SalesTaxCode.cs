@@ -222,10 +222,10 @@ namespace DALROTIX.Quick
                     {
                         try
                         {
-                            SalesTaxCode sortCust = new SalesTaxCode(result[i], localSession);
+                            SalesTaxCode code = new SalesTaxCode(result[i], localSession);
                             // Keys are upper-cased full names; Add throws on a duplicate, and the
                             // empty catch drops that later record.
-                            sortListout.Add(sortCust.FullName.ToUpper(), sortCust);
+                            sortListout.Add(code.FullName.ToUpper(), code);
                         }
                         catch
                         { }//"unusable records are not a problem
