@@ -95,8 +95,7 @@ namespace DALROTIX.Quick
             originalData = inData;
 			if (inData == null) return;
 			if (!inData.HasChildNodes) return;
-			XmlNodeList entList = inData.ChildNodes;
-			foreach (XmlNode node in entList)
+			foreach (XmlNode node in inData.ChildNodes)
 			{
 				try
 				{
@@ -152,8 +151,7 @@ namespace DALROTIX.Quick
             {
                 return null;//not used in Canada
             }
-			XmlNodeList retVal = Query(MinLevel(),inFilter);
-			return retVal;
+			return Query(MinLevel(),inFilter);
 		}
         public override bool PassMinLevel()
         {
