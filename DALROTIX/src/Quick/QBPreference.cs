@@ -162,8 +162,7 @@ namespace DALROTIX.Quick
             originalData = inData;
             if (inData == null) return;
             if (!inData.HasChildNodes) return;
-            XmlNodeList entList = inData.ChildNodes;
-            foreach (XmlNode node in entList)
+            foreach (XmlNode node in inData.ChildNodes)
             {
                 // The try covers one whole group, so one bad value drops the rest of that group
                 // and parsing goes on with the next group.
@@ -173,8 +172,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList=node.ChildNodes;
-                            foreach(XmlNode subNode in subList)
+                            foreach(XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsUsingAccountNumbers"))
                                 {
@@ -203,8 +201,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("AnnualInterestRate"))
                                 {
@@ -245,8 +242,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsUsingEstimates"))
                                 {
@@ -267,8 +263,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsMultiCurrencyOn"))
                                 {
@@ -285,8 +280,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsMultiLocationInventoryAvailable"))
                                 {
@@ -305,8 +299,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsUsingInventory"))
                                 {
@@ -331,8 +324,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("AgingReportBasis"))
                                 {
@@ -349,8 +341,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("DefaultShipMethodRef"))
                                 {
@@ -379,8 +370,7 @@ namespace DALROTIX.Quick
                                     // SalesAndCustomersPreferences.
                                     if (subNode.HasChildNodes)
                                     {
-                                        XmlNodeList priceList = subNode.ChildNodes;
-                                        foreach (XmlNode priceNode in priceList)
+                                        foreach (XmlNode priceNode in subNode.ChildNodes)
                                         {
                                             if (priceNode.Name.Equals("IsUsingPriceLevels"))
                                             {
@@ -400,8 +390,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("DefaultItemSalesTaxRef"))
                                 {
@@ -438,8 +427,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("FirstDayOfWeek"))
                                 {
@@ -452,8 +440,7 @@ namespace DALROTIX.Quick
                     {
                         if (node.HasChildNodes)
                         {
-                            XmlNodeList subList = node.ChildNodes;
-                            foreach (XmlNode subNode in subList)
+                            foreach (XmlNode subNode in node.ChildNodes)
                             {
                                 if (subNode.Name.Equals("IsAutomaticLoginAllowed"))
                                 {
@@ -530,8 +517,7 @@ namespace DALROTIX.Quick
         /// </summary>
         protected override XmlNodeList Query(params Filter[] inFilter)
         {
-            XmlNodeList retVal = Query(MinLevel(), inFilter);
-            return retVal;
+            return Query(MinLevel(), inFilter);
         }
 
         public override bool PassMinLevel()
