@@ -86,7 +86,7 @@ namespace DALROTIX
                 , "ProcessCreditMemo", enResultStatus.OK, String.Format("Transaction count {0}", RetVal.Count));
             foreach (KeyValuePair <string, DALROTIX.Quick.CreditMemo> keyValuePair in RetVal)
             {
-                DALROTIX.Quick.CreditMemo wkTrans = (DALROTIX.Quick.CreditMemo)keyValuePair.Value;
+                DALROTIX.Quick.CreditMemo wkTrans = keyValuePair.Value;
                 if (!wkTrans.IsPending)
                 {
                     // Credit memo amounts are negated so they reduce the statement total. Example:
@@ -277,7 +277,7 @@ namespace DALROTIX
                 , "ProcessInvoice", enResultStatus.OK, String.Format("Transaction count {0}", RetVal.Count));
             foreach (KeyValuePair <string, DALROTIX.Quick.Invoice> keyValuePair in RetVal)
             {
-                DALROTIX.Quick.Invoice wkTrans = (DALROTIX.Quick.Invoice)keyValuePair.Value;
+                DALROTIX.Quick.Invoice wkTrans = keyValuePair.Value;
                 if (!wkTrans.IsPending)
                 {
                     dtaStatement.StateDataRow workRecord = ProcessRecord(dsInvoice, CombineJobs
@@ -407,7 +407,7 @@ namespace DALROTIX
                 , "ProcessCharge", enResultStatus.OK, String.Format("Transaction count {0}", RetVal.Count));
             foreach (KeyValuePair <string, DALROTIX.Quick.Charge> keyValuePair in RetVal)
             {
-                DALROTIX.Quick.Charge wkTrans = (DALROTIX.Quick.Charge)keyValuePair.Value;
+                DALROTIX.Quick.Charge wkTrans = keyValuePair.Value;
                 // Statement charges use Amount as both the open and the original value, so open
                 // and original statements show the same figure. There is no pending check here.
                 DALROTIX.dtaStatement.StateDataRow workRecord = ProcessRecord(dsCharge, CombineJobs
@@ -478,7 +478,7 @@ namespace DALROTIX
                 , "ProcessPayment", enResultStatus.OK, String.Format("Transaction count {0}", RetVal.Count));
             foreach (KeyValuePair <string, DALROTIX.Quick.PaymentReceipt> keyValuePair in RetVal)
             {
-                DALROTIX.Quick.PaymentReceipt wkTrans = (DALROTIX.Quick.PaymentReceipt)keyValuePair.Value;
+                DALROTIX.Quick.PaymentReceipt wkTrans = keyValuePair.Value;
                 // Payments posted to another accounts receivable account are left out entirely.
                 if (wkTrans.ARAccount.FullName == ARAccount)
                 {
