@@ -983,13 +983,13 @@ namespace DALROTIX.Quick
             try
             {
                 StatusWait(string.Format("Preparing statement for {0}", customerRow.CustomerName));
-                List<string> Customers = CCRQConvert.NameSplit(customerRow.CustomerName);
+                List<string> nameParts = CCRQConvert.NameSplit(customerRow.CustomerName);
                 string customername;
                 if (chkCombine.Checked)
                 {
                     // With Combine Jobs on, only the first part of the split name is used, so
                     // every job is grouped under its parent customer.
-                    customername = Customers[0];
+                    customername = nameParts[0];
                 }
                 else
                 {
@@ -1020,7 +1020,7 @@ namespace DALROTIX.Quick
                     CustomerRow.CustomerFullName = customername;
                     // The last part of a split name is stored as the project only when the name
                     // has more than one part.
-                    if (Customers.Count > 1) { CustomerRow.Project = Customers[Customers.Count - 1]; }
+                    if (nameParts.Count > 1) { CustomerRow.Project = nameParts[nameParts.Count - 1]; }
                     CustomerRow.IsActive = customerRow.IsActive;
                     CustomerRow.Name = customerRow.Name;
                     CustomerRow.AccountNumber = customerRow.AccountNumber;
@@ -1106,10 +1106,10 @@ namespace DALROTIX.Quick
             List<TransactionQuery> creditmemoOpenTrans;
             List<TransactionQuery> chargeOpenTrans;
             
-            List<TransactionQuery> invoiceOpenTrans2;
-            List<TransactionQuery> paymentOpenTrans2;
-            List<TransactionQuery> creditmemoOpenTrans2;
-            List<TransactionQuery> chargeOpenTrans2;
+            List<TransactionQuery> invoicePeriodTrans;
+            List<TransactionQuery> paymentPeriodTrans;
+            List<TransactionQuery> creditmemoPeriodTrans;
+            List<TransactionQuery> chargePeriodTrans;
 
             List<TransactionQuery> invoiceCurrentTrans;
             List<TransactionQuery> paymentCurrentTrans;
@@ -1150,19 +1150,19 @@ namespace DALROTIX.Quick
 
                     // In-period documents are taken whether paid or not, so all activity in the
                     // range appears. Prior documents are taken only while still open.
-                    invoiceOpenTrans2 = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
+                    invoicePeriodTrans = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectInvoice), anyPaidStatus);
 
-                    paymentOpenTrans2 = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
+                    paymentPeriodTrans = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
                         filterEntity,
                         new FilterTransactionType(enObjectType.EConnectPayment), anyPaidStatus);
 
-                    creditmemoOpenTrans2 = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
+                    creditmemoPeriodTrans = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectCreditMemo), anyPaidStatus);
 
-                    chargeOpenTrans2 = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
+                    chargePeriodTrans = TransactionQuery.List(companyParm.CurrentSession, periodFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectCharge), anyPaidStatus);
 
@@ -1181,18 +1181,18 @@ namespace DALROTIX.Quick
                 StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, null, chkCombine.Checked, enStatementType.balfwd, ARAccount);
 
-                StatementProcess.ProcessInvoice(invoiceOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
+                StatementProcess.ProcessInvoice(invoicePeriodTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, chkCombine.Checked, enStatementType.original);
 
-                StatementProcess.ProcessCharge(chargeOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime,
+                StatementProcess.ProcessCharge(chargePeriodTrans, dsCurrentTrans, dateStatementDate.DateTime,
                     companyParm.CurrentSession, chkCombine.Checked, enStatementType.original);
 
                 // Current-period credit memos and payments also get the prior open set, so they
                 // can be applied against items that sit in the balance forward.
-                StatementProcess.ProcessCreditMemo(creditmemoOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
+                StatementProcess.ProcessCreditMemo(creditmemoPeriodTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original);
 
-                StatementProcess.ProcessPayment(paymentOpenTrans2, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
+                StatementProcess.ProcessPayment(paymentPeriodTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                     companyParm.CurrentSession, priorInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.original, ARAccount);
 
                     // Process
@@ -1251,55 +1251,55 @@ namespace DALROTIX.Quick
                 else if (processType == processCombo)
                 {
                     // Period Prior and Open
-                    FilterTransactionDateRange iDocFilterPeriod =
+                    FilterTransactionDateRange datePriorFilter =
                         new FilterTransactionDateRange(false,
                         Filter.OldestDate(), dateFrom.DateTime.AddDays(-1));
 
                     invoiceOpenTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod,
+                        datePriorFilter,
                         filterEntity, filterAccount, 
                         new FilterTransactionType(enObjectType.EConnectInvoice), filterOpenStatus);
 
                     paymentOpenTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod,
+                        datePriorFilter,
                         filterEntity,
                         new FilterTransactionType(enObjectType.EConnectPayment), filterOpenStatus);
 
                     creditmemoOpenTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod,
+                        datePriorFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectCreditMemo), filterOpenStatus);
 
                     chargeOpenTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod,
+                        datePriorFilter,
                         filterEntity, filterAccount, 
                         new FilterTransactionType(enObjectType.EConnectCharge), filterOpenStatus);
 
 
                     // Activity Period
-                    FilterTransactionDateRange iDocFilterPeriod2 =
+                    FilterTransactionDateRange periodFilter =
                         new FilterTransactionDateRange(false,
                         dateFrom.DateTime, dateTo.DateTime);
                     FilterTransactionPaidStatus anyPaidStatus =
                         new FilterTransactionPaidStatus(enPaidStatus.Either);
                         
                     invoiceCurrentTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod2,
+                        periodFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectInvoice), anyPaidStatus);
 
                     paymentCurrentTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod2,
+                        periodFilter,
                         filterEntity,
                         new FilterTransactionType(enObjectType.EConnectPayment), anyPaidStatus);
 
                     creditmemoCurrentTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod2,
+                        periodFilter,
                         filterEntity, filterAccount,
                         new FilterTransactionType(enObjectType.EConnectCreditMemo), anyPaidStatus);
 
                     chargeCurrentTrans = TransactionQuery.List(companyParm.CurrentSession,
-                        iDocFilterPeriod2,
+                        periodFilter,
                         filterEntity, filterAccount, 
                         new FilterTransactionType(enObjectType.EConnectCharge), anyPaidStatus);
 
@@ -1309,7 +1309,7 @@ namespace DALROTIX.Quick
                         StatementProcess.ProcessInvoice(invoiceOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime, 
                         companyParm.CurrentSession,  chkCombine.Checked, enStatementType.combo);
 
-                    SortedList<string, Invoice> priorInvoiceLink2 =
+                    SortedList<string, Invoice> mergedInvoiceLink =
                         StatementProcess.ProcessInvoice(invoiceCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
                         companyParm.CurrentSession,  chkCombine.Checked, enStatementType.combo);
 
@@ -1321,27 +1321,27 @@ namespace DALROTIX.Quick
                     StatementProcess.ProcessCharge(chargeCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime,
                          companyParm.CurrentSession,  chkCombine.Checked, enStatementType.combo);
 
-                    foreach (KeyValuePair<string, Invoice> pair1 in priorInvoiceLink)
+                    foreach (KeyValuePair<string, Invoice> priorLink in priorInvoiceLink)
                     {
                         // The prior-period invoice links are merged into the current-period list
                         // before payments and credit memos are applied, so those can be matched
                         // against invoices from either range.
-                        priorInvoiceLink2.Add(pair1.Key, pair1.Value);
+                        mergedInvoiceLink.Add(priorLink.Key, priorLink.Value);
                     }
 
                     // In the combo style, payments run before credit memos, unlike the period
                     // style. Both use the merged invoice list.
                     StatementProcess.ProcessPayment(paymentOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, enStatementType.combo, ARAccount);
+                         companyParm.CurrentSession, mergedInvoiceLink, null, chkCombine.Checked, enStatementType.combo, ARAccount);
 
                     StatementProcess.ProcessCreditMemo(creditmemoOpenTrans, dsOpenInvoice, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, null, chkCombine.Checked, enStatementType.combo);
+                         companyParm.CurrentSession, mergedInvoiceLink, null, chkCombine.Checked, enStatementType.combo);
 
                     StatementProcess.ProcessCreditMemo(creditmemoCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo);
+                         companyParm.CurrentSession, mergedInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.combo);
 
                     StatementProcess.ProcessPayment(paymentCurrentTrans, dsCurrentTrans, dateStatementDate.DateTime, dateFrom.DateTime,
-                         companyParm.CurrentSession, priorInvoiceLink2, dsOpenInvoice, chkCombine.Checked, enStatementType.combo, ARAccount);
+                         companyParm.CurrentSession, mergedInvoiceLink, dsOpenInvoice, chkCombine.Checked, enStatementType.combo, ARAccount);
 
 
                     // Process
