@@ -15,8 +15,8 @@ namespace DALROTIX
             TypeList = new List<enObjectType>();
             // A null params array yields an empty list.
             if (typeParms != null)
-                foreach (enObjectType typist in typeParms)
-                    TypeList.Add(typist);
+                foreach (enObjectType objectType in typeParms)
+                    TypeList.Add(objectType);
         }
         public void AddType(enObjectType typeToAdd) { TypeList.Add(typeToAdd); }
         protected override void FilterRequest(
