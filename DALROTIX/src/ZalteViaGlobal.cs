@@ -57,14 +57,14 @@ namespace DALROTIX
 
 		private void ZalteViaGlobal_Load(object sender, EventArgs e)
 		{
-			string[] msg1 = {
+			string[] infoLines = {
 								"This page allows you to change the markup rate of items in",
 								" an estimate. Enter a global markup in the NEW MARKUP field",
 								" and press APPLY. Enter a markup for a single line in the ",
 								" MARKUP TO APPLY column. Protect a line from being changed",
 								" by checking the PROTECT box. Note that your changes are ",
 								" not applied to the estimate until you click SAVE."};
-			this.InfoMessage = msg1;
+			this.InfoMessage = infoLines;
 			
 			// Set-up the Parmlets we need
 			ParmletWindow[] parmlets = new ParmletWindow[1];
@@ -97,8 +97,8 @@ namespace DALROTIX
 				}
 				catch (Exception ex)
 				{
-					using (DALROTIXError sbe = new DALROTIXError("Loading estimate details", ex))
-						sbe.ShowDialog();
+					using (DALROTIXError errorForm = new DALROTIXError("Loading estimate details", ex))
+						errorForm.ShowDialog();
 				}
 			}
 			else
@@ -114,7 +114,7 @@ namespace DALROTIX
 		/// </summary>
 		private void doDetails(System.Collections.ArrayList DetailLines, int groupLine)
 		{
-			string pro;
+			string protectValue;
 			// Now add each row
 			for(int i=0;i<DetailLines.Count;i++)
 			{
@@ -126,12 +126,12 @@ namespace DALROTIX
 				dr.Description = det.Description;
 				dr.CurrentMarkup = det.MarkupRatePercent;
 
-				pro = det.getField(companyParm.GlobalUpdateProtect.mapClassification());
+				protectValue = det.getField(companyParm.GlobalUpdateProtect.mapClassification());
 				// Any non-empty value other than "N", in any case, counts as protected. An empty
 				// field leaves Protect unset.
-				if(pro.Length > 0)
+				if(protectValue.Length > 0)
 				{
-					if(pro.ToUpper() != "N")
+					if(protectValue.ToUpper() != "N")
 						dr.Protect = true;
 				}
 				
@@ -172,8 +172,8 @@ namespace DALROTIX
 			catch(Exception e)
 			{
 				init = false;
-				using (DALROTIXError sbe = new DALROTIXError("Cannot process estimate",e))
-					sbe.ShowDialog();
+				using (DALROTIXError errorForm = new DALROTIXError("Cannot process estimate",e))
+					errorForm.ShowDialog();
 			}
 
 			return init;
@@ -362,14 +362,14 @@ namespace DALROTIX
 				}
 				catch(Exception pe)
 				{
-					using (DALROTIXError sbe = new DALROTIXError("Problem with saving original price",pe))
-						sbe.ShowDialog();
+					using (DALROTIXError errorForm = new DALROTIXError("Problem with saving original price",pe))
+						errorForm.ShowDialog();
 				}
 			}
 			catch(Exception ex)
 			{
-				using (DALROTIXError sbe = new DALROTIXError("Cannot update estimate",ex))
-					sbe.ShowDialog();
+				using (DALROTIXError errorForm = new DALROTIXError("Cannot update estimate",ex))
+					errorForm.ShowDialog();
 			}
 			
 			// The form closes even when Update or pricing failed. The failure is only reported to
