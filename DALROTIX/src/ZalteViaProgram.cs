@@ -12,8 +12,8 @@ namespace DALROTIX
         {
             // The handler is attached before the try block so exceptions raised on the UI thread
             // while the window runs are routed to it.
-            CustomExceptionHandler eh = new CustomExceptionHandler();
-            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(eh.OnThreadException);
+            CustomExceptionHandler exceptionHandler = new CustomExceptionHandler();
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(exceptionHandler.OnThreadException);
             try
             {
                 // Info must be created before ApplicationSetup and logger creation, which depend
@@ -29,9 +29,9 @@ namespace DALROTIX
             {
                 // Errors outside the UI thread's handler end startup here, after showing the error
                 // dialog.
-                using (DALROTIXError ce = new DALROTIXError(e, ""))
+                using (DALROTIXError errorForm = new DALROTIXError(e, ""))
                 {
-                    ce.ShowDialog();
+                    errorForm.ShowDialog();
                 }
                 // The logger may be null if the failure happened before it was assigned.
                 if (DALROTIXInfo.CurrentLogger != null)
