@@ -452,8 +452,7 @@ namespace DALROTIX
 		{
 			openCompany();
 			List<ParmletWindow> wins = new List<ParmletWindow>();
-			ParmletWindow w = new ParmletWindow("ZalteViaRoot", (DALROTIXParmUser)parmApplication, this);
-			wins.Add(w);
+			wins.Add(new ParmletWindow("ZalteViaRoot", (DALROTIXParmUser)parmApplication, this));
 			SetParmlet(wins.ToArray());
 			InfoMessage =
 				new string[] 
