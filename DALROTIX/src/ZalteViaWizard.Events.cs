@@ -231,10 +231,10 @@ namespace DALROTIX
 			}
 
 			// If the first character is not + - or *, then doesn't work
-			string chars = txtRoundPref.Text.Substring(0,1);
+			string firstChar = txtRoundPref.Text.Substring(0,1);
 			// Both checks can set Cancel; neither clears it, so one failure is enough. For example
 			// "+2" and "*" pass, "2" and "+x" fail.
-			if ((chars != "+") && (chars != "-") && (chars != "*") )
+			if ((firstChar != "+") && (firstChar != "-") && (firstChar != "*") )
 			{
 				e.Cancel = true;
 			} 
