@@ -189,7 +189,7 @@ namespace DALROTIX {
                 }
             }
         }
-        protected void CustomTotals(Order workingOrder, ArrayList workingDetails) {
+        protected double[] CustomTotals(Order workingOrder, ArrayList workingDetails) {
             // Each of the five slots lines up with TotalCol, TotalSub and TotalFld at the same
             // index.
             double[] orderTotal = new double[5];
@@ -205,7 +205,7 @@ namespace DALROTIX {
             bool lastTot = false;
 
             if (workingDetails == null || workingDetails.Count < 1) {
-                return;
+                return orderTotal;
             }
             int index;
 
@@ -268,9 +268,11 @@ namespace DALROTIX {
                             if (orderDetail.LineItemType == enObjectType.OrderDetailGroup) {
                                 if (orderDetail.GroupLines != null && orderDetail.GroupLines.Count > 0) {
                                     // A group is totaled on its own through the recursive call
-                                    // with fresh arrays, so its inner lines add nothing to this
-                                    // level's order or section totals.
-                                    CustomTotals(workingOrder, orderDetail.GroupLines);
+                                    // with fresh arrays, and its total adds to this level's order
+                                    // and section totals.
+                                    fieldDouble = CustomTotals(workingOrder, orderDetail.GroupLines)[index];
+                                    orderTotal[index] += fieldDouble;
+                                    subTotal[index] += fieldDouble;
                                     continue;
                                 }
                                 else continue;
@@ -298,6 +300,7 @@ namespace DALROTIX {
                     }
                 }
             }
+            return orderTotal;
         }
         /// <summary>
         /// Calculates total quantity of order.

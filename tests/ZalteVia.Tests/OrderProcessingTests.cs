@@ -159,6 +159,23 @@ namespace ZalteVia.Tests
         }
 
         [Fact]
+        public void ACustomTotalCountsTheLinesInsideAGroup()
+        {
+            using (var company = new SampleCompany())
+            {
+                ZalteViaParmCommon parm = Parm();
+                parm.TotalCol[0].Enabled = parm.TotalFld[0].Enabled = true;
+                parm.TotalCol[0].Value = "Weight";
+                parm.TotalFld[0].Value = "Route";
+                // Invoice 1003: the group's Flour 50 and Sugar 25, then Paper Bags 0.1.
+                using (var form = Open(parm, "Invoice", "1003"))
+                    Click(form, "btnProcessSelected");
+
+                Assert.Equal("75.1", Field(company.Record("80000045-1767344400"), "Route"));
+            }
+        }
+
+        [Fact]
         public void ADescendingSortReversesTheLinesOfEachSubtotalBlockAndKeepsTheTotals()
         {
             using (var company = new SampleCompany())
